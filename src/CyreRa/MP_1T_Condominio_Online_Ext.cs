@@ -1,0 +1,104 @@
+using System.Windows.Forms;
+
+namespace CyreRa {
+	/// <summary>
+	/// Implements IExternalMemory, adding a limit of 5000 external contacts on top of the
+	/// 1000-entry MaxAgenda.
+	/// </summary>
+	public class MP_1T_Condominio_Online_Ext: EquipConstants, IExternalMemory { 
+		public override uint ContactAddress {
+			get {
+				return 0x01DC00;
+			}
+		}
+
+		public override uint ConfigAddress {
+			get {
+				return 0x01FC00;
+			}
+		}
+
+		public override uint FirmwareStartAddress {
+			get {
+				return 0x004000;
+			}
+		}
+
+		public override uint FirmwareStopAddress {
+			get {
+				// FirmwareStopAddress (0x01CC00) is not equal to HotLine (0x019C00) here, unlike
+				// the Coletivo models.
+				return 0x01CC00;
+			}
+		}
+
+		public override uint FirmwareEnterExitAdress {
+			get {
+				return 0x0040FC;
+			}
+		}
+
+		public override string Name {
+			get {
+				return "MPC-1T Online Ext ";
+			}
+		}
+		public override byte FirmwareCode {
+			get {
+				return 0x7C;
+			}
+		}
+
+		public override int MaxAgenda {
+			get {
+				return 1000;
+			}
+		}
+
+		public override bool VerifyRequired {
+			get {
+				return false;
+			}
+		}
+
+		public override bool ValidateCheckSum {
+			get {
+				return true;
+			}
+		}
+
+		public override bool WriteExit {
+			get {
+				return false;
+			}
+		}
+
+		public override bool WaitWriteReturn {
+			get {
+				return true;
+			}
+		}
+
+		/// <summary>
+		/// Declared virtual, not override, so subclasses such as the Demo model can lower this
+		/// limit.
+		/// </summary>
+		public virtual int MaxExternalAmmountContacts {
+			get {
+				return 5000;
+			}
+		}
+
+		public override uint HotLine {
+			get {
+				return 0x019C00;
+			}
+		}
+
+		public override uint ContactsCd {
+			get {
+				return 0x01DC00;
+			}
+		}
+	}
+}

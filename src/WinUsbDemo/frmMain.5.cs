@@ -1,0 +1,288 @@
+using CyreRa;
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+namespace WinUsbDemo
+	{
+	internal partial class frmMain : System.Windows.Forms.Form, CyreRa.ITagManager
+		{
+		void enviarAlarmeGPRS(uint address)
+			{
+			var smsContacts = _panelSMS.GetList();
+			var index = 0;
+			foreach (var contact in smsContacts)
+				{
+				var array = GetArrayCompact(contact, 8);
+				var arraddress = (uint)(address + index);
+
+				if (!ProgMem(arraddress, array, 143, false))
+					{
+					return;
+					}
+				index += array.Length;
+				}
+			}
+
+		/// <summary>
+		/// Packs the mobile-data settings into one block: byte 0 flags, byte 1 keep-alive, 4-7
+		/// account, 8-15 number, then user, password and access point at 32, 64 and 96, server
+		/// address at 128, port after it.
+		/// </summary>
+		void enviarConfigGPRS(uint address)
+			{
+			try
+				{
+				var i = 0;
+				var config = new byte[32 * 4 + MaxUsbLength + 5];
+
+				var bits = 0;
+				bits |= 0; // alarm SMS
+				bits |= 2; // alarm GPRS
+				bits |= _panelGPRS.chExclusiveGPRS.Checked ? 4 : 0;
+				config[i] = (byte)(bits);
+
+				i = 1;
+				// Stored in tens of seconds, so "60" is written as 6; Convert.ToByte throws above
+				// 255, and the empty catch then drops the whole write.
+				config[i] = String.IsNullOrEmpty(_panelGPRS.txtKeepAliveTime.Text) ? (byte)6 : (byte)(Convert.ToByte(_panelGPRS.txtKeepAliveTime.Text) / 10);
+
+				i = 4;
+				var str = TSGetTextControl(_panelGPRS.txtAccount);
+				// The account is left-padded with '0' to four characters; a longer one makes
+				// GetBytes return more than 4 bytes and only the first 4 are copied.
+				Array.ConstrainedCopy(System.Text.Encoding.ASCII.GetBytes(str.PadLeft(4, '0')), 0, config, i, 4);
+
+				i = 8;
+				str = TSGetTextControl(_panelGPRS.txtNumber);
+				var arraynn = GetArrayCompact(str, 8);
+				Array.ConstrainedCopy(arraynn, 0, config, i, arraynn.Length);
+
+				i = 32;
+				str = TSGetTextControl(_panelGPRS.txtUser);
+				Array.ConstrainedCopy(GetArrayPadded(str, 32), 0, config, i, 32);
+
+				i = 32 + 32;
+				str = TSGetTextControl(_panelGPRS.txtPassword);
+				Array.ConstrainedCopy(GetArrayPadded(str, 32), 0, config, i, 32);
+
+				i = 32 + 32 + 32;
+				str = TSGetTextControl(_panelGPRS.txtAPN);
+				Array.ConstrainedCopy(GetArrayPadded(str, 32), 0, config, i, 32);
+
+				i = 32 + 32 + 32 + 32;
+				str = TSGetTextControl(_panelGPRS.txtIP);
+				Array.ConstrainedCopy(GetArrayPadded(str, MaxUsbLength), 0, config, i, MaxUsbLength);
+
+				i = 32 + 32 + 32 + 32 + MaxUsbLength;
+				str = TSGetTextControl(_panelGPRS.txtPort);
+				Array.ConstrainedCopy(GetArrayPadded(str, 5), 0, config, i, 5);
+
+				ProgMem(address, config, 143, false);
+				}
+			catch (Exception)
+				{
+				}
+			}
+
+		void carregarConfigGPRS(uint address)
+			{
+			var config = new byte[32 * 4 + MaxUsbLength + 5];
+			// The buffer size tells ReadMem how many bytes to read, so it must match the layout
+			// written by enviarConfigGPRS.
+			if (!ReadMem(ref config, address)) return;
+
+			var i = 0;
+			TSSetCheckedRadioButon(rbAlarmeSMS, (config[i] & 0x01) != 0);
+			TSSetCheckedRadioButon(rbAlarmeGPRS, (config[i] & 0x02) != 0);
+			TSSetCheckedCheckBox(_panelGPRS.chExclusiveGPRS, (config[i] & 0x04) != 0);
+
+			i = 1;
+			// 0xff is read as an unwritten byte and shown as the default 60; otherwise the stored
+			// tens are multiplied back, e.g. 6 gives "60".
+			TSSetControlText(_panelGPRS.txtKeepAliveTime, config[i] != 0xff ? Convert.ToString(config[i] * 10) : "60");
+
+			i = 4;
+			var data = new byte[4];
+			Array.ConstrainedCopy(config, i, data, 0, data.Length);
+			var str = GetStringTrimmed(data);
+			TSSetControlText(_panelGPRS.txtAccount, str);
+
+			i = 8;
+			data = new byte[8];
+			Array.ConstrainedCopy(config, i, data, 0, data.Length);
+			str = GetStringDesconpact(data, 'F', 'f');
+			TSSetControlText(_panelGPRS.txtNumber, str);
+
+			i = 32;
+			data = new byte[32];
+			Array.ConstrainedCopy(config, i, data, 0, data.Length);
+			str = GetStringTrimmed(data);
+			TSSetControlText(_panelGPRS.txtUser, str);
+
+			i = 32 + 32;
+			data = new byte[32];
+			Array.ConstrainedCopy(config, i, data, 0, data.Length);
+			str = GetStringTrimmed(data);
+			TSSetControlText(_panelGPRS.txtPassword, str);
+
+			i = 32 + 32 + 32;
+			data = new byte[32];
+			Array.ConstrainedCopy(config, i, data, 0, data.Length);
+			str = GetStringTrimmed(data);
+			TSSetControlText(_panelGPRS.txtAPN, str);
+
+			i = 32 + 32 + 32 + 32;
+			data = new byte[MaxUsbLength];
+			Array.ConstrainedCopy(config, i, data, 0, data.Length);
+			str = GetStringTrimmed(data);
+			TSSetControlText(_panelGPRS.txtIP, str);
+
+			i = 32 + 32 + 32 + 32 + MaxUsbLength;
+			data = new byte[5];
+			Array.ConstrainedCopy(config, i, data, 0, data.Length);
+			str = GetStringTrimmed(data);
+			TSSetControlText(_panelGPRS.txtPort, str);
+			}
+
+		void carregarAgendaGPRS(uint address)
+			{
+			var j = 0;
+			var ind = 0;
+
+			// clear
+			_panelSMS.ClearListItens();
+
+			for (j = 0; j < 5; j++)
+				{
+				byte[] phone = new byte[8];
+				var array = (uint)(address + ind);
+				if (!ReadMem(ref phone, array)) return;
+
+				// A first byte of 0xFF marks the end of the list, so reading stops before five
+				// entries when fewer were stored.
+				if (phone[0] == 255) break;
+
+				var value = GetStringDesconpact(phone, 'F', 'f');
+				_panelSMS.AddListItem(value);
+
+				ind += 8;
+				}
+			}
+
+		/// <summary>
+		/// Packs hex digits two per byte after right-padding with 'F', e.g. "1234" with length 8
+		/// gives 12 34 FF FF FF FF FF FF. Any character other than a hex digit makes Convert.ToByte
+		/// throw, and input longer than lenght*2 is cut.
+		/// </summary>
+		static byte[] GetArrayCompact(string str, int lenght)
+			{
+			var padStr = str.PadRight(lenght * 2, 'F');
+			var array = new byte[lenght];
+			for (int i = 0; i < lenght; i++)
+				array[i] = Convert.ToByte(padStr.Substring(i * 2, 2), 16);
+			return array;
+			}
+
+		static string GetStringDesconpact(byte[] str, params char[] trim)
+			{
+			var bstr = "";
+			for (int i = 0; i < str.Length; i++)
+				bstr += Convert.ToString(str[i], 16).PadLeft(2, '0');
+			// Strips the 'F' padding added by GetArrayCompact, so a number ending in a real F
+			// digit loses it too.
+			bstr = bstr.Trim(trim);
+			return bstr.Trim(); // super trim!
+			}
+
+		byte[] GetArrayPadded(string str, int lenght)
+			{
+			var arr1 = System.Text.Encoding.ASCII.GetBytes(str);
+			var arr2 = new byte[lenght];
+			var min = arr1.Length > lenght ? lenght : arr1.Length;
+			Array.ConstrainedCopy(arr1, 0, arr2, 0, min);
+			return arr2;
+			}
+
+		string GetStringTrimmed(byte[] array)
+			{
+			var list = new List<byte>();
+			for (int i = 0; i < array.Length; i++)
+				{
+				// Both 0 and 0xFF end the text, because fresh memory reads as 0xFF while
+				// GetArrayPadded pads with 0.
+				if (array[i] == 0) break;
+				if (array[i] == 255) break;
+				list.Add(array[i]);
+				}
+			return System.Text.Encoding.ASCII.GetString(list.ToArray());
+			}
+
+		void enviarAlarme(uint endereco)
+			{
+			byte[] telefone = new byte[8];
+
+			string extra;
+			int index;
+			int index_tel = 0;
+			int i;
+			string phone = "";
+			string temp_tel = "";
+
+			uint addr;
+
+			int https = 0;
+			for (index = listContact2.Items.Count; index > 0; index--)
+				{
+				phone = listContact2.Items[https].ToString();
+
+				index_tel = 0;
+
+				// The first four characters are skipped; only the rest is packed, an odd last
+				// digit getting an 'F' filler.
+				if (phone.Length > 4)
+					{
+					for (i = 4; i < phone.Length; i += 2)
+						{
+						int vai = 2;
+						if ((i + 2) > phone.Length)
+							{
+							vai = 1;
+							extra = "F";
+							}
+						else
+							{
+							extra = "";
+							vai = 2;
+							}
+
+						temp_tel = phone.Substring(i, vai) + extra;
+						telefone[index_tel] = Convert.ToByte(temp_tel, 16);
+						index_tel++;
+						}
+
+
+					for (; index_tel < 8; index_tel++)
+						{
+						telefone[index_tel] = 0xFF;
+						}
+
+					addr = endereco;
+					if (!ProgMem(addr, telefone, 143, false))
+						{
+						SetMessage("Erro 7892", true);
+						}
+
+					EraseMem(0xC);
+					}
+				endereco += 8;
+				https++;
+				}
+			}
+
+		void FillArray(byte[] array, byte fill_char = 0xFF)
+			{
+			for (int i = 0; i < array.Length; i++)
+				array[i] = fill_char;
+			}
+		}
+	}
