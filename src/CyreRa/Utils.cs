@@ -7,7 +7,7 @@ namespace CyreRa
     using System.Resources;
     using System.Runtime.CompilerServices;
 
-    public class Utils
+    namespace Utils
     {
         public class IPV4Parser : FieldParser
         {
