@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace CyreRa
+{
+    public partial class frmRequestAction : Form
+    {
+        public frmRequestAction()
+        {
+            InitializeComponent();
+        }
+    }
+}
