@@ -61,7 +61,8 @@ namespace WinUsbDemo
             executado,
             processando,
             erro,
-            idle
+            idle,
+            nao_liberado = 4
         };
 
         enum TAGStates : int
