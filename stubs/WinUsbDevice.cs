@@ -150,11 +150,14 @@ namespace WinUsbDemo
         }
 
         /// <summary>
-        /// The configuration block of a new (or reset) panel: zeros, so byte 0 = 0 (valid).
+        /// The configuration block of a new (or reset) panel: zeros, so byte 0 = 0 (valid). The
+        /// MP1T GSM and GPRS keep a 64-byte block, followed by their five alarm numbers
+        /// (frmMain.4.cs SendAlarmeConfig), which stay as they are (empty on a new panel).
         /// </summary>
         void SeedConfig()
         {
-            for (uint i = 0; i < ConfigSize; i++)
+            uint size = Model is MP_1T_GSM || Model is MP_1T_GPRS ? 64u : ConfigSize;
+            for (uint i = 0; i < size; i++)
                 flash[Model.ConfigAddress + i] = 0;
         }
 

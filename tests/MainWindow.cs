@@ -10,6 +10,13 @@ using System.Windows.Forms;
 
 namespace WinUsbDemo.Tests
 {
+    internal sealed class WindowContext : SynchronizationContext
+    {
+        readonly Control window;
+        public WindowContext(Control window) { this.window = window; }
+        public override void Post(SendOrPostCallback d, object state) { window.BeginInvoke(d, state); }
+    }
+
     /// <summary>
     /// Runs the main window on a UI thread of its own against the panel stand-in (PANEL_MODEL),
     /// pumping its messages while a test waits, and answers every message box or dialog it opens:
@@ -35,11 +42,16 @@ namespace WinUsbDemo.Tests
                 var w = new MainWindow();
                 try
                 {
+                    // Mono's WindowsFormsSynchronizationContext posts to a control of the first
+                    // thread that made one, gone once its test ended: a BackgroundWorker would
+                    // then stay IsBusy. The window's own thread gets the posts instead.
+                    WindowsFormsSynchronizationContext.AutoInstall = false;
                     w.Form = new frmMain(new string[0]);
                     var timer = new System.Windows.Forms.Timer { Interval = 50 };
                     timer.Tick += (o, e) => w.AnswerDialogs();
                     timer.Start();
                     w.Form.Show();
+                    SynchronizationContext.SetSynchronizationContext(new WindowContext(w.Form));
                     if (model != "none")
                         w.WaitUntil(() => w.Get<Button>("btCarregar").Enabled, "the panel is found");
                     test(w);
@@ -67,7 +79,8 @@ namespace WinUsbDemo.Tests
                 {
                     Messages.Add((string)text.GetValue(dialog));
                     var button = Controls(dialog).OfType<Button>().FirstOrDefault(b => b.DialogResult == Answer);
-                    if (button != null) button.PerformClick(); else dialog.Close();
+                    // Mono's message box buttons carry no DialogResult: their clicks set the box's.
+                    if (button != null) button.PerformClick(); else dialog.DialogResult = Answer;
                 }
                 else if (OnDialog != null) OnDialog(dialog);
                 else dialog.Close();
@@ -102,6 +115,8 @@ namespace WinUsbDemo.Tests
         {
             var item = typeof(frmMain).GetField(field, Members).GetValue(Form);
             if (item is ToolStripItem) ((ToolStripItem)item).PerformClick();
+            // A link label raises LinkClicked from the mouse, not from OnClick.
+            else if (item is LinkLabel) typeof(LinkLabel).GetMethod("OnLinkClicked", Members).Invoke(item, new object[] { new LinkLabelLinkClickedEventArgs(((LinkLabel)item).Links[0]) });
             else typeof(Control).GetMethod("OnClick", Members).Invoke(item, new object[] { EventArgs.Empty });
         }
 

@@ -28,7 +28,11 @@ namespace CyreRa
             List<WifiNetwork> copy = networks.Select(n => new WifiNetwork(n.Name, n.Signal)).ToList();
             if (invoke && lvRedes.InvokeRequired)
             {
-                lvRedes.Invoke(new Action(() => FillList(copy)));
+                // A dialog closed while the scan ran has no window left to show the list in.
+                if (lvRedes.IsHandleCreated)
+                {
+                    lvRedes.Invoke(new Action(() => FillList(copy)));
+                }
             }
             else
             {

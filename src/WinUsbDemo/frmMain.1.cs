@@ -21,6 +21,8 @@ namespace WinUsbDemo
             this.InitializeComponentPart6();
             this.InitializeComponentPart7();
             this.InitializeComponentPart8();
+            // The debug tabs follow AdvancedModeEnabled (ShowModelTabs, at the next status poll).
+            ((ToolStripMenuItem)this.ajudaToolStripMenuItem.DropDownItems.Add("Habilitar Modo Avançado", null, this.habilitarModoAvancadoToolStripMenuItem_Click)).CheckOnClick = true;
         }
 
         /// <summary>

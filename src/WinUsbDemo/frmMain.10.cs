@@ -705,8 +705,7 @@ namespace WinUsbDemo
         /// <summary>
         /// Runs on a worker thread. It alternates between sending a random tag request (state 0)
         /// and polling for its result (state 1) until stopped or until 10 consecutive USB failures.
-        /// It needs M_AccessControl_All to be non-empty, otherwise random.Next(0, 0) returns 0 and
-        /// indexing throws.
+        /// With no rule in M_AccessControl_All it ends at once.
         /// </summary>
         private void TestTags()
         {
@@ -727,7 +726,7 @@ namespace WinUsbDemo
             var ForceUpdateTime = DateTime.Now;
 
             //test via tag, enquanto não forçar uma parada pelo botao e com erros menor que 10.
-            while (this.runTesteTag && erros < 10)
+            while (this.runTesteTag && erros < 10 && lista_tags.Count > 0)
             {
                 // The counters and the debug flag are refreshed at most every 200 ms, which keeps
                 // the UI updates far less frequent than the 10 ms loop.
@@ -862,8 +861,8 @@ namespace WinUsbDemo
 
         /// <summary>
         /// Works like TestTags but sends phone lookups per apartment (command 151) and polls with
-        /// command 117. The list is read on the UI thread because it comes from a grid, and it must
-        /// not be empty.
+        /// command 117. The list is read on the UI thread because it comes from a grid; an empty
+        /// list ends the test at once.
         /// </summary>
         private void TestTelefones()
         {
@@ -895,7 +894,7 @@ namespace WinUsbDemo
             String apt = "";
 
             //test via Telefones, enquanto não forçar uma parada pelo botao e com erros menor que 10.
-            while (this.runTesteTag && erros < 10)
+            while (this.runTesteTag && erros < 10 && lista_apts.Count > 0)
             {
                 Thread.Sleep(delay_thread);
                 if (ForceUpdateTime <= DateTime.Now)

@@ -140,6 +140,11 @@ namespace WinUsbDemo
 
         private void informarNumSerieToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            frmNumSerie dlg = new frmNumSerie();
+            if (dlg.ShowDialog() == DialogResult.OK)
+            {
+                PrintInfo(_equip.Status.IMEI, dlg.GetNumSerie());
+            }
         }
 
         private void ajudaToolStripMenuItem_Click(object sender, EventArgs e)

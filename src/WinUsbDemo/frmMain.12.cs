@@ -947,6 +947,7 @@ namespace WinUsbDemo
             this.dgViewAccessControl.TabIndex = 0;
             this.dgViewAccessControl.CellValueChanged += new DataGridViewCellEventHandler(this.dgViewAccessControl_CellValueChanged);
             this.dgViewAccessControl.RowsAdded += new DataGridViewRowsAddedEventHandler(this.dgViewAccessControl_RowsAdded);
+            this.dgViewAccessControl.UserAddedRow += new DataGridViewRowEventHandler(this.dgViewAccessControl_UserAddedRow);
             this.colApartamento.Frozen = true;
             this.colApartamento.HeaderText = "Apartamento";
             this.colApartamento.MaxInputLength = 8;
@@ -955,7 +956,6 @@ namespace WinUsbDemo
             this.colEndereco.HeaderText = "Endereço";
             this.colEndereco.MaxInputLength = 3;
             this.colEndereco.Name = "colEndereco";
-            this.colEndereco.ReadOnly = true;
             this.colEndereco.Width = 60;
             this.colOperacao.HeaderText = "Operação";
             this.colOperacao.Items.AddRange(new object[] { "Fixo", "Pulsado" });
@@ -969,12 +969,10 @@ namespace WinUsbDemo
             this.colSaida.HeaderText = "Saída";
             this.colSaida.MaxInputLength = 1;
             this.colSaida.Name = "colSaida";
-            this.colSaida.ReadOnly = true;
             this.colSaida.Width = 60;
             this.colComando.HeaderText = "Comando";
             this.colComando.MaxInputLength = 2;
             this.colComando.Name = "colComando";
-            this.colComando.ReadOnly = true;
             this.colComando.Width = 80;
             this.colParsed.FalseValue = "0";
             this.colParsed.HeaderText = "Parsed";

@@ -822,6 +822,7 @@ namespace WinUsbDemo
             this.btDeleteTempAccess.TabIndex = 1;
             this.btDeleteTempAccess.Text = "Excluir";
             this.btDeleteTempAccess.UseVisualStyleBackColor = true;
+            this.btDeleteTempAccess.Click += new System.EventHandler(this.btDeleteTempAccess_Click);
             this.dgvTempAccess.AllowUserToAddRows = false;
             this.dgvTempAccess.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.dgvTempAccess.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {

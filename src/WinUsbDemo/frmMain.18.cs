@@ -534,6 +534,11 @@ namespace WinUsbDemo
             {
                 deviceFound = true;
                 ReadStatusInfo(true);
+                // The porter types keep list 2 as five numbered slots, which InserirPorteiro fills.
+                if ((_equip.Tipo == 80 || _equip.Tipo == 81 || _equip.Tipo == 114 || _equip.Tipo == 113) && listContact2.Items.Count < 5)
+                {
+                    btClearList_Click(btClearList2, EventArgs.Empty);
+                }
                 TSSetImageControl(labelUSB, usb[1]);
                 TSSetVisibleSignal(true);
                 btCarregar.Enabled = true;

@@ -259,7 +259,7 @@ namespace WinUsbDemo
 
         /// <summary>
         /// The reverse of AccessRuleRecord. The password is packed hex with 'F' fill, so trailing
-        /// F digits are taken as fill.
+        /// F digits are taken as fill; a Senha has 4 digits, so those it lost come back.
         /// </summary>
         private AccessControlEntry AccessRuleFromRecord(byte[] record)
         {
@@ -277,6 +277,8 @@ namespace WinUsbDemo
             {
                 acc.SOutputType = (AccessControlEntry.OutputType)record[13];
                 acc.SEntryType = (AccessControlEntry.EntryType)record[14];
+                if (acc.SEntryType == AccessControlEntry.EntryType.Senha)
+                    acc.Password = acc.Password.PadRight(4, 'F');
             }
             if (record[15] != 0xFF)
                 acc.BeginingDate = new DateTime(2000 + record[17], record[16], record[15]);

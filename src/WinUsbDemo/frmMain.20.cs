@@ -163,11 +163,30 @@ namespace WinUsbDemo
                 carregarConfig(_equip.EquipConst.ConfigAddress);
                 carregarAgenda(_equip.EquipConst.ContactAddress);
 
-                // The apartments of these models are kept in the external memory (SendContactList
-                // writes them there with sendContatctsExternalMemory), so carregarAgenda leaves the
-                // grid empty.
+                // carregarAgenda reads the apartments of the condominium models only. The other
+                // online porters and the Bravos keep theirs in the external memory (SendContactList
+                // writes them there with sendContatctsExternalMemory), except the Slim.
                 bool isCondo = _equip.Tipo == 120 || _equip.Tipo == 121 || _equip.Tipo == 122 || _equip.Tipo == 138 || _equip.Tipo == 154;
-                if (!isCondo && (_equip.IsPorteiroOnline || _equip.IsBravo) && !_equip.IsMP1T_Slim)
+                if (_equip.IsMP1T_Slim)
+                {
+                    // The Slim's are in the condominium tables SendContactList_MP1T_Slim writes:
+                    // apartment i at HotLine + 4i, its contact at ContactsCd + 8i, up to the first
+                    // empty apartment.
+                    for (int i = 0; i < _equip.EquipConst.MaxAgenda; i++)
+                    {
+                        uint apartAddress = GetAddresByIndex_ListApart_Condo(i);
+                        byte[] apart = new byte[4];
+                        byte[] contact = new byte[8];
+                        if (!ReadMem(ref apart, apartAddress) || !ReadMem(ref contact, GetAddresByAddress_ListApart_Contact(apartAddress)))
+                        {
+                            SetMessage("Erro ao ler os apartamentos", true);
+                            break;
+                        }
+                        if (apart[0] == 0xFF || !AddNewApartEntry(apart, contact, true))
+                            break;
+                    }
+                }
+                else if (!isCondo && (_equip.IsPorteiroOnline || _equip.IsBravo))
                 {
                     ApartList aparts = ReadExternalMemoryAparts();
                     if (aparts == null)
@@ -188,7 +207,8 @@ namespace WinUsbDemo
                 }
 
                 // The five numbered alarm slots of the second list, at the addresses
-                // SendAlarmeConfig writes them.
+                // SendAlarmeConfig writes them. carregarAlarme is not their reader: enviarAlarme
+                // writes "n - " slots, which it would show without their numbers.
                 if (_equip.Tipo == 80 || _equip.Tipo == 113 || _equip.Tipo == 114)
                 {
                     carregarPorteiro(0xfc40);
@@ -203,19 +223,23 @@ namespace WinUsbDemo
                     carregarAgendaGPRS(0x1FC40);
                 }
 
-                // The rules are read per apartment; they replace the ones in memory.
+                // The panel's rules replace the ones in memory. They are all read at once (an
+                // empty apartment asks for every one), so the temporary apartments' come too.
                 if (_equip.EquipConst is IAccessControl)
                 {
-                    string[] aparts = null;
-                    Invoke(new MethodInvoker(() =>
-                    {
-                        aparts = M_Apartamentos.Concat(M_Apartamentos_Access).Distinct().ToArray();
-                    }));
                     M_AccessControl_All.Clear();
+                    TemporaryAparts.Clear();
                     ClearDgvAccessRules();
-                    foreach (string apart in aparts)
+                    FetchRulesFromDeviceMemory("");
+                    ShowTemporaryAccess();
+
+                    // Apartments with rules that the apartment grid lacks (it holds none on the
+                    // models without it) are offered on the Acesso tab, as an import does.
+                    List<string> listed = M_Apartamentos;
+                    foreach (string apart in M_AccessControl_All.Select(t => t.Apartamento).Distinct())
                     {
-                        FetchRulesFromDeviceMemory(apart);
+                        if (!TemporaryAparts.Contains(apart) && !listed.Contains(apart) && !M_Apartamentos_Access.Contains(apart))
+                            M_Apartamentos_Access.Add(apart);
                     }
                 }
 
@@ -258,6 +282,18 @@ namespace WinUsbDemo
                         ok = SendChangedAccessRules();
                     else
                         ok = DeleteAllAccessRules() && SendAllAccessRules();
+
+                    // The panel now holds the rules not deleted, as they are here: a later send
+                    // must neither delete them again nor leave an edited one's old copy.
+                    if (ok)
+                    {
+                        M_AccessControl_All.RemoveAll(t => t.Deleted);
+                        foreach (var acc in M_AccessControl_All)
+                        {
+                            acc.InDeviceMemory = true;
+                            acc.ParentEntry = null;
+                        }
+                    }
                 }
 
                 if (ok)

@@ -751,6 +751,45 @@ namespace WinUsbDemo
 
         #endregion
 
+        #region tabTempAccess "Acessos Temporários"
+
+        /// <summary>
+        /// Lists the rules read from the panel for the temporary apartments (TemporaryAparts,
+        /// whose names are not all digits).
+        /// </summary>
+        private void ShowTemporaryAccess()
+        {
+            InvokeOnForm(() =>
+            {
+                dgvTempAccess.Rows.Clear();
+                foreach (var acc in M_AccessControl_All.Where(t => !t.Deleted && TemporaryAparts.Contains(t.Apartamento)))
+                {
+                    dgvTempAccess.Rows.Add(acc.Apartamento, acc.Password, acc.UUID);
+                }
+            });
+        }
+
+        /// <summary>
+        /// Removes the rows with a selected cell. As Remover on the Acesso tab, their rules are
+        /// flagged Deleted, so the next Enviar deletes them from the panel.
+        /// </summary>
+        private void btDeleteTempAccess_Click(object sender, EventArgs e)
+        {
+            int[] rows = dgvTempAccess.SelectedCells.Cast<DataGridViewCell>().Select(c => c.RowIndex)
+                                      .Distinct().OrderByDescending(i => i).ToArray();
+            foreach (int row in rows)
+            {
+                string uuid = dgvTempAccess.Rows[row].Cells[2].Value.ToString();
+                foreach (var acc in M_AccessControl_All.Where(t => t.UUID == uuid))
+                {
+                    acc.Deleted = true;
+                }
+                dgvTempAccess.Rows.RemoveAt(row);
+            }
+        }
+
+        #endregion
+
         #region tabAlarme / tabAPN
 
         /// <summary>

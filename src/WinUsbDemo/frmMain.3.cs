@@ -69,7 +69,9 @@ namespace WinUsbDemo
             TSSetComboBoxSelectedIndex(cbDigIni7, dados[11]);
             TSSetComboBoxSelectedIndex(cbDigIni8, dados[12]);
             TSSetComboBoxSelectedIndex(cbDigIni9, dados[13]);
-            // Shown as two lowercase hex digits, so 0x0A shows as "0a".
+            // Shown as two lowercase hex digits, so 0x0A shows as "0a". ReadConfig stores the code
+            // 00 as 255, which shows as 00 again.
+            if (dados[14] == 255) { dados[14] = 0; }
             TSSetControlText(txtCodigoLocal, Convert.ToString(dados[14], 16).PadLeft(2, '0')); 
             TSSetValueTrackBar(tbVolumeRx, dados[15]);
             TSSetControlText(txtVolumeRx, Convert.ToString(dados[15])); 

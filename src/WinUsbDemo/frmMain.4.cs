@@ -1017,6 +1017,18 @@ namespace WinUsbDemo
             }
             ReadMem(ref dataConfig, endereco);
 
+            // ReadConfig reads form controls, so it runs on the UI thread. It gives null for a
+            // value it cannot store, and then the panel's block is left as it is.
+            this.Invoke(new MethodInvoker(() =>
+            {
+                dataConfig = ReadConfig(dataConfig);
+            }));
+            if (dataConfig == null)
+            {
+                SetMessage("Valor inválido", true);
+                return false;
+            }
+
             // Flash must be erased before it is programmed again. If the erase fails, nothing is
             // written.
             if (!EraseMem(endereco))
@@ -1025,12 +1037,6 @@ namespace WinUsbDemo
                 return false;
             }
 
-
-            // ReadConfig reads form controls, so it runs on the UI thread.
-            this.Invoke(new MethodInvoker(() =>
-            {
-                dataConfig = ReadConfig(dataConfig);
-            }));
             int contErro = 0;
             bool sendstate = false;
             bool valido = true;

@@ -396,7 +396,12 @@ namespace WinUsbDemo
             // default one.
             if (LanguageMngr.GetLanguage() == "es_CI")
                 urlLink = "https://www.manuals.example/Manuais/Espanhol/cyrera_usb_manual.pdf";
-            Process.Start(urlLink);
+            // Mono on Linux does not pass an address to the desktop's opener (it throws "Cannot
+            // find the specified file"), so there the address goes to xdg-open.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", urlLink);
+            else
+                Process.Start(urlLink);
         }
 
         private void DataApart_KeyDown(object sender, KeyEventArgs e)

@@ -194,6 +194,7 @@ namespace WinUsbDemo
                 this.M_AccessControl_All.Clear();
                 this.M_Apartamentos_Access.Clear();
                 this.ClearDgvAccessRules();
+                this.ShowTemporaryAccess();
             }
         }
 
@@ -411,7 +412,7 @@ namespace WinUsbDemo
                         flag3 = false;
                         // The file is treated as web format only when column 4 is a known entry
                         // name and column 5 is a known output name.
-                        if (((strArray.Length > 4) && list4.Contains(strArray[4].ToLower())) && ((strArray.Length >= 5) && list5.Contains(strArray[5].ToLower())))
+                        if (((strArray.Length > 4) && list4.Contains(strArray[4].ToLower())) && ((strArray.Length > 5) && list5.Contains(strArray[5].ToLower())))
                         {
                             if (MessageBox.Show(LanguageMngr.GetStringCI("O formato do arquivo corresponde ao exportado pela plataforma Web. Deseja continuar com esse formato?"), LanguageMngr.GetStringCI("Atenção"), MessageBoxButtons.YesNo) == DialogResult.No)
                             {
@@ -743,7 +744,9 @@ namespace WinUsbDemo
         {
             try
             {
-                if ((e.RowIndex != -1) && (e.ColumnIndex != -1))
+                // Mono raises this for a typed new row while it is still the new row, whose cells
+                // read empty; its checks run from dgViewAccessControl_UserAddedRow instead.
+                if ((e.RowIndex != -1) && (e.ColumnIndex != -1) && !this.dgViewAccessControl.Rows[e.RowIndex].IsNewRow)
                 {
                     string str = this.dgViewAccessControl.Rows[e.RowIndex].Cells[e.ColumnIndex].Value?.ToString();
                     if (str == null)

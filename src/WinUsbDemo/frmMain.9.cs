@@ -51,6 +51,24 @@ namespace WinUsbDemo
         MessageBox.Show( ex.Message );
       }
     }
+
+    /// <summary>
+    /// Mono raises no RowsAdded for a row the user typed, and raises CellValueChanged while it is
+    /// still the new row; it raises this once the row is one (and when the new row is entered).
+    /// So a row above the new row without an operation (a column nobody types in) gets its
+    /// defaults here, and its apartment check once the edit has ended (the check may remove the
+    /// row); under .NET RowsAdded has always set them. (Mono also lets no cell of a read-only
+    /// column be edited, hence Endereço, Saída and Comando are not read-only columns.)
+    /// </summary>
+    private void dgViewAccessControl_UserAddedRow( object sender, DataGridViewRowEventArgs e )
+    {
+      int row = e.Row.Index - 1;
+      if( row >= 0 && dgViewAccessControl.Rows[ row ].Cells[ 2 ].Value == null )
+      {
+        dgViewAccessControl_RowsAdded( sender, new DataGridViewRowsAddedEventArgs( e.Row.Index, 1 ) );
+        BeginInvoke( new MethodInvoker( () => dgViewAccessControl_CellValueChanged( sender, new DataGridViewCellEventArgs( 0, row ) ) ) );
+      }
+    }
     #endregion     
 
     private void cbFuncaoChamadaFXO_SelectedIndexChanged( object sender, EventArgs e )
@@ -747,14 +765,18 @@ namespace WinUsbDemo
         this.cancelSendAudio = false;
         var arq_path = txtAudioFileName.Text;
         // The file is read here on the UI thread before the worker thread starts, and an empty
-        // path does nothing.
+        // path, or a file that gives nothing to send (ReadWave tells why), does nothing.
         var bytes = ReadWave( arq_path );
+        if( bytes.Length == 0 )
+          return;
 
         StopStatusTimer();
         lblStatusUSBAudio.Text = "Enviando";
         StartThread( () =>
         {
-          return SendAudio( bytes );
+          bool sent = SendAudio( bytes );
+          RestartStatusTimer();
+          return sent;
         }, ThreadPriority.Normal );
       }
     }
@@ -769,8 +791,7 @@ namespace WinUsbDemo
       try
       {
         var data_rem = data.ToList();
-        // The loop also stops when the cancel flag is set or the device is gone, and then falls
-        // through to the success message.
+        // The loop also stops when the cancel flag is set or the device is gone.
         while( !cancelSendAudio && myDeviceDetected && data_rem.Count > 0 )
         {
           var buff_data = new byte[ MaxUsbLength ];
@@ -791,6 +812,13 @@ namespace WinUsbDemo
             TSSetControlText( lblStatusUSBAudio, "Erro ao enviar os dados!" );
             return false;
           }
+        }
+        // Stopped with data left: by Parar, whose "Cancelado" stays, or as the device is gone.
+        if( data_rem.Count > 0 )
+        {
+          if( !cancelSendAudio )
+            TSSetControlText( lblStatusUSBAudio, "Erro ao enviar os dados!" );
+          return false;
         }
         TSSetControlText( lblStatusUSBAudio, "Finalizado com sucesso!" );
         return true;
