@@ -69,18 +69,6 @@ namespace WinUsbDemo.Tests
             grid.Rows[row].Selected = true;
         }
 
-        static Action<Form> ChooseFile(string path)
-        {
-            return form =>
-            {
-                var name = MainWindow.Controls(form).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
-                var ok = MainWindow.Controls(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save");
-                if (name == null || ok == null) { form.Close(); return; }
-                name.Text = path;
-                ok.PerformClick();
-            };
-        }
-
         static string TempFile(string name, params string[] lines)
         {
             string dir = Path.Combine(Path.GetTempPath(), "jobs-access");
@@ -211,7 +199,7 @@ namespace WinUsbDemo.Tests
                     "202;9999;Senha;Rele;;;;;127",
                     "");
                 w.Answer = DialogResult.Yes;
-                w.OnDialog = ChooseFile(native);
+                w.OnDialog = MainWindow.ChooseFile(native);
                 w.Click("btImportAccessRule");
                 Assert.Equal("3 registros importados. 1 duplicados ignorados", w.Messages.Last());
                 Assert.Equal(new[] { "101 11999990001", "202 " }, Rows(w.Get<DataGridView>("dataApart"), 2));
@@ -219,7 +207,7 @@ namespace WinUsbDemo.Tests
                 Assert.Equal(new[] { "Tag_FA_e_AUX AB12", "Senha_AUX 9999" }, RuleRows(w));
 
                 string exported = TempFile("exported.csv");
-                w.OnDialog = ChooseFile(exported);
+                w.OnDialog = MainWindow.ChooseFile(exported);
                 w.Click("btExportaAcessosWeb");
                 w.WaitUntil(() => File.Exists(exported) && File.ReadAllLines(exported).Length == 3, "the export");
                 w.OnDialog = null;
@@ -230,7 +218,7 @@ namespace WinUsbDemo.Tests
 
                 // Web layout: yes to it, and yes to joining block 1 and apartment 101.
                 string web = TempFile("web.csv", "1;101;Joao;4321;senha;fecho;2024-01-01;08:00;2024-12-31;18:00;seg;ter;sab");
-                w.OnDialog = ChooseFile(web);
+                w.OnDialog = MainWindow.ChooseFile(web);
                 w.Click("btImportAccessRule");
                 w.OnDialog = null;
                 Assert.Equal("1 registros importados", w.Messages.Last());
@@ -378,7 +366,7 @@ namespace WinUsbDemo.Tests
                     "\"101\";\"AB12CE\";wiegand3;rele3e4;;;;;127",
                     "\"202\";\"1234\";;;;;;;127");
                 w.Answer = DialogResult.Yes;
-                w.OnDialog = ChooseFile(file);
+                w.OnDialog = MainWindow.ChooseFile(file);
                 w.Click("btImportAccessRule");
                 w.OnDialog = null;
                 Assert.Equal("3 registros importados", w.Messages.Last());

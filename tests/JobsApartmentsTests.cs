@@ -46,22 +46,6 @@ namespace WinUsbDemo.Tests
             w.WaitUntil(() => !w.Get<BackgroundWorker>("SetSettingsBack").IsBusy && !w.Get<BackgroundWorker>("GetSettingsBack").IsBusy, button + " ends");
         }
 
-        static Action<Form> ChooseFile(string path)
-        {
-            return form =>
-            {
-                var name = MainWindow.Controls(form).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                var ok = MainWindow.Controls(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save");
-                if (name == null || ok == null)
-                {
-                    form.Close();
-                    return;
-                }
-                name.Text = path;
-                ok.PerformClick();
-            };
-        }
-
         /// <summary>
         /// Bravo Demo: 5 apartments with at most 3 contacts each.
         /// </summary>
@@ -157,7 +141,7 @@ namespace WinUsbDemo.Tests
                 {
                     Add(w, "101", "1199");
                     Add(w, "202", "");
-                    w.OnDialog = ChooseFile(file);
+                    w.OnDialog = MainWindow.ChooseFile(file);
                     w.Click("btExportMP1TCondList");
                     Assert.Equal(new[] { "\"101\";\"1199\"", "\"202\";\"\"" }, File.ReadAllLines(file));
 

@@ -35,25 +35,6 @@ namespace WinUsbDemo.Tests
                     .Invoke(textBox, new object[] { new KeyPressEventArgs('\r') });
         }
 
-        /// <summary>
-        /// Answers Mono's open or save file dialog with path.
-        /// </summary>
-        static Action<Form> ChooseFile(string path)
-        {
-            return form =>
-            {
-                var name = MainWindow.Controls(form).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                var ok = MainWindow.Controls(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save");
-                if (name == null || ok == null)
-                {
-                    form.Close();
-                    return;
-                }
-                name.Text = path;
-                ok.PerformClick();
-            };
-        }
-
         static void SendAndLoadBack(MainWindow w, params string[] clear)
         {
             w.Click("btEnviar");
@@ -171,7 +152,7 @@ namespace WinUsbDemo.Tests
                 MainWindow.Run("0x61", w =>
                 {
                     w.Get<TabControl>("tabPageCtrl").SelectedTab = w.Get<TabPage>("tabLista2");
-                    w.OnDialog = ChooseFile(path);
+                    w.OnDialog = MainWindow.ChooseFile(path);
                     w.Click("btImportList2");
                     Assert.Equal(new[] { "1111", "2222" }, Items(w, "listContact2"));
                     Assert.Empty(Items(w, "listContact1"));
@@ -202,7 +183,7 @@ namespace WinUsbDemo.Tests
                     Assert.Equal(new[] { "Callback", "Agenda 2", "Agenda 3" }, items.Select(i => i.Text));
                     Assert.Equal(new[] { false, true, true }, items.Select(i => i.Enabled));
 
-                    w.OnDialog = ChooseFile(path);
+                    w.OnDialog = MainWindow.ChooseFile(path);
                     items[1].PerformClick();
                     Assert.Equal(new[] { "22", "33" }, File.ReadAllLines(path));
                 });
@@ -224,7 +205,7 @@ namespace WinUsbDemo.Tests
                     Assert.Contains(w.Get<TabPage>("tabExportWeb"), w.Get<TabControl>("tabPageCtrl").TabPages.Cast<TabPage>());
                     Type(w, "txtAddList1", "5566", true);
                     Type(w, "txtAddList1", "11223344", true);
-                    w.OnDialog = ChooseFile(path);
+                    w.OnDialog = MainWindow.ChooseFile(path);
                     w.Click("btExportaAgendaWeb");
                     Assert.Equal(new[] { "11223344", "5566" }, File.ReadAllLines(path));
                 });

@@ -15,11 +15,6 @@ namespace WinUsbDemo.Tests
     /// </summary>
     public class JobsMiscTests
     {
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return MainWindow.Controls(parent).OfType<T>().First(c => c.Name == name);
-        }
-
         [Fact]
         public void Date_And_Time_Set_In_The_Dialog_Reach_The_Panel_Clock()
         {
@@ -27,9 +22,9 @@ namespace WinUsbDemo.Tests
             {
                 w.OnDialog = f =>
                 {
-                    Find<DateTimePicker>(f, "dtpData").Value = new DateTime(2031, 3, 4);
-                    Find<DateTimePicker>(f, "dtpHora").Value = new DateTime(2031, 3, 4, 5, 6, 7);
-                    Find<Button>(f, "btOK").PerformClick();
+                    MainWindow.Find<DateTimePicker>(f, "dtpData").Value = new DateTime(2031, 3, 4);
+                    MainWindow.Find<DateTimePicker>(f, "dtpHora").Value = new DateTime(2031, 3, 4, 5, 6, 7);
+                    MainWindow.Find<Button>(f, "btOK").PerformClick();
                 };
                 w.Click("definirDataEHOraToolStripMenuItem");
                 w.WaitUntil(() => w.Get<Label>("lblDateTime").Text.StartsWith("04/03/2031 05:06"), "the status shows the panel's new clock");
@@ -81,7 +76,7 @@ namespace WinUsbDemo.Tests
             MainWindow.Run("0x29", w =>
             {
                 Func<string, string, string[]> texts = (panel, label) =>
-                    w.Get<FlowLayoutPanel>(panel).Controls.Cast<Control>().Select(c => Find<Label>(c, label).Text).ToArray();
+                    w.Get<FlowLayoutPanel>(panel).Controls.Cast<Control>().Select(c => MainWindow.Find<Label>(c, label).Text).ToArray();
                 Func<string[]> inputs = () => texts("flPanelTelemetriaInput", "lblModo");
                 Func<string[]> outputs = () => texts("flPanelTelemetriaOutput", "lblEstado");
                 string P = "Pulsada", D = "Diferencial", O = "Desligada", H = "Habilitada", X = "Desabilitada";
@@ -142,10 +137,10 @@ namespace WinUsbDemo.Tests
                 var until = DateTime.Now.AddSeconds(30);
                 w.OnDialog = f =>
                 {
-                    var list = Find<ListView>(f, "lvRedes");
+                    var list = MainWindow.Find<ListView>(f, "lvRedes");
                     if (DateTime.Now > until) f.Close();
-                    else if (step++ == 0) Find<Button>(f, "btAtualizar").PerformClick();   // scan
-                    else if (list.Items.Count == 2) { list.Items[1].Selected = true; Find<Button>(f, "btOK").PerformClick(); }
+                    else if (step++ == 0) MainWindow.Find<Button>(f, "btAtualizar").PerformClick();   // scan
+                    else if (list.Items.Count == 2) { list.Items[1].Selected = true; MainWindow.Find<Button>(f, "btOK").PerformClick(); }
                 };
                 w.Click("btAvaliableWifi");
                 Assert.Equal("garagem", w.Get<TextBox>("txtSSID").Text);
@@ -155,7 +150,7 @@ namespace WinUsbDemo.Tests
                 Exception crash = null;
                 UnhandledExceptionEventHandler crashed = (o, e) => crash = (Exception)e.ExceptionObject;
                 AppDomain.CurrentDomain.UnhandledException += crashed;
-                w.OnDialog = f => { Find<Button>(f, "btAtualizar").PerformClick(); f.Close(); };
+                w.OnDialog = f => { MainWindow.Find<Button>(f, "btAtualizar").PerformClick(); f.Close(); };
                 w.Click("btAvaliableWifi");
                 w.Pump(5500);
                 AppDomain.CurrentDomain.UnhandledException -= crashed;

@@ -16,11 +16,6 @@ namespace WinUsbDemo.Tests
     /// </summary>
     public class JobsTagsTests
     {
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return MainWindow.Controls(parent).OfType<T>().First(c => c.Name == name);
-        }
-
         /// <summary>
         /// Runs the steps on the next dialog the program opens, one per timer tick, each from the
         /// dialog's own message loop so that a message box it opens is answered; the dialog is
@@ -46,7 +41,7 @@ namespace WinUsbDemo.Tests
 
         static void Click(Form f, string button)
         {
-            Find<Button>(f, button).PerformClick();
+            MainWindow.Find<Button>(f, button).PerformClick();
         }
 
         static void AddApart(MainWindow w, string apart, string contact)
@@ -100,7 +95,7 @@ namespace WinUsbDemo.Tests
 
                 foreach (var apart in new[] { "1207", "305" })
                 {
-                    OnDialog(w, f => { Find<TextBox>(f, "txtApart").Text = apart; Click(f, "btGravar"); });
+                    OnDialog(w, f => { MainWindow.Find<TextBox>(f, "txtApart").Text = apart; Click(f, "btGravar"); });
                     w.Click("btWriteTag");
                     Assert.Equal(apart, w.Get<TextBox>("txtApartTag").Text);
                 }
@@ -120,7 +115,7 @@ namespace WinUsbDemo.Tests
                 w.Click("btIdentifyTAG");
                 Assert.Equal("", w.Get<TextBox>("txtTagID").Text);
 
-                OnDialog(w, f => Click(f, "btGravar"), f => { Find<TextBox>(f, "txtApart").Text = "12"; Click(f, "btGravar"); });
+                OnDialog(w, f => Click(f, "btGravar"), f => { MainWindow.Find<TextBox>(f, "txtApart").Text = "12"; Click(f, "btGravar"); });
                 w.Click("btWriteTag");
                 Assert.Equal(new[] { "Informe o número do apartamento", "Nenhuma tag encontrada no leitor" }, w.Messages);
                 Assert.Equal("", w.Get<TextBox>("txtApartTag").Text);

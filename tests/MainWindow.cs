@@ -96,6 +96,26 @@ namespace WinUsbDemo.Tests
             }
         }
 
+        /// <summary>
+        /// Answers Mono's open or save file dialog with path.
+        /// </summary>
+        public static Action<Form> ChooseFile(string path)
+        {
+            return form =>
+            {
+                var name = Controls(form).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                var ok = Controls(form).OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "Open" || b.Text.Replace("&", "") == "Save");
+                if (name == null || ok == null) { form.Close(); return; }
+                name.Text = path;
+                ok.PerformClick();
+            };
+        }
+
+        public static T Find<T>(Control parent, string name) where T : Control
+        {
+            return Controls(parent).OfType<T>().First(c => c.Name == name);
+        }
+
         public T Get<T>(string field)
         {
             return (T)typeof(frmMain).GetField(field, Members).GetValue(Form);
