@@ -130,6 +130,8 @@ namespace WinUsbDemo.Tests
                 w.Get<ComboBox>("cbBina").SelectedIndex = 0;
                 SetText(w, "txtTempoForaGancho", "30");
                 SetText(w, field, "");
+                SetText(w, "txtApn", "");
+                w.Get<CheckBox>("cbConectarApn").Checked = false;
                 Run(w, "btCarregar");
 
                 Assert.Equal("Configuração carregada", Message(w));
@@ -137,6 +139,11 @@ namespace WinUsbDemo.Tests
                 Assert.Equal(1, w.Get<ComboBox>("cbBina").SelectedIndex);
                 Assert.Equal("12", Text(w, "txtTempoForaGancho"));
                 Assert.Equal(value, Text(w, field));
+                if (equip.HasAPNConfig)
+                {
+                    Assert.Equal("zap.vivo.com.br", Text(w, "txtApn"));
+                    Assert.True(w.Get<CheckBox>("cbConectarApn").Checked);
+                }
             });
         }
 

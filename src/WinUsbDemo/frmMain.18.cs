@@ -446,6 +446,37 @@ namespace WinUsbDemo
         }
 
         /// <summary>
+        /// Reads the APN block back into the fields SendApnConfig takes it from. An erased block
+        /// (0xFF) gives empty fields and an unticked box.
+        /// </summary>
+        private void LoadApnConfig()
+        {
+            byte[] block = new byte[CApnLengthHeader + CApnLengthApn + CApnLengthUsr + CApnLengthPas
+                                    + CApnLengthAdd + CApnLengthPrt + CApnLenghtCon];
+            if (!ReadMem(ref block, _equip.EquipConst.ApnConfigAddress))
+            {
+                SetMessage("Erro ao ler a configuração de APN", true);
+                return;
+            }
+            int pos = CApnLengthHeader;
+            pos = GetApnText(block, pos, txtApn, CApnLengthApn);
+            pos = GetApnText(block, pos, txtUsrApn, CApnLengthUsr);
+            pos = GetApnText(block, pos, txtPassApn, CApnLengthPas);
+            pos = GetApnText(block, pos, txtAddressApn, CApnLengthAdd);
+            pos = GetApnText(block, pos, txtPortServApn, CApnLengthPrt);
+            TSSetCheckedCheckBox(cbConectarApn, block[pos] == 1);
+        }
+
+        /// <summary>
+        /// Shows the text of a field of size bytes in control. Returns the next position.
+        /// </summary>
+        private int GetApnText(byte[] block, int pos, TextBox control, int size)
+        {
+            TSSetControlText(control, GetStringTrimmed(block.Skip(pos).Take(size).ToArray()));
+            return pos + size;
+        }
+
+        /// <summary>
         /// Text as ASCII in a field of size bytes, at least the last one NUL. Returns the next
         /// position.
         /// </summary>

@@ -222,6 +222,10 @@ namespace WinUsbDemo
                     carregarConfigGPRS(CApnAddress);
                     carregarAgendaGPRS(0x1FC40);
                 }
+                if (_equip.HasAPNConfig)
+                {
+                    LoadApnConfig();
+                }
 
                 // The panel's rules replace the ones in memory. They are all read at once (an
                 // empty apartment asks for every one), so the temporary apartments' come too.

@@ -609,8 +609,7 @@ namespace WinUsbDemo
                             accessR.EnableControleRemoto = true;
                         }
                         accessR.EnableWiegand = TSGetComboBoxSelectedIndex(cbComunicacaoExterna) == (int)ExternalCommunicationMode.Wiegand;
-						// Firmware code 18 limits the dialog to Wiegand only. Only the add path
-						// sets this, and the edit path does not.
+						// Firmware code 18 limits the dialog to Wiegand only.
 						accessR.WiegandOnly = _equip.EquipConst.FirmwareCode == 18;
 
 						if (accessR.ShowDialog() == DialogResult.OK)
@@ -676,6 +675,7 @@ namespace WinUsbDemo
                     editRule.EnableControleRemoto = true;
                 }
                 editRule.EnableWiegand = TSGetComboBoxSelectedIndex(cbComunicacaoExterna) == (int)ExternalCommunicationMode.Wiegand;
+                editRule.WiegandOnly = _equip.EquipConst.FirmwareCode == 18;
                 if (editRule.ShowDialog() == DialogResult.OK)
                 {
                     var newRule = editRule.GetRule();
