@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -38,11 +39,13 @@ namespace WinUsbDemo.Tests
         static void SendAndLoadBack(MainWindow w, params string[] clear)
         {
             w.Click("btEnviar");
-            w.WaitUntil(() => Message(w) == "Configuração enviada", "the lists are sent");
+            w.WaitUntil(() => !w.Get<BackgroundWorker>("SetSettingsBack").IsBusy, "the lists are sent");
+            Assert.Equal("Configuração enviada", Message(w));
             foreach (string button in clear)
                 w.Click(button);
             w.Click("btCarregar");
-            w.WaitUntil(() => Message(w) == "Configuração carregada", "the lists are loaded", 120);
+            w.WaitUntil(() => !w.Get<BackgroundWorker>("GetSettingsBack").IsBusy, "the lists are loaded", 120);
+            Assert.Equal("Configuração carregada", Message(w));
         }
 
         [Fact]
