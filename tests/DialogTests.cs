@@ -1,3 +1,5 @@
+using System;
+using System.Reflection;
 using CyreRa;
 using Xunit;
 
@@ -65,6 +67,15 @@ namespace WinUsbDemo.Tests
             dlg.txtSenha.Text = "12G4";
             Assert.NotNull(dlg.Accept());
             Assert.Equal("", dlg.GetRule().Password);
+        }
+
+        [Fact]
+        public void GPRS_Keep_Alive_That_Is_Not_A_Number_Falls_Back_To_60()
+        {
+            var panel = new ucGRPSPanel();
+            panel.txtKeepAliveTime.Text = "1a";
+            typeof(ucGRPSPanel).GetMethod("txtKeepAliveTime_Leave", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(panel, new object[] { panel, EventArgs.Empty });
+            Assert.Equal("60", panel.txtKeepAliveTime.Text);
         }
 
         [Fact]

@@ -89,6 +89,8 @@ namespace WinUsbDemo.Tests
             Assert.Equal(new[] { 13, 45, 10, 24, 12, 26 }, new[] { v2.Hora, v2.Minuto, v2.Segundo, v2.Dia, v2.Mes, v2.Ano });
             Assert.Equal(1000, v2.Max_agenda);
             Assert.True(v2.RS485_Enabled && v2.HasVoLTE);
+            v2.Desserialize(null);
+            Assert.Equal(0x1A, v2.Tipo);
 
             var p1 = new byte[32];
             p1[1] = 0x7D; p1[5] = 0x12; p1[6] = 0x34; p1[14] = 0x00; p1[15] = 0x64; p1[30] = 0xAA; p1[31] = 0x55;
@@ -125,6 +127,13 @@ namespace WinUsbDemo.Tests
             Assert.Equal(40, w.SignalStrength);
             Assert.Equal(new[] { "casa", "vizinho" }, w.Networks.Select(n => n.Name));
             Assert.Equal(-72, w.Networks[1].Signal);
+
+            // A name with a comma, and a list cut off right after a comma.
+            Array.Clear(p, 68, 128);
+            System.Text.Encoding.ASCII.GetBytes("(\"casa, 2\",-60)(\"vizinho\",").CopyTo(p, 68);
+            w.Desserialize(p);
+            Assert.Equal("casa, 2", w.Networks.Single().Name);
+            Assert.Equal(-60, w.Networks[0].Signal);
         }
 
         [Fact]

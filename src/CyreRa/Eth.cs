@@ -70,14 +70,15 @@ namespace CyreRa
                 foreach (var network in networks)
                 {
                     // Entries with fewer than two fields, such as the empty piece after the last
-                    // ')', are skipped. An SSID containing a comma splits at that comma.
+                    // ')', are skipped. The signal is the field after the last comma, so an SSID
+                    // may contain commas.
                     var features = network.Replace("(", "").Split(new[] { ',' });
-                    if (features.Length >= 2)
+                    int ssignal;
+                    // An entry whose signal is not numeric, such as one cut off after its comma
+                    // at the end of the 128 bytes, is skipped.
+                    if (features.Length >= 2 && int.TryParse(features[features.Length - 1].Trim(), out ssignal))
                     {
-                        var sname = features[0].Replace("\"", "").Trim();
-                        // A signal field that is not numeric makes int.Parse throw, which aborts
-                        // the whole decode.
-                        var ssignal = int.Parse(features[1].Trim());
+                        var sname = string.Join(",", features, 0, features.Length - 1).Replace("\"", "").Trim();
                         Networks.Add(new WifiNetwork(sname, ssignal));
                     }
                 }

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace CyreRa {
 	/// <summary>
 	/// Model definition: contacts sit below the config block, and the firmware range runs from
-	/// FirmwareStartAddress up to FirmwareStopAddress.
+	/// FirmwareStartAddress up to FirmwareStopAddress, below the contacts.
 	/// </summary>
 	public class MC1R_V2 : EquipConstants {
 		public override uint ContactAddress {
@@ -26,7 +26,7 @@ namespace CyreRa {
 
 		public override uint FirmwareStopAddress {
 			get {
-				return 0x01F000;
+				return 0x01CC00;
 			}
 		}
 

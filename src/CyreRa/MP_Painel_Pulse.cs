@@ -26,12 +26,17 @@ namespace CyreRa {
         }
 
         /// <summary>
-        /// FirmwareEnterExitAdress is not overridden here, so it comes from MP_Painel as
-        /// 0x0801D7FC, which lies below this stop address.
+        /// Firmware runs up to 0x0801F800, and the enter/exit word is 4 bytes below it, at
+        /// 0x0801F7FC.
         /// </summary>
         public override uint FirmwareStopAddress {
             get {
                 return 0x0801F800;
+            }
+        }
+        public override uint FirmwareEnterExitAdress {
+            get {
+                return 0x0801F7FC;
             }
         }
         public override uint ConfigAddress {

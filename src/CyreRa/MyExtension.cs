@@ -153,8 +153,9 @@ namespace CyreRa
         public static string UnpackString(this IEnumerable<byte> array, IEnumerable<char> trim = null, bool spaced = false)
         {
             // Each byte becomes two uppercase hex digits; spaced puts a space before every byte.
-            // Trim removes only the given characters from the ends of the finished text.
-            return array.Aggregate("", (s, t) => s + (spaced ? " " : "") + Convert.ToString(t, 16).PadLeft(2, '0').ToUpperInvariant()).Trim(trim.ToArray());
+            // Trim removes only the given characters from the ends of the finished text; null
+            // trims '\0', as the char overload does by default.
+            return array.Aggregate("", (s, t) => s + (spaced ? " " : "") + Convert.ToString(t, 16).PadLeft(2, '0').ToUpperInvariant()).Trim((trim ?? "\0").ToArray());
         }
         public static string UnpackString(this IEnumerable<byte> array, char trim = '\0', bool spaced = false)
         {

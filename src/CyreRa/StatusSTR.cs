@@ -100,7 +100,7 @@ class StatusSTR
 
       }
       else
-      if ((index > 18) || (version == StatusPacketVersion.NotFound && array.Length >= 22))
+      if ((index > 18) || (version == StatusPacketVersion.NotFound && array != null && array.Length >= 22))
       {
           int pos = 0;
           this.Modo = array[pos++];

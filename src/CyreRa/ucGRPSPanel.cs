@@ -40,14 +40,15 @@ namespace CyreRa
         }
 
         /// <summary>
-        /// An empty field falls back to 60. The value divided by 10 must fit a byte (at most 255);
-        /// for example, 999 / 10 = 99.
+        /// An empty field, or one that is not a number that fits an int, falls back to 60. The
+        /// value divided by 10 must fit a byte (at most 255); for example, 999 / 10 = 99.
         /// </summary>
         private void txtKeepAliveTime_Leave(object sender, EventArgs e)
         {
+            int keepAlive;
             if (txtKeepAliveTime.Text == "")
                 txtKeepAliveTime.Text = "60";
-            else if (Convert.ToInt32(txtKeepAliveTime.Text) / 10 > 255)
+            else if (!int.TryParse(txtKeepAliveTime.Text, out keepAlive) || keepAlive / 10 > 255)
                 txtKeepAliveTime.Text = "60";
 
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace CyreRa
@@ -20,8 +21,8 @@ namespace CyreRa
         {
             if (listAlarme.SelectedItem != null)
             {
-                int index = listAlarme.SelectedIndex;
-                listAlarme.Items.RemoveAt(index);
+                foreach (int index in listAlarme.SelectedIndices.Cast<int>().Reverse().ToArray())
+                    listAlarme.Items.RemoveAt(index);
                 List<String> arr = GetList();
 
                 for (int i = 0; i < listAlarme.Items.Count; i++)

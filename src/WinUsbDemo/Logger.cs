@@ -49,8 +49,8 @@ namespace WinUsbDemo
         }
 
         /// <summary>
-        /// Each entry is a blank line, the timestamp, the level, then the exception's message, type
-        /// and stack trace. A null ex throws NullReferenceException here.
+        /// Each entry is a blank line, the timestamp joined to str with " - ", the level, then the
+        /// exception's message, type and stack trace. A null ex throws NullReferenceException here.
         /// </summary>
         public static void Error(string str, Exception ex, ErrorLevel errorLevel = ErrorLevel.Generic)
         {
@@ -61,7 +61,7 @@ namespace WinUsbDemo
             using (StreamWriter strW = new StreamWriter($"{file.Directory}\\logFile.log", true))
             {
                 strW.WriteLine();
-                strW.WriteLine(DateTime.Now);
+                strW.WriteLine(DateTime.Now + " - " + str);
                 strW.WriteLine(errorLevel);
                 strW.WriteLine(ex.Message);
                 strW.WriteLine(ex.GetType());

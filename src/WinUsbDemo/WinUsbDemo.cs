@@ -51,8 +51,8 @@ namespace WinUsbDemo
                     FocusProcess("CYNOVIA-Soft");
                     return;
                 }
-                frmMy = new frmMain(parametros);
                 Application.EnableVisualStyles();
+                frmMy = new frmMain(parametros);
                 Application.Run(frmMy);
                 // The owning thread releases the mutex here, after the form closes.
                 mtx.ReleaseMutex();
