@@ -96,8 +96,9 @@ namespace WinUsbDemo.Tests
         /// <summary>
         /// One panel of each family whose block size, address or extra blocks differ: MP-TR
         /// (256-byte block with the MP-TR fields), MPC-1T (64-byte block read as 128), Telemetrix
-        /// and Smart Gate (APN block after the config block), MG2P. The Controle de Acesso takes
-        /// the Smart Gate's path.
+        /// and Smart Gate (APN block after the config block), MG2P, Bravo Pro FXO (the linear
+        /// microphone level next to the mute level). The Controle de Acesso takes the Smart Gate's
+        /// path.
         /// </summary>
         [Theory]
         [InlineData("0x5C", "txtToquesTransbordo", "3")]
@@ -105,6 +106,7 @@ namespace WinUsbDemo.Tests
         [InlineData("0x28", "txtDigitosDDD", "21")]
         [InlineData("0xED", "txtDigitosDDD", "21")]
         [InlineData("0x40", "txtTempoMaxEntrante", "30")]
+        [InlineData("0x1E", "txtLinearMicrofonia", "20")]
         public void Family_Settings_Survive_Send_Then_Load(string model, string field, string value)
         {
             Start(model, w =>
@@ -248,6 +250,24 @@ namespace WinUsbDemo.Tests
                 Assert.Equal("80", Text(w, "txtHookTime1"));
                 Assert.Equal("90", Text(w, "txtMaxOcupied"));
                 Assert.True(w.Get<CheckBox>("chIgnoreDTMF1").Checked);
+            });
+        }
+
+        /// <summary>
+        /// An alarm password that is not four digits, here eight as a settings file may hold, is
+        /// put back to 0000 when the field is left, so the configuration still goes out.
+        /// </summary>
+        [Fact]
+        public void An_Eight_Digit_Alarm_Password_Is_Refused_When_Left()
+        {
+            Start("0x1A", w =>
+            {
+                SetText(w, "txtSenhaDesabilitarPortaAberta", "12345678");
+                w.Call("txtSenhaDesabilitarPortaAberta_Leave", null, EventArgs.Empty);
+                Assert.Equal(new[] { "A senha deve conter 4 dígitos" }, w.Messages);
+                Assert.Equal("0000", Text(w, "txtSenhaDesabilitarPortaAberta"));
+                Run(w, "btEnviar");
+                Assert.Equal("Configuração enviada", Message(w));
             });
         }
     }

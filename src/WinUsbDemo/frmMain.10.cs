@@ -332,7 +332,7 @@ namespace WinUsbDemo
             String StartM = dtPickerStartAlarme.Text.Substring(3);
             // The device stores minutes as a 2-bit quarter index, so only 0, 15, 30 and 45 can be
             // represented.
-            if (int.Parse(StartM) % 15 != 0)
+            if (int.Parse(StartM) % 15 != 0 || int.Parse(StartM) > 45)
             {
                 MessageBox.Show(LanguageMngr.GetStringCI("O valor de minutos deve ser 0, 15, 30 ou 45"));
                 dtPickerStartAlarme.Text = dtPickerStartAlarme.Text.Substring(0, 2) + ":00";
@@ -357,7 +357,7 @@ namespace WinUsbDemo
             }
 
             String EndM = dtPickerEndAlarme.Text.Substring(3);
-            if (int.Parse(EndM) % 15 != 0)
+            if (int.Parse(EndM) % 15 != 0 || int.Parse(EndM) > 45)
             {
                 MessageBox.Show(LanguageMngr.GetStringCI("O valor de minutos deve ser 0, 15, 30 ou 45"));
                 dtPickerEndAlarme.Text = dtPickerEndAlarme.Text.Substring(0, 2) + ":00";
@@ -382,9 +382,9 @@ namespace WinUsbDemo
 
         private void txtSenhaDesabilitarPortaAberta_Leave(object sender, EventArgs e)
         {
-            // This check accepts an empty text (length 0) and also 8 characters. GetAlarmesConf
-            // treats empty as "no password".
-            if (txtSenhaDesabilitarPortaAberta.Text.Length % 4 != 0)
+            // This check accepts an empty text or 4 characters. GetAlarmesConf treats empty as
+            // "no password".
+            if (txtSenhaDesabilitarPortaAberta.Text.Length != 4 && txtSenhaDesabilitarPortaAberta.Text != "")
             {
                 MessageBox.Show(LanguageMngr.GetStringCI("A senha deve conter 4 dígitos"));
                 txtSenhaDesabilitarPortaAberta.Text = "0000";
@@ -461,8 +461,7 @@ namespace WinUsbDemo
                 string sPass = txtSenhaDesabilitarPortaAberta.Text;
                 // Each character becomes one byte holding a single digit value, not its ASCII
                 // code. For example, "1234" is written as 01 02 03 04. More than four characters
-                // would overrun the array, and the Leave check only enforces a length that is a
-                // multiple of 4.
+                // would overrun the array; the Leave check lets through only 0 or 4.
                 for (int i = 0; i < sPass.Length; ++i)
                 {
                     array[3 + i] = byte.Parse(sPass.Substring(i, 1));

@@ -132,18 +132,17 @@ namespace WinUsbDemo
                 {
                     List<string> lsValues = new List<string>();
                     string line = "";
-                    StreamReader sr = new StreamReader(fl_name);
-                    while ((line = sr.ReadLine()) != null)
+                    using (StreamReader sr = new StreamReader(fl_name))
                     {
-                        line = DecLineFile(line);
-                        if (line.Contains(":="))
+                        while ((line = sr.ReadLine()) != null)
                         {
-                            lsValues.Add(line);
+                            line = DecLineFile(line);
+                            if (line.Contains(":="))
+                            {
+                                lsValues.Add(line);
+                            }
                         }
                     }
-                    // The reader is closed only on the success path. An exception while reading
-                    // leaves the close to the finalizer.
-                    sr.Close();
                     // A duplicate control name in the file makes IterateThroughtSetting throw,
                     // which also lands in the catch below.
                     IterateThroughtSetting(lsValues);

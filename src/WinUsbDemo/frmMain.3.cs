@@ -118,7 +118,7 @@ namespace WinUsbDemo
 
             if (_equip.Tipo == 85)
             {
-                if (dados.Length >= 55)
+                if (dados.Length >= 56)
                 {
                     byte x = dados[55];
                     TSSetControlText(txtDelaySigame, x);
@@ -150,7 +150,7 @@ namespace WinUsbDemo
                     TSSetControlText(txtToneDuration, q);
                 }
                 if(!_equip.IsBravo)
-                    if (dados.Length >= 101)
+                    if (dados.Length >= 102)
                     {
                         // 255 is shown as 0 digits.
                         byte a = dados[101];
@@ -160,7 +160,7 @@ namespace WinUsbDemo
 
                 if (_equip.IsMPTR)
                 {
-                    if (dados.Length >= 190)
+                    if (dados.Length >= 191)
                     {
                         TSSetCheckedCheckBox(chMPTRBackupFXO, dados[187] == 1);
                         TSSetCheckedCheckBox(chMPTRInversaoPolaridadeFXO, dados[188] == 1);
@@ -222,7 +222,7 @@ namespace WinUsbDemo
 
                 if (_equip.IsBravo)
                 {
-                        if (dados.Length >= 190)
+                        if (dados.Length >= 191)
                         {
                             TSSetCheckedCheckBox(chBravoFXOBackupLine, dados[187] == 1);
                             TSSetCheckedCheckBox(chBravoFXOInversaoPolaridade, dados[188] == 1);
@@ -251,7 +251,7 @@ namespace WinUsbDemo
                         }
                         TSSetCheckedCheckBox(chEnableControleCaixaPostal, dados[51] != 0);
 
-                        if ((_equip.Subversion >= 38 && dados.Length >= 161) || _equip.IsSIP)
+                        if ((_equip.Subversion >= 38 && dados.Length >= 162) || _equip.IsSIP)
                         {
                             //Bloco de verificação para evitar valores invalidos
                             //maiores do que 18 horas
@@ -282,7 +282,7 @@ namespace WinUsbDemo
                             TSSetControlText(txtTempoDuracaoAcesso, time);
                         }
 
-                        if ((_equip.Subversion >= 17 && dados.Length >= 131) || _equip.IsSIP)
+                        if ((_equip.Subversion >= 17 && dados.Length >= 159) || _equip.IsSIP)
                         {
                             byte aux = dados[129];
                             // The apartment digit count is capped at 8.
@@ -507,7 +507,7 @@ namespace WinUsbDemo
 
                         TSSetCheckedCheckBox(chBravoFXSEnableInterlock, dados[118] != 0);
 
-                        if (dados.Length >= 178)
+                        if (dados.Length >= 179)
                         {
                             byte defaultAddress = dados[178]; //0xB2
                             // 255 shows as address 1.
@@ -515,7 +515,7 @@ namespace WinUsbDemo
                             TSSetControlText(txtDefaultAddressReleExterno, defaultAddress);
                         }
 
-                        if (dados.Length >= (185 + 1))
+                        if (dados.Length >= (186 + 1))
                         {
                             int valCmd = 1;
                             int valRele = 1;
@@ -624,17 +624,17 @@ namespace WinUsbDemo
                             }
                             if (_equip.Subversion >= 34)
                             {
-                                if (dados.Length >= 146)
+                                if (dados.Length >= 147)
                                 {
                                     byte muteMicrofonia = dados[145];
-                                    byte linearMicrofonia = dados[145];
+                                    byte linearMicrofonia = dados[146];
                                     TSSetControlText(txtLinearMicrofonia, linearMicrofonia);
                                     TSSetControlText(txtMuteMicrofonia, muteMicrofonia);
                                 }
                             }
                         }
 
-                        if (dados.Length >= 140)
+                        if (dados.Length >= 171)
                         {
                             TSSetCheckedCheckBox(chEnableVoLTE, dados[140] != 0);
                             TSSetCheckedCheckBox(chIgnoreKeyboardDial, dados[139] == 1);
@@ -783,7 +783,7 @@ namespace WinUsbDemo
                                 }
                             }
 
-                            if ((_equip.Subversion >= 55 && dados.Length >= 176) || _equip.IsSIP)
+                            if ((_equip.Subversion >= 55 && dados.Length >= 178) || _equip.IsSIP)
                             {
                                 alarmes = dados.Slice(171, 7);
                                 // Invoke runs SetAlarmesConf on the form's UI thread with the 7
@@ -842,7 +842,7 @@ namespace WinUsbDemo
             }
 
             if (_equip.Tipo == 18 &&
-                dados.Length >= 197)
+                dados.Length >= 198)
             {
                 int mode = dados[197];
                 // Modes above 2 show as 0.

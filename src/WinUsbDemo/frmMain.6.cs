@@ -89,9 +89,7 @@ namespace WinUsbDemo
                 // bits 0 to 6 as they already were in the buffer.
                 byte checkBlockOptVal = dataConfig[42];
                 dataConfig[42] = TSGetCheckedCheckBox(chBlockAllCalls) ? (byte)( checkBlockOptVal | 0x80) : (byte)(checkBlockOptVal & 0x7F);
-                // With a block of exactly 55 bytes this guard passes but index 55 is outside the
-                // array, so the exception handler returns null.
-                if ((_equip.Tipo == 85) && (dataConfig.Length >= 55)) {
+                if ((_equip.Tipo == 85) && (dataConfig.Length >= 56)) {
                     dataConfig[55] = TSGetTextControl(txtDelaySigame).ToByte((byte)0);
                 }
                 if (_equip.IsMP1T_Slim && _equip.Subversion >= 90) {
@@ -185,14 +183,14 @@ namespace WinUsbDemo
                         // Bravo and MPTR both write 187 to 190 with their own checkboxes; for a
                         // device matching both, the MPTR block runs second and its values are the
                         // ones kept.
-                        if ((_equip.IsBravo && (dataConfig.Length >= 190))||_equip.IsSIP) {
+                        if ((_equip.IsBravo && (dataConfig.Length >= 191))||_equip.IsSIP) {
                             // FXO
                             dataConfig[187] = (byte)(TSGetCheckedCheckBox(chBravoFXOBackupLine) ? 1 : 0);
                             dataConfig[188] = (byte)(TSGetCheckedCheckBox(chBravoFXOInversaoPolaridade) ? 1 : 0);
                             dataConfig[189] = (byte)(TSGetCheckedCheckBox(chBravoFXOCaixaPostal) ? 1 : 0);
                             dataConfig[190] = (byte)TSGetComboBoxSelectedIndex(cbFuncionamentoCelular);
                         }
-                        if (_equip.IsMPTR && (dataConfig.Length >= 190)) {
+                        if (_equip.IsMPTR && (dataConfig.Length >= 191)) {
                             // FXO
                             dataConfig[187] = (byte)(TSGetCheckedCheckBox(chMPTRBackupFXO) ? 1 : 0);
                             dataConfig[188] = (byte)(TSGetCheckedCheckBox(chMPTRInversaoPolaridadeFXO) ? 1 : 0);
@@ -207,7 +205,7 @@ namespace WinUsbDemo
                         // Non-Bravo units store apartment digit count 0 as 0xFF here; the
                         // unconditional block further down does the same for every model at this
                         // offset.
-                        if ((!_equip.IsBravo) && (dataConfig.Length >= 101)) {
+                        if ((!_equip.IsBravo) && (dataConfig.Length >= 102)) {
                             var digitosApartamento = TSGetTextControl(txtDigitosApartamento).ToByte(0);
                             if (0 == digitosApartamento) digitosApartamento = 0xff;
                             dataConfig[101] = digitosApartamento;
@@ -232,7 +230,7 @@ namespace WinUsbDemo
                             dataConfig[167] = TSGetTextControl(txtMinTimeAnswer).ToByte(0);
                             dataConfig[164] = TSGetTextControl(txtSilenceHangupTime).ToByte(0);
                         }
-                        if (_equip.IsBravo && dataConfig.Length >= 161 && _equip.Subversion >= 38 || _equip.IsSIP)
+                        if (_equip.IsBravo && dataConfig.Length >= 162 && _equip.Subversion >= 38 || _equip.IsSIP)
                         {
                             dataConfig[159] = TSGetTextControl(txtResetSemSinal).ToByte(0);
                             dataConfig[160] = TSGetTextControl(txtResetPeriodico).ToByte(0);
@@ -243,7 +241,7 @@ namespace WinUsbDemo
                             if (0 == digitosApartamento) digitosApartamento = 0xff;
                             dataConfig[101] = digitosApartamento;
                         }
-                        if ((_equip.IsBravo && dataConfig.Length >= 176 && _equip.Subversion >= 55) || _equip.IsSIP) {
+                        if ((_equip.IsBravo && dataConfig.Length >= 178 && _equip.Subversion >= 55) || _equip.IsSIP) {
                             Array.ConstrainedCopy(GetAlarmesConf(), 0, dataConfig, 171, 7);
                         }
                         if (_equip.IsMPTR) {
@@ -349,9 +347,9 @@ namespace WinUsbDemo
                                 dataConfig[133] = Convert.ToByte(TSGetCheckedCheckBox(chBravoFXOHabilitarDeteccaoAtendimento) ? 1 : 0);
                                 int maxFreqRing = TSGetTextControl(txtBravoFXOMaxFreqRing).ToInt(0);
                                 // Stores 1000 divided by the maximum ring frequency, truncated; 25
-                                // gives 40. An empty entry gives 0, the float division yields
-                                // infinity, and the byte stored is not meaningful.
-                                float ringParam = (float)1000 / maxFreqRing;
+                                // gives 40. An empty or zero entry makes the division throw, so
+                                // the read gives null.
+                                float ringParam = 1000 / maxFreqRing;
                                 dataConfig[134] = (byte)ringParam;
                                 dataConfig[124] = TSGetTextControl(txtBravoFXOTransbordo).ToByte(0);
                                 dataConfig[115] = TSGetTextControl(txtBravoFXOVolumeTx).ToByte(0);
@@ -370,7 +368,7 @@ namespace WinUsbDemo
                                 dataConfig[127] = (byte)((opt & 0xFF00) >> 8);
                                 dataConfig[128] = (byte)(opt & 0xFF);
                             }
-                            if ((_equip.Subversion >= 17 && dataConfig.Length >= 131) || _equip.IsSIP) {
+                            if ((_equip.Subversion >= 17 && dataConfig.Length >= 159) || _equip.IsSIP) {
                                 dataConfig[129] = TSGetTextControl(txtDigitosApartamento).ToByte(0);
 
                                 int vocPortaria = 0;
@@ -517,7 +515,7 @@ namespace WinUsbDemo
                             tBuffer = "30";
                         }
                         dataConfig[53] = Convert.ToByte(tBuffer);
-                        if (dataConfig.Length >= 76) {
+                        if (dataConfig.Length >= 77) {
                             int ind = TSGetComboBoxSelectedIndex(cbFuncChamadaEntrante);
                             dataConfig[76] = (byte)ind;
                         }
