@@ -143,6 +143,17 @@ namespace WinUsbDemo.Tests
         }
 
         [Fact]
+        public void A_Print_Job_Longer_Than_A_Page_Goes_On_To_The_Next_Pages()
+        {
+            MainWindow.Run("0x22", w =>
+            {
+                var before = Printed();
+                w.Call("imprimirEtiquetaToolStripMenuItem_Click", null, EventArgs.Empty);    // 200 lines
+                Assert.True(PrintedText(w, before).Count(c => c == '\f') > 1);
+            });
+        }
+
+        [Fact]
         public void Informar_Num_Serie_Prints_The_Label_With_The_Serial_Number()
         {
             MainWindow.Run("0x22", w =>

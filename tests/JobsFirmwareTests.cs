@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -68,6 +70,20 @@ namespace WinUsbDemo.Tests
 
                 var panel = w.Get<WinUsbDevice>("myWinUsbDevice");
                 Assert.Equal(Enumerable.Range(1, 3000).Select(i => (byte)i), panel.ReadFlash(0x08004000, 3000));
+            });
+        }
+
+        [Fact]
+        public void Flash_Update_Command_Is_Confirmed_And_A_Failed_One_Leaves_The_USB_Lock_Free()
+        {
+            MainWindow.Run("0x1A", w =>
+            {
+                Assert.True((bool)w.Call("SendCommUpdateFlash"));
+                var open = typeof(WinUsbDevice).GetField("open", BindingFlags.Instance | BindingFlags.NonPublic);
+                open.SetValue(w.Get<WinUsbDevice>("myWinUsbDevice"), false);
+                Assert.False((bool)w.Call("SendCommUpdateFlash"));
+                Assert.Null(w.Get<Thread>("usbLockOwner"));
+                open.SetValue(w.Get<WinUsbDevice>("myWinUsbDevice"), true);
             });
         }
 

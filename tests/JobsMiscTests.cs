@@ -2,7 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using CyreRa;
 using Xunit;
@@ -116,6 +118,15 @@ namespace WinUsbDemo.Tests
                 w.Get<TextBox>("txtSetCountIO").Text = "7";
                 w.Click("btSetCountIO");
                 Assert.Equal(Enumerable.Repeat(7u, 16), status().InputStatus);
+
+                // Off the cable an output or a counter fails, and leaves the USB lock free.
+                var open = typeof(WinUsbDevice).GetField("open", BindingFlags.Instance | BindingFlags.NonPublic);
+                open.SetValue(w.Get<WinUsbDevice>("myWinUsbDevice"), false);
+                w.Click("btOutput1");
+                Assert.Null(w.Get<Thread>("usbLockOwner"));
+                w.Click("btSetCountIO");
+                Assert.Null(w.Get<Thread>("usbLockOwner"));
+                open.SetValue(w.Get<WinUsbDevice>("myWinUsbDevice"), true);
             });
         }
 
@@ -156,6 +167,19 @@ namespace WinUsbDemo.Tests
                 AppDomain.CurrentDomain.UnhandledException -= crashed;
                 Assert.Null(crash);
             }, new Dictionary<string, string> { { "PANEL_WIFI", "escritorio:-55,garagem:-80" } });
+        }
+
+        [Fact]
+        public void Time_Fields_Round_To_The_Quarter_Hour_Keeping_Two_Hour_Digits()
+        {
+            MainWindow.Run("none", w =>
+            {
+                var field = w.Get<MaskedTextBox>("txtTurnoCelularBeg");
+                Func<string, string> leave = text => { field.Text = text; w.Call("txtTurnoCelularBeg_Leave", field, EventArgs.Empty); return field.Text; };
+                Assert.Equal("00:30", leave("00:28"));
+                Assert.Equal("09:00", leave("08:55"));
+                Assert.Equal("00:00", leave("23:55"));
+            });
         }
 
         static byte[] Chunk(string id, int size)

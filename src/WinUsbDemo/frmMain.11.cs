@@ -135,7 +135,7 @@ namespace WinUsbDemo
 
         private void PrintIntoEtiqueta(string imei, string firmware, string tipo, string numserie)
         {
-            PrintInfo(imei, "");
+            PrintInfo(imei, numserie);
         }
 
         private void informarNumSerieToolStripMenuItem_Click(object sender, EventArgs e)
@@ -176,6 +176,7 @@ namespace WinUsbDemo
 
             // Courier New is more appropriate font to use
             // but will use Times for example sake
+            printFont.Dispose();
             printFont = new Font("Times New Roman", 12, FontStyle.Regular);
             p.Print();
         }
@@ -187,16 +188,17 @@ namespace WinUsbDemo
             float x = 0;
             float blic = 0;
             string line = null;
+            int first = print_index;
 
             //Get number of lines per page...
             int linesPerPage = (int)(ev.MarginBounds.Height / printFont.GetHeight(ev.Graphics));
 
             //Cycle through lines one by one...
-            while ((print_index < linesToPrint.Count()))
+            while ((print_index < linesToPrint.Count()) && (print_index - first < linesPerPage))
             {
                 line = linesToPrint[print_index];
-                // The row position comes from the overall line index times the font height.
-                y = blic + (print_index * printFont.GetHeight(ev.Graphics));
+                // The row position comes from the line's index on this page times the font height.
+                y = blic + ((print_index - first) * printFont.GetHeight(ev.Graphics));
 
                 // Calculate center of line
                 SizeF stringSize = new SizeF();
@@ -221,7 +223,6 @@ namespace WinUsbDemo
                 // Means no more lines to print
                 ev.HasMorePages = false;
             }
-            ev.HasMorePages = false;
         }
 
         private void btPulseAdd_Click(object sender, EventArgs e)
@@ -249,7 +250,7 @@ namespace WinUsbDemo
 
         private void listContactPulse_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == (char)46)
+            if (e.KeyChar == (char)127)
             {
                 object pulse = listContactPulse.SelectedItem;
                 if (pulse != null)
@@ -367,6 +368,7 @@ namespace WinUsbDemo
 
             // Courier New is more appropriate font to use
             // but will use Times for example sake
+            printFont.Dispose();
             printFont = new Font("Times New Roman", 11, FontStyle.Regular);
             // Print sends the document to the default printer without showing a dialog.
             pd.Print();

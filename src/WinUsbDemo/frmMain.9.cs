@@ -232,7 +232,8 @@ namespace WinUsbDemo
       byte[] command = new byte[ 3 ];
 
       // The button colour is the only record of the output state, so it is flipped before the
-      // command is sent. A sender that is not a button sends all zeros.
+      // command is sent, and back when the command fails. A sender that is not a button sends all
+      // zeros.
       if( sender is Button )
       {
         Button bt = (Button)sender;
@@ -258,7 +259,8 @@ namespace WinUsbDemo
           command[ 0 ] = 3;
       }
 
-      SendCommOutput( command );
+      if( !SendCommOutput( command ) && sender is Button )
+        ( (Button)sender ).BackColor = command[ 1 ] == 1 ? Color.LightGray : Color.Green;
     }
 
     /// <summary>
@@ -270,10 +272,15 @@ namespace WinUsbDemo
       try
       {
         WaitLockUSB( -1 );
-        if( !myWinUsbDevice.CommandOutbound( 32, arr ) )
-          return false;
-
-        LoadLockUSB( 1 );
+        try
+        {
+          if( !myWinUsbDevice.CommandOutbound( 32, arr ) )
+            return false;
+        }
+        finally
+        {
+          LoadLockUSB( 1 );
+        }
         if( !USBConfirmCommand( 143, 5 ) )
           return false;
         return true;
@@ -293,10 +300,15 @@ namespace WinUsbDemo
       {
         WaitLockUSB( -1 );
         byte[] arr = new byte[] { 1 };
-        if( !myWinUsbDevice.CommandOutbound( 33, arr ) )
-          return false;
-
-        LoadLockUSB( 1 );
+        try
+        {
+          if( !myWinUsbDevice.CommandOutbound( 33, arr ) )
+            return false;
+        }
+        finally
+        {
+          LoadLockUSB( 1 );
+        }
         if( !USBConfirmCommand( 143, 5 ) )
           return false;
         return true;
@@ -340,6 +352,8 @@ namespace WinUsbDemo
         string name = _frm.GetSelectedNetworkName();
         txtSSID.Text = name;
       }
+      _frm.OnUpdateRequest -= OnWifiListRequest;
+      _frm.Dispose();
     }
 
     void OnWifiListRequest()
@@ -365,9 +379,18 @@ namespace WinUsbDemo
 
     private void btSendCommandUSB_Click( object sender, EventArgs e )
     {
-      // The text is read as hexadecimal, so "21" gives command 33. Text that is not hex throws
-      // before anything is sent.
-      byte val = Convert.ToByte( txtComandoUSB.Text, 16 );
+      // The text is read as hexadecimal, so "21" gives command 33. Text that is not hex is
+      // reported and nothing is sent.
+      byte val;
+      try
+      {
+        val = Convert.ToByte( txtComandoUSB.Text, 16 );
+      }
+      catch( Exception ex )
+      {
+        MessageBox.Show( ex.Message );
+        return;
+      }
       StopStatusTimer();
       WaitLockUSB( -1 );
       byte[] arr = new byte[] { 0x01 };
@@ -416,18 +439,24 @@ namespace WinUsbDemo
       foreach( var index in indexes )
       {
         WaitLockUSB( -1 );
-        var val_bytes = BitConverter.GetBytes( val );
-        var command = new byte[ 5 ];
-        command[ 0 ] = (byte)index;
-        Array.ConstrainedCopy( val_bytes, 0, command, 1, val_bytes.Length );
-
-        // A failed send stops the loop, so the counters after it are not written.
-        if( !myWinUsbDevice.CommandOutbound( MaxUsbLength, command ) )
+        try
         {
-          this.SetMessage( "Erro 21802", true );
-          return;
+          var val_bytes = BitConverter.GetBytes( val );
+          var command = new byte[ 5 ];
+          command[ 0 ] = (byte)index;
+          Array.ConstrainedCopy( val_bytes, 0, command, 1, val_bytes.Length );
+
+          // A failed send stops the loop, so the counters after it are not written.
+          if( !myWinUsbDevice.CommandOutbound( MaxUsbLength, command ) )
+          {
+            this.SetMessage( "Erro 21802", true );
+            return;
+          }
         }
-        LoadLockUSB( -1 );
+        finally
+        {
+          LoadLockUSB( -1 );
+        }
       }
     }
 
@@ -669,8 +698,8 @@ namespace WinUsbDemo
       if( hh != "" )
       {
         int hh_int = Convert.ToInt32( hh );
-        // Hours of 0 or above 23 reset the whole field to "00:00".
-        if( hh_int <= 0 || hh_int > 23 )
+        // Hours outside 0 to 23 reset the whole field to "00:00".
+        if( hh_int < 0 || hh_int > 23 )
         {
           txt_ctrl.Text = "00:00";
           return;
@@ -697,7 +726,7 @@ namespace WinUsbDemo
           if( mm_int == 60 )
           {
             mm_int = 0;
-            hh = ( Convert.ToInt32( hh ) + 1 ).ToString();
+            hh = ( Convert.ToInt32( hh ) + 1 ).ToString( "00" );
             if( hh == "24" )
               hh = "00";
           }
@@ -756,6 +785,7 @@ namespace WinUsbDemo
       {
         this.txtAudioFileName.Text = open.FileName;
       }
+      open.Dispose();
     }
 
     private void btSendAudio_Click( object sender, EventArgs e )
