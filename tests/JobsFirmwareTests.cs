@@ -107,6 +107,36 @@ namespace WinUsbDemo.Tests
         }
 
         [Fact]
+        public void Firmware_File_Reaching_The_Contacts_Is_Refused()
+        {
+            // MC1R V2: the image starts at 0x4000 and the contacts at 0x1DC00.
+            MainWindow.Run("0x80", w =>
+            {
+                Choose(w, FirmwareFile(0x80, 0x19C01));
+                w.Click("btArquivoFirmware");
+                Assert.Equal("Arquivo de firmware inválido", Message(w));
+            });
+        }
+
+        [Fact]
+        public void Pulse_Firmware_Update_Keeps_The_Whole_Image()
+        {
+            MainWindow.Run("0x12", w =>
+            {
+                Type(w, "txtDelay", "0");
+                w.Call("txtDelay_Leave", w.Get<TextBox>("txtDelay"), EventArgs.Empty);
+                Choose(w, FirmwareFile(0x12, 0x1A000));
+                w.Click("btArquivoFirmware");
+                w.Click("btBootloader");
+                w.WaitUntil(() => w.Get<Button>("btEnviarFirmware").Enabled, "the panel is in the bootloader");
+                w.Click("btEnviarFirmware");
+                w.WaitUntil(() => Message(w) == "Firmware enviado com sucesso", "the firmware is sent", 180);
+                // Image offset 0x197FC lies at 0x0801D7FC.
+                Assert.Equal(Enumerable.Range(0x197FD, 4).Select(i => (byte)i), w.Get<WinUsbDevice>("myWinUsbDevice").ReadFlash(0x0801D7FC, 4));
+            });
+        }
+
+        [Fact]
         public void Advanced_Mode_Shows_The_USB_Tab_That_Writes_And_Reads_Memory()
         {
             MainWindow.Run("0x1A", w =>

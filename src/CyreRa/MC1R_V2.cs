@@ -26,7 +26,7 @@ namespace CyreRa {
 
 		public override uint FirmwareStopAddress {
 			get {
-				return 0x01CC00;
+				return 0x01DC00;
 			}
 		}
 

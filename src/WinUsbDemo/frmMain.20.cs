@@ -26,8 +26,7 @@ namespace WinUsbDemo
         private ucSMSPanel _panelSMS;
 
         /// <summary>
-        /// Builds the window without creating any window handle, because visual styles are
-        /// enabled only after construction.
+        /// Builds the window without creating any window handle.
         /// </summary>
         public frmMain(string[] parametros)
         {
