@@ -174,6 +174,14 @@ namespace WinUsbDemo.Tests
                     "43-21-FF-FF-FF-FF-FF-FF-02-10-1F-FF-FF-02-00",
                     "22-22-FF-FF-FF-FF-FF-FF-00-10-1F-FF-FF-00-00" }, PanelRules(w));
 
+                // A rule edited and then deleted is deleted on the panel.
+                Select(grid, 0);
+                Rule(w, "btEditAccessRule", "3333");
+                Select(grid, 0);
+                w.Click("btDelAccessRule");
+                Assert.Equal("Configuração enviada", Run(w, "btEnviar"));
+                Assert.Equal(new[] { "22-22-FF-FF-FF-FF-FF-FF-00-10-1F-FF-FF-00-00" }, PanelRules(w));
+
                 w.Answer = DialogResult.Yes;
                 w.Click("btClearAccess");
                 Assert.Empty(PanelRules(w));
@@ -203,6 +211,9 @@ namespace WinUsbDemo.Tests
                 w.Click("btImportAccessRule");
                 Assert.Equal("3 registros importados. 1 duplicados ignorados", w.Messages.Last());
                 Assert.Equal(new[] { "101 11999990001", "202 " }, Rows(w.Get<DataGridView>("dataApart"), 2));
+                // Cancelling the file dialog keeps the rules.
+                w.OnDialog = null;
+                w.Click("btImportAccessRule");
                 Choose(w, "202");
                 Assert.Equal(new[] { "Tag_FA_e_AUX AB12", "Senha_AUX 9999" }, RuleRows(w));
 
@@ -364,12 +375,13 @@ namespace WinUsbDemo.Tests
                 string file = TempFile("controle.csv",
                     "\"101\";\"AB12CD\";Wiegand1;Rele1;;;;;127",
                     "\"101\";\"AB12CE\";wiegand3;rele3e4;;;;;127",
-                    "\"202\";\"1234\";;;;;;;127");
+                    "\"202\";\"1234\";;;;;;;127",
+                    "\"202\";\"1234\"");
                 w.Answer = DialogResult.Yes;
                 w.OnDialog = MainWindow.ChooseFile(file);
                 w.Click("btImportAccessRule");
                 w.OnDialog = null;
-                Assert.Equal("3 registros importados", w.Messages.Last());
+                Assert.Equal("3 registros importados. 1 duplicados ignorados", w.Messages.Last());
                 Assert.Equal("Configuração enviada", Run(w, "btEnviar"));
                 Assert.Equal(new[] {
                     "AB-12-CD-FF-FF-FF-FF-FF-00-10-1F-FF-FF-00-00",

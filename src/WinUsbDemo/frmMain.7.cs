@@ -829,9 +829,10 @@ namespace WinUsbDemo
         /// </summary>
         private bool SendChangedAccessRules()
         {
-            // Only entries already on the device need a delete command. A rule that was added and
+            // Only entries already on the device need a delete command; an edited rule that was
+            // then deleted sends it for the device copy it replaced. A rule that was added and
             // then deleted before any sync is skipped in all three passes.
-            var deletedEntries = M_AccessControl_All.Where(t => t.InDeviceMemory && t.Deleted).GroupBy(d => d.Apartamento);
+            var deletedEntries = M_AccessControl_All.Where(t => t.Deleted).Select(t => t.ParentEntry ?? t).Where(t => t.InDeviceMemory).GroupBy(d => d.Apartamento);
 
             // A changed rule is one whose parent copy came from the device. The parent holds the
             // old values the device knows, so the delete is built from it and not from the edited

@@ -233,9 +233,9 @@ namespace WinUsbDemo
         private void ExportAccessRulesToCSV(string fileName, bool isFromControleAcesso = false)
         {
             this.LockForm(true);
-            IEnumerable<AccessControlEntry> enumerable = Enumerable.Where<AccessControlEntry>(this.M_AccessControl_All, delegate(AccessControlEntry t) {
+            IEnumerable<AccessControlEntry> enumerable = Enumerable.ToList<AccessControlEntry>(Enumerable.Where<AccessControlEntry>(this.M_AccessControl_All, delegate(AccessControlEntry t) {
                 return !t.Deleted;
-            });
+            }));
             this.ReleaseForm();
             StreamWriter writer = new StreamWriter(fileName);
             foreach (AccessControlEntry entry in enumerable)
@@ -313,15 +313,14 @@ namespace WinUsbDemo
         {
             if (MessageBox.Show(LanguageMngr.GetStringCI("O processo de importação irá sobreescrever quaisquer configurações atuais. Deseja continuar?"), LanguageMngr.GetStringCI("Atenção"), MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                // The in-memory rules are cleared as soon as the user confirms, even if the file
-                // dialog is then cancelled.
-                this.M_AccessControl_All.Clear();
                 OpenFileDialog dlg_f = new OpenFileDialog
                 {
                     Filter = "CSV |*.csv"
                 };
                 if ((dlg_f.ShowDialog() == DialogResult.OK) && dlg_f.FileName.EndsWith(".csv"))
                 {
+                    // The in-memory rules are cleared only once a file is chosen.
+                    this.M_AccessControl_All.Clear();
                     try
                     {
                         this.ImportAccessRulesFromCSV(dlg_f.FileName, this._equip.IsControleDeAcesso, false);
@@ -348,336 +347,340 @@ namespace WinUsbDemo
         private void ImportAccessRulesFromCSV(string fileName, bool isFromControleAcesso = false, bool isFromSmartGate = false)
         {
             string line;
-            StreamReader reader = new StreamReader(fileName);
-            int num = 0;
-            bool flag = true;
-            List<string> list = new List<string>();
-            this.M_AccessControl_All.Clear();
-            ApartList list2 = this.LoadApartList();
-            // Devices without these interfaces fall back to a limit of 5 apartments and 8
-            // passwords per apartment.
-            int maxExternalAmmountContacts = (this._equip.EquipConst is IExternalMemory) ? ((IExternalMemory)this._equip.EquipConst).MaxExternalAmmountContacts : 5;
-            int maxPassPerApart = (this._equip.EquipConst is IAccessControl) ? ((IAccessControl)this._equip.EquipConst).MaxPassPerApart : 8;
-            // Short aliases from the file are mapped to the output names before validation: fa
-            // becomes fecho, aux becomes rele.
-            Dictionary<string, string> dictionary = new Dictionary<string, string> { { "fa", "fecho" }, { "aux", "rele" } };
-            List<string> list4 = new List<string> { "tag", "senha", "wiegand", "tagewiegand" };
-            // The literal lists are discarded and refilled from the enum names in lower case, so
-            // the accepted values always follow the enums.
-            list4.Clear();
-            foreach (AccessControlEntry.EntryType type in Enumerable.Cast<AccessControlEntry.EntryType>(Enum.GetValues(typeof(AccessControlEntry.EntryType))))
+            using (StreamReader reader = new StreamReader(fileName))
             {
-                list4.Add(type.ToString().ToLowerInvariant());
-            }
-            List<string> list5 = new List<string> { "fecho", "rele", "fechoerele" };
-            list5.Clear();
-            foreach (AccessControlEntry.OutputType type2 in Enumerable.Cast<AccessControlEntry.OutputType>(Enum.GetValues(typeof(AccessControlEntry.OutputType))))
-            {
-                list5.Add(type2.ToString().ToLowerInvariant());
-            }
-            // Access-control and SmartGate files use their own sets of entry and output names.
-            if (isFromControleAcesso)
-            {
-                list4 = new List<string> { "wiegand1", "wiegand2", "wiegand3", "wiegand4", "wiegandtodas" };
-                foreach (AccessControlEntry.InputControleAcesso tipo4 in Enumerable.Cast<AccessControlEntry.InputControleAcesso>(Enum.GetValues(typeof(AccessControlEntry.InputControleAcesso))))
+                int num = 0;
+                bool flag = true;
+                List<string> list = new List<string>();
+                this.M_AccessControl_All.Clear();
+                ApartList list2 = this.LoadApartList();
+                // Devices without these interfaces fall back to a limit of 5 apartments and 8
+                // passwords per apartment.
+                int maxExternalAmmountContacts = (this._equip.EquipConst is IExternalMemory) ? ((IExternalMemory)this._equip.EquipConst).MaxExternalAmmountContacts : 5;
+                int maxPassPerApart = (this._equip.EquipConst is IAccessControl) ? ((IAccessControl)this._equip.EquipConst).MaxPassPerApart : 8;
+                // Short aliases from the file are mapped to the output names before validation: fa
+                // becomes fecho, aux becomes rele.
+                Dictionary<string, string> dictionary = new Dictionary<string, string> { { "fa", "fecho" }, { "aux", "rele" } };
+                List<string> list4 = new List<string> { "tag", "senha", "wiegand", "tagewiegand" };
+                // The literal lists are discarded and refilled from the enum names in lower case, so
+                // the accepted values always follow the enums.
+                list4.Clear();
+                foreach (AccessControlEntry.EntryType type in Enumerable.Cast<AccessControlEntry.EntryType>(Enum.GetValues(typeof(AccessControlEntry.EntryType))))
                 {
-                    list4.Add(tipo4.ToString().ToLowerInvariant());
+                    list4.Add(type.ToString().ToLowerInvariant());
                 }
-                list5 = new List<string> { "rele1", "rele2", "rele1e2", "rele3", "rele4", "rele3e4", "default" };
-                foreach (AccessControlEntry.OutputControleAcesso tipo5 in Enumerable.Cast<AccessControlEntry.OutputControleAcesso>(Enum.GetValues(typeof(AccessControlEntry.OutputControleAcesso))))
+                List<string> list5 = new List<string> { "fecho", "rele", "fechoerele" };
+                list5.Clear();
+                foreach (AccessControlEntry.OutputType type2 in Enumerable.Cast<AccessControlEntry.OutputType>(Enum.GetValues(typeof(AccessControlEntry.OutputType))))
                 {
-                    list5.Add(tipo5.ToString().ToLowerInvariant());
+                    list5.Add(type2.ToString().ToLowerInvariant());
                 }
-            }
-            else if (isFromSmartGate)
-            {
-                list4 = new List<string> { "controle" };
-                list5 = new List<string> { "rele1", "rele2", "rele1e2" };
-            }
-            bool flag2 = true;
-            bool flag3 = true;
-            bool flag4 = true;
-            bool flag5 = false;
-            int num2 = 0;
-            // Setting flag to false stops reading after the current line. This happens when the
-            // user declines to go on at a limit.
-            while (((line = reader.ReadLine()) != null) && flag)
-            {
-                line = line.Trim();
-                if (!string.IsNullOrEmpty(line))
+                // Access-control and SmartGate files use their own sets of entry and output names.
+                if (isFromControleAcesso)
                 {
-                    string[] strArray = line.Split(new[] { ';', ',' });
-                    if (flag3)
+                    list4 = new List<string> { "wiegand1", "wiegand2", "wiegand3", "wiegand4", "wiegandtodas" };
+                    foreach (AccessControlEntry.InputControleAcesso tipo4 in Enumerable.Cast<AccessControlEntry.InputControleAcesso>(Enum.GetValues(typeof(AccessControlEntry.InputControleAcesso))))
                     {
-                        flag3 = false;
-                        // The file is treated as web format only when column 4 is a known entry
-                        // name and column 5 is a known output name.
-                        if (((strArray.Length > 4) && list4.Contains(strArray[4].ToLower())) && ((strArray.Length > 5) && list5.Contains(strArray[5].ToLower())))
-                        {
-                            if (MessageBox.Show(LanguageMngr.GetStringCI("O formato do arquivo corresponde ao exportado pela plataforma Web. Deseja continuar com esse formato?"), LanguageMngr.GetStringCI("Atenção"), MessageBoxButtons.YesNo) == DialogResult.No)
-                            {
-                                return;
-                            }
-                            // Yes joins the block and apartment, so block 2 with apartment 101
-                            // becomes "2101". Cancel aborts the import before anything is added.
-                            DialogResult result = MessageBox.Show(LanguageMngr.GetStringCI("Deseja unir a informação de bloco ao número de apartamento?"), LanguageMngr.GetStringCI("Atenção"), MessageBoxButtons.YesNoCancel);
-                            if (result == DialogResult.Yes)
-                            {
-                                flag4 = false;
-                            }
-                            if (result == DialogResult.Cancel)
-                            {
-                                return;
-                            }
-                            flag2 = false;
-                        }
+                        list4.Add(tipo4.ToString().ToLowerInvariant());
                     }
-                    if (strArray.Length >= 2)
+                    list5 = new List<string> { "rele1", "rele2", "rele1e2", "rele3", "rele4", "rele3e4", "default" };
+                    foreach (AccessControlEntry.OutputControleAcesso tipo5 in Enumerable.Cast<AccessControlEntry.OutputControleAcesso>(Enum.GetValues(typeof(AccessControlEntry.OutputControleAcesso))))
                     {
-                        int num3 = 0;
-                        string str = "";
-                        if (!flag2)
+                        list5.Add(tipo5.ToString().ToLowerInvariant());
+                    }
+                }
+                else if (isFromSmartGate)
+                {
+                    list4 = new List<string> { "controle" };
+                    list5 = new List<string> { "rele1", "rele2", "rele1e2" };
+                }
+                bool flag2 = true;
+                bool flag3 = true;
+                bool flag4 = true;
+                bool flag5 = false;
+                int num2 = 0;
+                // Setting flag to false stops reading after the current line. This happens when the
+                // user declines to go on at a limit.
+                while (((line = reader.ReadLine()) != null) && flag)
+                {
+                    line = line.Trim();
+                    if (!string.IsNullOrEmpty(line))
+                    {
+                        string[] strArray = line.Split(new[] { ';', ',' });
+                        if (flag3)
                         {
-                            str = strArray[num3++];
-                        }
-                        string item = strArray[num3++];
-                        if (!flag4)
-                        {
-                            item = str + item;
-                        }
-                        // Only digits are kept in the apartment, so "Ap 101" becomes "101".
-                        item = new string(Enumerable.ToArray(Enumerable.Where(item, new Func<char, bool>(char.IsDigit))));
-                        if (!flag2)
-                        {
-                            // In the web layout, the column between the apartment and the password
-                            // is skipped.
-                            num3++;
-                        }
-                        string str6 = "0123456789ABCDEF";
-                        string pass = strArray[num3++].ToUpperInvariant();
-                        // Only hex characters are kept in the password, after converting to upper
-                        // case. For example, "ab-12" becomes "AB12".
-                        pass = new string(Enumerable.ToArray(Enumerable.Where(pass, t => Enumerable.Contains(str6, t))));
-                        if (!string.IsNullOrEmpty(item) && !string.IsNullOrEmpty(pass))
-                        {
-                            AccessControlEntry entry = new AccessControlEntry(item, false) {
-                                Password = pass,
-                                IsFromAccessControl = isFromControleAcesso
-                            };
-                            if (isFromControleAcesso)
+                            flag3 = false;
+                            // The file is treated as web format only when column 4 is a known entry
+                            // name and column 5 is a known output name.
+                            if (((strArray.Length > 4) && list4.Contains(strArray[4].ToLower())) && ((strArray.Length > 5) && list5.Contains(strArray[5].ToLower())))
                             {
-                                string str7 = strArray[num3].ToLower();
-                                if (!list4.Contains(str7))
+                                if (MessageBox.Show(LanguageMngr.GetStringCI("O formato do arquivo corresponde ao exportado pela plataforma Web. Deseja continuar com esse formato?"), LanguageMngr.GetStringCI("Atenção"), MessageBoxButtons.YesNo) == DialogResult.No)
                                 {
-                                    // An unknown input name falls back to WiegandTodas, so
-                                    // Enum.Parse does not see an unknown name.
-                                    str7 = AccessControlEntry.InputControleAcesso.WiegandTodas.ToString();
+                                    return;
                                 }
-                                entry.ControleEntryType = (strArray.Length > num3) && (strArray[num3] != "") ? ((AccessControlEntry.InputControleAcesso)Enum.Parse(typeof(AccessControlEntry.InputControleAcesso), str7, true)) : AccessControlEntry.InputControleAcesso.WiegandTodas;
-                                num3++;
-                                entry.ControleOutputType = (strArray.Length > num3) && (strArray[num3] != "") ? ((AccessControlEntry.OutputControleAcesso)Enum.Parse(typeof(AccessControlEntry.OutputControleAcesso), strArray[num3], true)) : AccessControlEntry.OutputControleAcesso.Default;
-                                num3++;
-                                entry.SEntryType = AccessControlEntry.EntryType.None;
-                                entry.SOutputType = AccessControlEntry.OutputType.None;
-                            }
-                            else
-                            {
-                                if (strArray.Length > num3)
+                                // Yes joins the block and apartment, so block 2 with apartment 101
+                                // becomes "2101". Cancel aborts the import before anything is added.
+                                DialogResult result = MessageBox.Show(LanguageMngr.GetStringCI("Deseja unir a informação de bloco ao número de apartamento?"), LanguageMngr.GetStringCI("Atenção"), MessageBoxButtons.YesNoCancel);
+                                if (result == DialogResult.Yes)
                                 {
-                                    string str8 = strArray[num3].ToLower();
-                                    if (dictionary.ContainsKey(str8))
+                                    flag4 = false;
+                                }
+                                if (result == DialogResult.Cancel)
+                                {
+                                    return;
+                                }
+                                flag2 = false;
+                            }
+                        }
+                        if (strArray.Length >= 2)
+                        {
+                            int num3 = 0;
+                            string str = "";
+                            if (!flag2)
+                            {
+                                str = strArray[num3++];
+                            }
+                            string item = strArray[num3++];
+                            if (!flag4)
+                            {
+                                item = str + item;
+                            }
+                            // Only digits are kept in the apartment, so "Ap 101" becomes "101".
+                            item = new string(Enumerable.ToArray(Enumerable.Where(item, new Func<char, bool>(char.IsDigit))));
+                            if (!flag2)
+                            {
+                                // In the web layout, the column between the apartment and the password
+                                // is skipped.
+                                num3++;
+                            }
+                            string str6 = "0123456789ABCDEF";
+                            string pass = strArray[num3++].ToUpperInvariant();
+                            // Only hex characters are kept in the password, after converting to upper
+                            // case. For example, "ab-12" becomes "AB12".
+                            pass = new string(Enumerable.ToArray(Enumerable.Where(pass, t => Enumerable.Contains(str6, t))));
+                            if (!string.IsNullOrEmpty(item) && !string.IsNullOrEmpty(pass))
+                            {
+                                AccessControlEntry entry = new AccessControlEntry(item, false) {
+                                    Password = pass,
+                                    IsFromAccessControl = isFromControleAcesso
+                                };
+                                if (isFromControleAcesso)
+                                {
+                                    string str7 = (strArray.Length > num3) ? strArray[num3].ToLower() : "";
+                                    if (!list4.Contains(str7))
                                     {
-                                        str8 = dictionary[str8];
+                                        // An unknown input name falls back to WiegandTodas, so
+                                        // Enum.Parse does not see an unknown name.
+                                        str7 = AccessControlEntry.InputControleAcesso.WiegandTodas.ToString();
                                     }
-                                    // An unknown entry name falls back to Senha. A missing column
-                                    // also gives Senha, and the index is still advanced so later
-                                    // columns stay aligned.
-                                    if (!list4.Contains(str8))
-                                    {
-                                        str8 = AccessControlEntry.EntryType.Senha.ToString();
-                                    }
-                                    entry.SEntryType = (strArray.Length > num3) && (strArray[num3] != "") ? ((AccessControlEntry.EntryType)Enum.Parse(typeof(AccessControlEntry.EntryType), str8, true)) : AccessControlEntry.EntryType.Senha;
+                                    entry.ControleEntryType = (strArray.Length > num3) && (strArray[num3] != "") ? ((AccessControlEntry.InputControleAcesso)Enum.Parse(typeof(AccessControlEntry.InputControleAcesso), str7, true)) : AccessControlEntry.InputControleAcesso.WiegandTodas;
                                     num3++;
+                                    entry.ControleOutputType = (strArray.Length > num3) && list5.Contains(strArray[num3].ToLower()) ? ((AccessControlEntry.OutputControleAcesso)Enum.Parse(typeof(AccessControlEntry.OutputControleAcesso), strArray[num3], true)) : AccessControlEntry.OutputControleAcesso.Default;
+                                    num3++;
+                                    entry.SEntryType = AccessControlEntry.EntryType.None;
+                                    entry.SOutputType = AccessControlEntry.OutputType.None;
                                 }
                                 else
                                 {
-                                    entry.SEntryType = AccessControlEntry.EntryType.Senha;
-                                    num3++;
-                                }
-                                if (strArray.Length > num3)
-                                {
-                                    string str9 = strArray[num3].ToLower();
-                                    if (dictionary.ContainsKey(str9))
+                                    if (strArray.Length > num3)
                                     {
-                                        str9 = dictionary[str9];
+                                        string str8 = strArray[num3].ToLower();
+                                        if (dictionary.ContainsKey(str8))
+                                        {
+                                            str8 = dictionary[str8];
+                                        }
+                                        // An unknown entry name falls back to Senha. A missing column
+                                        // also gives Senha, and the index is still advanced so later
+                                        // columns stay aligned.
+                                        if (!list4.Contains(str8))
+                                        {
+                                            str8 = AccessControlEntry.EntryType.Senha.ToString();
+                                        }
+                                        entry.SEntryType = (strArray.Length > num3) && (strArray[num3] != "") ? ((AccessControlEntry.EntryType)Enum.Parse(typeof(AccessControlEntry.EntryType), str8, true)) : AccessControlEntry.EntryType.Senha;
+                                        num3++;
                                     }
-                                    // An unknown output name falls back to Fecho. As above, the
-                                    // index advances even when the column is missing.
-                                    if (!list5.Contains(str9))
+                                    else
                                     {
-                                        str9 = AccessControlEntry.OutputType.Fecho.ToString();
+                                        entry.SEntryType = AccessControlEntry.EntryType.Senha;
+                                        num3++;
                                     }
-                                    entry.SOutputType = (strArray.Length > num3) && (strArray[num3] != "") ? ((AccessControlEntry.OutputType)Enum.Parse(typeof(AccessControlEntry.OutputType), str9, true)) : AccessControlEntry.OutputType.Fecho;
-                                    num3++;
+                                    if (strArray.Length > num3)
+                                    {
+                                        string str9 = strArray[num3].ToLower();
+                                        if (dictionary.ContainsKey(str9))
+                                        {
+                                            str9 = dictionary[str9];
+                                        }
+                                        // An unknown output name falls back to Fecho. As above, the
+                                        // index advances even when the column is missing.
+                                        if (!list5.Contains(str9))
+                                        {
+                                            str9 = AccessControlEntry.OutputType.Fecho.ToString();
+                                        }
+                                        entry.SOutputType = (strArray.Length > num3) && (strArray[num3] != "") ? ((AccessControlEntry.OutputType)Enum.Parse(typeof(AccessControlEntry.OutputType), str9, true)) : AccessControlEntry.OutputType.Fecho;
+                                        num3++;
+                                    }
+                                    else
+                                    {
+                                        entry.SOutputType = AccessControlEntry.OutputType.Fecho;
+                                        num3++;
+                                    }
                                 }
-                                else
+                                // A Senha entry must have exactly 4 hex characters after filtering.
+                                // Otherwise reading stops here; the entries before it are kept, their
+                                // new apartments saved and the summary shown.
+                                if ((pass.Length != 4) && (entry.SEntryType == AccessControlEntry.EntryType.Senha))
                                 {
-                                    entry.SOutputType = AccessControlEntry.OutputType.Fecho;
-                                    num3++;
+                                    MessageBox.Show(LanguageMngr.GetStringCI("Formato incorreto de senha para o apartamento {0} - {1}").Format(new object[] { item, pass }));
+                                    flag = false;
+                                    continue;
                                 }
-                            }
-                            // A Senha entry must have exactly 4 hex characters after filtering.
-                            // Otherwise the whole import stops here, with no summary message.
-                            if ((pass.Length != 4) && (entry.SEntryType == AccessControlEntry.EntryType.Senha))
-                            {
-                                MessageBox.Show(LanguageMngr.GetStringCI("Formato incorreto de senha para o apartamento {0} - {1}").Format(new object[] { item, pass }));
-                                return;
-                            }
-                            // Each date or time field is optional. The index always advances so
-                            // the columns stay fixed. DateTime.Parse throws on text it cannot
-                            // read, and the button handler shows that error.
-                            if ((strArray.Length > num3) && (strArray[num3] != ""))
-                            {
-                                entry.BeginingDate = new DateTime?(DateTime.Parse(strArray[num3]));
-                            }
-                            num3++;
-                            if ((strArray.Length > num3) && (strArray[num3] != ""))
-                            {
-                                entry.BeginingTime = new DateTime?(DateTime.Parse(strArray[num3]));
-                            }
-                            num3++;
-                            if ((strArray.Length > num3) && (strArray[num3] != ""))
-                            {
-                                entry.EndingDate = new DateTime?(DateTime.Parse(strArray[num3]));
-                            }
-                            num3++;
-                            if ((strArray.Length > num3) && (strArray[num3] != ""))
-                            {
-                                entry.EndingTime = new DateTime?(DateTime.Parse(strArray[num3]));
-                            }
-                            num3++;
-                            // In the native layout, the weekdays are one raw byte, as written by
-                            // the export.
-                            if (flag2)
-                            {
+                                // Each date or time field is optional. The index always advances so
+                                // the columns stay fixed. DateTime.Parse throws on text it cannot
+                                // read, and the button handler shows that error.
                                 if ((strArray.Length > num3) && (strArray[num3] != ""))
                                 {
-                                    entry.WeekRange.RawValue = byte.Parse(strArray[num3]);
+                                    entry.BeginingDate = new DateTime?(DateTime.Parse(strArray[num3]));
                                 }
                                 num3++;
-                            }
-                            else
-                            {
-                                // In the web layout, the remaining columns are localized weekday
-                                // abbreviations. They are combined into an empty mask, and unknown
-                                // tokens are ignored.
-                                entry.WeekRange.RawValue = 0;
-                                while (num3 < strArray.Length)
+                                if ((strArray.Length > num3) && (strArray[num3] != ""))
                                 {
-                                    string str10 = strArray[num3].ToLower();
-                                    if (!(str10 == ""))
+                                    entry.BeginingTime = new DateTime?(DateTime.Parse(strArray[num3]));
+                                }
+                                num3++;
+                                if ((strArray.Length > num3) && (strArray[num3] != ""))
+                                {
+                                    entry.EndingDate = new DateTime?(DateTime.Parse(strArray[num3]));
+                                }
+                                num3++;
+                                if ((strArray.Length > num3) && (strArray[num3] != ""))
+                                {
+                                    entry.EndingTime = new DateTime?(DateTime.Parse(strArray[num3]));
+                                }
+                                num3++;
+                                // In the native layout, the weekdays are one raw byte, as written by
+                                // the export.
+                                if (flag2)
+                                {
+                                    if ((strArray.Length > num3) && (strArray[num3] != ""))
                                     {
-                                        if (str10 == LanguageMngr.GetStringCI("dom"))
-                                        {
-                                            entry.WeekRange.Domingo = true;
-                                        }
-                                        if (str10 == LanguageMngr.GetStringCI("seg"))
-                                        {
-                                            entry.WeekRange.Segunda = true;
-                                        }
-                                        if (str10 == LanguageMngr.GetStringCI("ter"))
-                                        {
-                                            entry.WeekRange.Terca = true;
-                                        }
-                                        if (str10 == LanguageMngr.GetStringCI("qua"))
-                                        {
-                                            entry.WeekRange.Quarta = true;
-                                        }
-                                        if (str10 == LanguageMngr.GetStringCI("qui"))
-                                        {
-                                            entry.WeekRange.Quinta = true;
-                                        }
-                                        if (str10 == LanguageMngr.GetStringCI("sex"))
-                                        {
-                                            entry.WeekRange.Sexta = true;
-                                        }
-                                        if (str10 == LanguageMngr.GetStringCI("sab"))
-                                        {
-                                            entry.WeekRange.Sabado = true;
-                                        }
+                                        entry.WeekRange.RawValue = byte.Parse(strArray[num3]);
                                     }
                                     num3++;
                                 }
-                            }
-                            // An entry counts as a duplicate when password, apartment and entry
-                            // type all match. Duplicates are counted in num2 and not added.
-                            Predicate<AccessControlEntry> pred = isFromControleAcesso
-                                ? new Predicate<AccessControlEntry>(t => ((t.Password == pass) && (t.Apartamento == item)) && (t.ControleEntryType == entry.ControleEntryType))
-                                : new Predicate<AccessControlEntry>(t => ((t.Password == pass) && (t.Apartamento == item)) && (t.SEntryType == entry.SEntryType));
-                            if (!Enumerable.Any(this.M_AccessControl_All, t => pred(t)))
-                            {
-                                // A line that would go past the per-apartment limit is skipped.
-                                // Only Yes keeps the import going.
-                                if (Enumerable.Count(this.M_AccessControl_All, t => t.Apartamento == item) >= maxPassPerApart)
+                                else
                                 {
-                                    if (MessageBox.Show(LanguageMngr.GetStringCI("número máximo de senhas para o apartamento {0} atingido! Deseja continuar com a importação?").Format(new object[] { item }), LanguageMngr.GetStringCI("Aviso"), MessageBoxButtons.YesNoCancel) != DialogResult.Yes)
+                                    // In the web layout, the remaining columns are localized weekday
+                                    // abbreviations. They are combined into an empty mask, and unknown
+                                    // tokens are ignored.
+                                    entry.WeekRange.RawValue = 0;
+                                    while (num3 < strArray.Length)
                                     {
-                                        flag = false;
+                                        string str10 = strArray[num3].ToLower();
+                                        if (!(str10 == ""))
+                                        {
+                                            if (str10 == LanguageMngr.GetStringCI("dom"))
+                                            {
+                                                entry.WeekRange.Domingo = true;
+                                            }
+                                            if (str10 == LanguageMngr.GetStringCI("seg"))
+                                            {
+                                                entry.WeekRange.Segunda = true;
+                                            }
+                                            if (str10 == LanguageMngr.GetStringCI("ter"))
+                                            {
+                                                entry.WeekRange.Terca = true;
+                                            }
+                                            if (str10 == LanguageMngr.GetStringCI("qua"))
+                                            {
+                                                entry.WeekRange.Quarta = true;
+                                            }
+                                            if (str10 == LanguageMngr.GetStringCI("qui"))
+                                            {
+                                                entry.WeekRange.Quinta = true;
+                                            }
+                                            if (str10 == LanguageMngr.GetStringCI("sex"))
+                                            {
+                                                entry.WeekRange.Sexta = true;
+                                            }
+                                            if (str10 == LanguageMngr.GetStringCI("sab"))
+                                            {
+                                                entry.WeekRange.Sabado = true;
+                                            }
+                                        }
+                                        num3++;
                                     }
+                                }
+                                // An entry counts as a duplicate when password, apartment and entry
+                                // type all match. Duplicates are counted in num2 and not added.
+                                Predicate<AccessControlEntry> pred = isFromControleAcesso
+                                    ? new Predicate<AccessControlEntry>(t => ((t.Password == pass) && (t.Apartamento == item)) && (t.ControleEntryType == entry.ControleEntryType))
+                                    : new Predicate<AccessControlEntry>(t => ((t.Password == pass) && (t.Apartamento == item)) && (t.SEntryType == entry.SEntryType));
+                                if (!Enumerable.Any(this.M_AccessControl_All, t => pred(t)))
+                                {
+                                    // A line that would go past the per-apartment limit is skipped.
+                                    // Only Yes keeps the import going.
+                                    if (Enumerable.Count(this.M_AccessControl_All, t => t.Apartamento == item) >= maxPassPerApart)
+                                    {
+                                        if (MessageBox.Show(LanguageMngr.GetStringCI("número máximo de senhas para o apartamento {0} atingido! Deseja continuar com a importação?").Format(new object[] { item }), LanguageMngr.GetStringCI("Aviso"), MessageBoxButtons.YesNoCancel) != DialogResult.Yes)
+                                        {
+                                            flag = false;
+                                        }
+                                        continue;
+                                    }
+                                    // The apartment count is the new apartments from this file plus
+                                    // the distinct ones already saved. The limit applies only to an
+                                    // apartment that would be new.
+                                    int num5 = Enumerable.Count(list) + list2.CountDistinct();
+                                    bool flag6 = !list.Contains(item) && (list2.Count(item) == 0);
+                                    if ((num5 >= maxExternalAmmountContacts) && flag6)
+                                    {
+                                        if (MessageBox.Show(LanguageMngr.GetStringCI("Número máximo de apartamentos atingido! Deseja continuar com a importação?"), LanguageMngr.GetStringCI("Aviso"), MessageBoxButtons.YesNoCancel) != DialogResult.Yes)
+                                        {
+                                            flag = false;
+                                        }
+                                        continue;
+                                    }
+                                    if (!this.M_Apartamentos.Contains(item) && !this.M_Apartamentos_Access.Contains(item))
+                                    {
+                                        this.M_Apartamentos_Access.Add(item);
+                                    }
+                                    if (!list.Contains(item) && (list2.Count(item) <= 0))
+                                    {
+                                        list.Add(item);
+                                    }
+                                    this.M_AccessControl_All.Add(entry);
+                                    num++;
                                     continue;
                                 }
-                                // The apartment count is the new apartments from this file plus
-                                // the distinct ones already saved. The limit applies only to an
-                                // apartment that would be new.
-                                int num5 = Enumerable.Count(list) + list2.CountDistinct();
-                                bool flag6 = !list.Contains(item) && (list2.Count(item) == 0);
-                                if ((num5 >= maxExternalAmmountContacts) && flag6)
-                                {
-                                    if (MessageBox.Show(LanguageMngr.GetStringCI("Número máximo de apartamentos atingido! Deseja continuar com a importação?"), LanguageMngr.GetStringCI("Aviso"), MessageBoxButtons.YesNoCancel) != DialogResult.Yes)
-                                    {
-                                        flag = false;
-                                    }
-                                    continue;
-                                }
-                                if (!this.M_Apartamentos.Contains(item) && !this.M_Apartamentos_Access.Contains(item))
-                                {
-                                    this.M_Apartamentos_Access.Add(item);
-                                }
-                                if (!list.Contains(item) && (list2.Count(item) <= 0))
-                                {
-                                    list.Add(item);
-                                }
-                                this.M_AccessControl_All.Add(entry);
-                                num++;
-                                continue;
+                                num2++;
                             }
-                            num2++;
                         }
                     }
                 }
-            }
-            reader.Close();
-            // The new apartments are added to the saved apartment list before the grid is rebuilt.
-            // The summary then reports how many entries were imported and how many duplicates were
-            // skipped.
-            if (!flag5)
-            {
-                if (list.Count > 0)
+                reader.Close();
+                // The new apartments are added to the saved apartment list before the grid is rebuilt.
+                // The summary then reports how many entries were imported and how many duplicates were
+                // skipped.
+                if (!flag5)
                 {
-                    ApartList list3 = this.LoadApartList();
-                    foreach (string str4 in list)
+                    if (list.Count > 0)
                     {
-                        this.AddAppartEntryList(str4, null, list3, false);
+                        ApartList list3 = this.LoadApartList();
+                        foreach (string str4 in list)
+                        {
+                            this.AddAppartEntryList(str4, null, list3, false);
+                        }
+                        this.ClearApartList();
+                        this.PopulateApartList(list3);
                     }
-                    this.ClearApartList();
-                    this.PopulateApartList(list3);
+                    string text = LanguageMngr.GetStringCI("{0} registros importados").Format(new object[] { num });
+                    if (num2 > 0)
+                    {
+                        text = text + ". " + LanguageMngr.GetStringCI("{0} duplicados ignorados").Format(new object[] { num2 });
+                    }
+                    MessageBox.Show(text);
                 }
-                string text = LanguageMngr.GetStringCI("{0} registros importados").Format(new object[] { num });
-                if (num2 > 0)
-                {
-                    text = text + ". " + LanguageMngr.GetStringCI("{0} duplicados ignorados").Format(new object[] { num2 });
-                }
-                MessageBox.Show(text);
             }
         }
 
@@ -773,8 +776,8 @@ namespace WinUsbDemo
                         }
                         else
                         {
-                            int num = Convert.ToInt32(str);
-                            if ((num < 0) || (num > 0x80))
+                            int num;
+                            if (!int.TryParse(str, out num) || (num < 0) || (num > 0x80))
                             {
                                 MessageBox.Show(LanguageMngr.GetStringCI("Endereço Inválido [0-128]"));
                                 this.dgViewAccessControl.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "1";
@@ -789,8 +792,8 @@ namespace WinUsbDemo
                         }
                         else
                         {
-                            int num2 = Convert.ToInt32(str);
-                            if ((num2 <= 0) || (num2 > 15))
+                            int num2;
+                            if (!int.TryParse(str, out num2) || (num2 <= 0) || (num2 > 15))
                             {
                                 MessageBox.Show(LanguageMngr.GetStringCI("Tempo Inválido [1-15]"));
                                 this.dgViewAccessControl.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "4";
@@ -805,8 +808,8 @@ namespace WinUsbDemo
                         }
                         else
                         {
-                            int num3 = Convert.ToInt32(str);
-                            if ((num3 < 0) || (num3 > 7))
+                            int num3;
+                            if (!int.TryParse(str, out num3) || (num3 < 0) || (num3 > 7))
                             {
                                 MessageBox.Show(LanguageMngr.GetStringCI("Saída Inválida [0-7]"));
                                 this.dgViewAccessControl.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "1";
