@@ -82,6 +82,11 @@ namespace WinUsbDemo
         /// Result of the last Wi-Fi scan, as the WifiStatus text ("name",-60)("other",-72).
         /// </summary>
         string wifiFound = "";
+        /// <summary>
+        /// For the tests: a flash address that cannot be read, as with a faulty cell; a read
+        /// request that covers it fails. Null (the default): every address reads.
+        /// </summary>
+        internal uint? UnreadableAddress;
 
         public WinUsbDevice()
         {
@@ -176,7 +181,7 @@ namespace WinUsbDemo
                 switch (cmd)
                 {
                     case 0x10: // read request [address u32 LE, length]
-                        if (payload.Length < 5)
+                        if (payload.Length < 5 || UnreadableAddress - Address(payload) < payload[4])
                             return false;
                         readAddress = Address(payload);
                         readLength = payload[4];

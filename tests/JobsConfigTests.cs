@@ -270,5 +270,19 @@ namespace WinUsbDemo.Tests
                 Assert.Equal("Configuração enviada", Message(w));
             });
         }
+
+        [Fact]
+        public void A_Config_Block_That_Cannot_Be_Read_Is_Left_As_It_Is()
+        {
+            Start("0x1A", w =>
+            {
+                byte[] before = PanelConfig(w);
+                w.Get<WinUsbDevice>("myWinUsbDevice").UnreadableAddress = w.Get<EquipCTR>("_equip").EquipConst.ConfigAddress;
+                SetText(w, "txtTempoForaGancho", "12");
+                Run(w, "btEnviar");
+                Assert.Equal("Erro ao enviar a configuração. Tente novamente", Message(w));
+                Assert.Equal(before, PanelConfig(w));
+            });
+        }
     }
 }

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using CyreRa;
 using Xunit;
 
 namespace WinUsbDemo.Tests
@@ -242,6 +243,71 @@ namespace WinUsbDemo.Tests
                 w.Click("btPulseMoveDown");
                 w.Click("btPulseRemove");
                 Assert.Equal(new[] { "103", "101", "102" }, Items(w, "listContactPulse"));
+            });
+        }
+
+        static string Send(MainWindow w)
+        {
+            w.Click("btEnviar");
+            w.WaitUntil(() => !w.Get<BackgroundWorker>("SetSettingsBack").IsBusy, "the lists are sent");
+            return Message(w);
+        }
+
+        /// <summary>
+        /// A contact slot whose flash cannot be read: the MC1T reads each write back as it goes,
+        /// so there the write of a contact of each list fails; the Bravo Pro and the MPC-1T write
+        /// it, and the send's own read-back fails. Either way the send reports the error.
+        /// </summary>
+        [Fact]
+        public void A_Contact_That_Is_Not_Written_Or_Not_Read_Back_Fails_The_Send()
+        {
+            MainWindow.Run("0x61", w =>
+            {
+                w.Get<WinUsbDevice>("myWinUsbDevice").UnreadableAddress = w.Get<EquipCTR>("_equip").EquipConst.ContactAddress;
+                Type(w, "txtAddList1", "1234", true);
+                Assert.Equal("Erro 7142", Send(w));
+                w.Click("btClearList1");
+                Type(w, "txtAddList2", "1234", true);
+                Assert.Equal("Erro 7230", Send(w));
+                w.Click("btClearList2");
+                Type(w, "txtAddList3", "1234", true);
+                Assert.Equal("Erro 7316", Send(w));
+            });
+            MainWindow.Run("0x1A", w =>
+            {
+                w.Get<WinUsbDevice>("myWinUsbDevice").UnreadableAddress = w.Get<EquipCTR>("_equip").EquipConst.ContactAddress;
+                Type(w, "txtAddList3", "1234", true);
+                Assert.Equal("Erro 7316", Send(w));
+            });
+            MainWindow.Run("0x7A", w =>
+            {
+                // The porter contacts follow the apartment table (empty here); the third list
+                // starts one slot after the first list's last slot.
+                uint first = w.Get<EquipCTR>("_equip").EquipConst.ContactAddress + (uint)w.Get<DataGridView>("dataApart").RowCount * 8;
+                w.Get<WinUsbDevice>("myWinUsbDevice").UnreadableAddress = first;
+                Type(w, "txtAddList1", "1234", true);
+                Assert.Equal("Erro 2657", Send(w));
+                w.Click("btClearList1");
+                w.Get<WinUsbDevice>("myWinUsbDevice").UnreadableAddress = first + 8;
+                Type(w, "txtAddList3", "4321", true);
+                Assert.Equal("Erro 7011", Send(w));
+            });
+        }
+
+        /// <summary>
+        /// carregarAlarme lists the alarm numbers of its five 8-byte slots, each with as many
+        /// digits as Dígitos locais; an odd count takes the last digit from a high nibble.
+        /// </summary>
+        [Fact]
+        public void Alarm_Numbers_Load_From_Their_Five_Slots()
+        {
+            MainWindow.Run("0x71", w =>
+            {
+                for (uint i = 0; i < 5; i++)
+                    w.Call("ProgMem", (uint)(0xFC40 + 8 * i), new byte[] { 0x12, 0x34, (byte)(0x50 + i), 0x7F, 0xFF, 0xFF, 0xFF, 0xFF }, (byte)0x8F, false);
+                w.Get<Control>("txtDigitosLocal").Text = "07";
+                w.Call("carregarAlarme", 0xFC40u);
+                Assert.Equal(new[] { "1234507", "1234517", "1234527", "1234537", "1234547" }, Items(w, "listContact2"));
             });
         }
     }

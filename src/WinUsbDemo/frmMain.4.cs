@@ -325,11 +325,10 @@ namespace WinUsbDemo
             string alarme = "";
 
             ClearContactList(listContact2);
-            // The loop always runs 5 times, reading the same endereco each time; end_temp is
-            // advanced but never read.
+            // The loop always runs 5 times, reading the 8-byte slot at end_temp each time.
             for (; k < 5; k++)
             {
-                if (!ReadMem(ref dt, endereco))
+                if (!ReadMem(ref dt, end_temp))
                 {
                     SetMessage("Erro 3146", true);
                     return;
@@ -346,17 +345,17 @@ namespace WinUsbDemo
                     }
                     if ((digitos % 2) == 1)
                     {
-                        // With an odd digit count, the last byte is first overwritten with 0xF0,
-                        // so the value appended does not come from memory.
-                        dt[i] = 0xf0;
-                        int ov = Convert.ToInt16(dt[i]) << 4;
+                        // With an odd digit count, the last digit is the high nibble of the next
+                        // byte; its low nibble is the 'F' filler.
+                        dt[i] &= 0xf0;
+                        int ov = Convert.ToInt16(dt[i]) >> 4;
                         dt[i] = Convert.ToByte(ov);
                         alarme += Convert.ToString(dt[i]);
                     }
                     InsertContactList(listContact2, alarme);
                     alarme = "";
-                    end_temp += 8;
                 }
+                end_temp += 8;
             }
         }
 
@@ -378,6 +377,7 @@ namespace WinUsbDemo
                 if (!ReadMem(EP, CODES))
                 {
                     SetMessage("Erro 6435", true);
+                    return;
                 }
                 // Each USB read is split into 16-byte records. A record starting with 0xFF is
                 // empty.
@@ -669,7 +669,10 @@ namespace WinUsbDemo
                         byte[] check = new byte[BOX.Length];
 
                         if (!ReadMem(ref check, CODES_DOIS))
+                        {
+                            sendstate = false;
                             continue;
+                        }
 
                         for (int k = 0; k < check.Length; k++)
                         {
@@ -731,7 +734,7 @@ namespace WinUsbDemo
                         errorCount++;
                         if (status)
                         {
-                            sendstate = true;
+                            sendstate = false;
                             byte[] check = new byte[BOX.Length];
                             if (ReadMem(ref check, CODES_DOIS))
                             {
@@ -825,7 +828,7 @@ namespace WinUsbDemo
 
                     dt[7] = 0xFF;
                     contErro = 0;
-                    valido = true;
+                    valido = false;
                     do
                     {
                         bool status = ProgMem(CODES, dt, 0x8f, false);
@@ -851,16 +854,15 @@ namespace WinUsbDemo
                 }
 
                 CODELST = LoadList(listContact2);
-                // These != tests joined with || are always true, so this block runs for every
-                // device type.
-                if (_equip.Tipo != 80 || _equip.Tipo != 81 || _equip.Tipo != 114 || _equip.Tipo != 113 || _equip.Tipo != 128)
+                // The porter types 80, 114 and 113 keep their alarm slots in this list, and
+                // SendAlarmeConfig writes them.
+                if (_equip.Tipo != 80 && _equip.Tipo != 114 && _equip.Tipo != 113)
                 {
                     cont = listContact2.Items.Count;
                     for (int i = 0; i < cont; i++)
                     {
-                        // This test reads the last list entry, not the current one. If that entry
-                        // contains "-", every entry in listContact2 is skipped.
-                        ct = CODELST[cont - 1];
+                        // Entries with "-" (the "n - " porter slots) are skipped.
+                        ct = CODELST[i];
                         if (ct.Contains("-"))
                         {
                             continue;
@@ -893,7 +895,7 @@ namespace WinUsbDemo
                         }
 
                         contErro = 0;
-                        valido = true;
+                        valido = false;
                         do
                         {
                             bool status = ProgMem(CODES, dt, 0x8f, false);
@@ -956,7 +958,7 @@ namespace WinUsbDemo
                     }
 
                     int errorCount = 0;
-                    bool sendstate = true;
+                    bool sendstate = false;
                     do
                     {
                         bool status = ProgMem(CODES, dt, 0x8f, false);
@@ -964,7 +966,7 @@ namespace WinUsbDemo
                         errorCount += 1;
                         if (status)
                         {
-                            sendstate = true;
+                            sendstate = false;
                             byte[] check = new byte[dt.Length];
                             if (ReadMem(ref check, CODES))
                             {
@@ -1015,7 +1017,11 @@ namespace WinUsbDemo
             {
                 dataConfig = new byte[256];
             }
-            ReadMem(ref dataConfig, endereco);
+            if (!ReadMem(ref dataConfig, endereco))
+            {
+                SetMessage("Erro ao enviar a configuração. Tente novamente", true);
+                return false;
+            }
 
             // ReadConfig reads form controls, so it runs on the UI thread. It gives null for a
             // value it cannot store, and then the panel's block is left as it is.
@@ -1108,7 +1114,8 @@ namespace WinUsbDemo
             if (_equip.Tipo == 144)
             {
                 //Endereço para APN na memória.
-                enviarConfigGPRS(CApnAddress);
+                if (!enviarConfigGPRS(CApnAddress))
+                    return false;
             }
 
             if(_equip.HasAPNConfig)

@@ -28,7 +28,7 @@ namespace WinUsbDemo
 		/// account, 8-15 number, then user, password and access point at 32, 64 and 96, server
 		/// address at 128, port after it.
 		/// </summary>
-		void enviarConfigGPRS(uint address)
+		bool enviarConfigGPRS(uint address)
 			{
 			try
 				{
@@ -36,14 +36,14 @@ namespace WinUsbDemo
 				var config = new byte[32 * 4 + MaxUsbLength + 5];
 
 				var bits = 0;
-				bits |= 0; // alarm SMS
-				bits |= 2; // alarm GPRS
+				bits |= rbAlarmeSMS.Checked ? 1 : 0; // alarm SMS
+				bits |= rbAlarmeGPRS.Checked ? 2 : 0; // alarm GPRS
 				bits |= _panelGPRS.chExclusiveGPRS.Checked ? 4 : 0;
 				config[i] = (byte)(bits);
 
 				i = 1;
 				// Stored in tens of seconds, so "60" is written as 6; Convert.ToByte throws above
-				// 255, and the empty catch then drops the whole write.
+				// 255, and the catch then reports the value as invalid and writes nothing.
 				config[i] = String.IsNullOrEmpty(_panelGPRS.txtKeepAliveTime.Text) ? (byte)6 : (byte)(Convert.ToByte(_panelGPRS.txtKeepAliveTime.Text) / 10);
 
 				i = 4;
@@ -77,10 +77,12 @@ namespace WinUsbDemo
 				str = TSGetTextControl(_panelGPRS.txtPort);
 				Array.ConstrainedCopy(GetArrayPadded(str, 5), 0, config, i, 5);
 
-				ProgMem(address, config, 143, false);
+				return ProgMem(address, config, 143, false);
 				}
 			catch (Exception)
 				{
+				SetMessage("Valor inválido", true);
+				return false;
 				}
 			}
 
