@@ -65,8 +65,10 @@ namespace WinUsbDemo.Tests
                 }
             });
             thread.SetApartmentState(ApartmentState.STA);
+            // A window that hangs fails its test and does not keep the test run alive.
+            thread.IsBackground = true;
             thread.Start();
-            thread.Join();
+            if (!thread.Join(TimeSpan.FromMinutes(5))) throw new TimeoutException("The window's thread did not end");
             if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
         }
 

@@ -190,8 +190,8 @@ namespace WinUsbDemo
             string line = null;
             int first = print_index;
 
-            //Get number of lines per page...
-            int linesPerPage = (int)(ev.MarginBounds.Height / printFont.GetHeight(ev.Graphics));
+            //Get number of lines per page, at least one so that each page moves the job on...
+            int linesPerPage = Math.Max(1, (int)(ev.MarginBounds.Height / printFont.GetHeight(ev.Graphics)));
 
             //Cycle through lines one by one...
             while ((print_index < linesToPrint.Count()) && (print_index - first < linesPerPage))
