@@ -104,12 +104,7 @@ namespace WinUsbDemo.Tests
                 Assert.Equal("Arquivo de firmware inválido", Message(w));
                 Assert.False(w.Get<Button>("btBootloader").Enabled);
             });
-        }
-
-        [Fact]
-        public void Firmware_File_Reaching_The_Contacts_Is_Refused()
-        {
-            // MC1R V2: the image starts at 0x4000 and the contacts at 0x1DC00.
+            // MC1R V2: the image starts at 0x4000 and must end before the contacts at 0x1DC00.
             MainWindow.Run("0x80", w =>
             {
                 Choose(w, FirmwareFile(0x80, 0x19C01));
