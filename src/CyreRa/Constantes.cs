@@ -21,8 +21,8 @@ namespace CyreRa
         /// from another.
         /// </summary>
         public override Byte FirmwareCode { get { return (byte)97; } }
-        public override int MaxAgenda { get { return (int)1000; } }
-        public override bool VerifyRequired { get { return (bool)true; } }
+        public override int MaxAgenda { get { return 1000; } }
+        public override bool VerifyRequired { get { return true; } }
 
     }
     /// <summary>
@@ -38,8 +38,8 @@ namespace CyreRa
         public override string Name { get { return "MC1T V8 BA "; } }
         public override Byte FirmwareCode { get { return (byte)98; } }
 
-        public override int MaxAgenda { get { return (int)1000; } }
-        public override bool VerifyRequired { get { return (bool)true; } }
+        public override int MaxAgenda { get { return 1000; } }
+        public override bool VerifyRequired { get { return true; } }
 
     }
     public class MC1T3G_V1 : EquipConstants
@@ -51,8 +51,8 @@ namespace CyreRa
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "MC1T 3G V1 "; } }
         public override Byte FirmwareCode { get { return (byte)106; } }
-        public override int MaxAgenda { get { return (int)1000; } }
-        public override bool VerifyRequired { get { return (bool)true; } }
+        public override int MaxAgenda { get { return 1000; } }
+        public override bool VerifyRequired { get { return true; } }
     }
     /// <summary>
     /// The GSM and GPRS units put contacts at 0xF800, not 0xDC00, and hold only 100 entries. Keep
@@ -68,8 +68,8 @@ namespace CyreRa
         public override string Name { get { return "MP1T GSM "; } }
         public override Byte FirmwareCode { get { return (byte)113; } }
 
-        public override int MaxAgenda { get { return (int)100; } }
-        public override bool VerifyRequired { get { return (bool)true; } }
+        public override int MaxAgenda { get { return 100; } }
+        public override bool VerifyRequired { get { return true; } }
     }
     public class MP_1T_GPRS : EquipConstants
     {
@@ -81,8 +81,8 @@ namespace CyreRa
         public override string Name { get { return "MP1T GPRS "; } }
         public override Byte FirmwareCode { get { return (byte)114; } }
 
-        public override int MaxAgenda { get { return (int)100; } }
-        public override bool VerifyRequired { get { return (bool)true; } }
+        public override int MaxAgenda { get { return 100; } }
+        public override bool VerifyRequired { get { return true; } }
     }
     /// <summary>
     /// Firmware stops at 0xC800, below HotLine at 0xCC00. That keeps the firmware range clear of
@@ -102,8 +102,8 @@ namespace CyreRa
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "MPC-1T "; } }
         public override Byte FirmwareCode { get { return (byte)120; } }
-        public override int MaxAgenda { get { return (int)1000; } }
-        public override bool VerifyRequired { get { return (bool)true; } }
+        public override int MaxAgenda { get { return 1000; } }
+        public override bool VerifyRequired { get { return true; } }
 
     }
     /// <summary>
@@ -119,8 +119,8 @@ namespace CyreRa
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "Leitor TAG "; } }
         public override Byte FirmwareCode { get { return (byte)61; } }
-        public override int MaxAgenda { get { return (int)350; } }
-        public override bool VerifyRequired { get { return (bool)false; } }
+        public override int MaxAgenda { get { return 350; } }
+        public override bool VerifyRequired { get { return false; } }
         public int MaxExternalAmmountContacts { get { return 10000; } }
 
     }
@@ -137,7 +137,7 @@ namespace CyreRa
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "Telemetrix "; } }
         public override Byte FirmwareCode { get { return (byte)34; } }
-        public override int MaxAgenda { get { return (int)350; } }
+        public override int MaxAgenda { get { return 350; } }
         public override bool VerifyRequired { get { return false; } }
         public int MaxExternalAmmountContacts { get { return 10000; } }
     }
@@ -291,7 +291,7 @@ namespace CyreRa
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "MG2P "; } }
         public override Byte FirmwareCode { get { return (byte)64; } }
-        public override int MaxAgenda { get { return (int)350; } }
+        public override int MaxAgenda { get { return 350; } }
         public override bool VerifyRequired { get { return false; } }
         public int MaxExternalAmmountContacts { get { return 10000; } }
     }
@@ -333,28 +333,28 @@ namespace CyreRa
         /// </summary>
         string getName()
         {
-            string nm = "Bravo ";
+            string name = "Bravo ";
             if (fxo_variant)
             {
-                nm += "FXO ";
+                name += "FXO ";
             }
             if (fxs_variant)
             {
-                nm += "FXS ";
+                name += "FXS ";
             }
             if (slim_variant)
             {
-                nm += "Slim ";
+                name += "Slim ";
             }
             if (demo_variant)
             {
-                nm += "Demo ";
+                name += "Demo ";
             }
             if (web_variant)
             {
-                nm += "WEB ";
+                name += "WEB ";
             }
-            return nm;
+            return name;
         }
         /// <summary>
         /// Each Quectel code is the plain code plus 102, for example 43 and 145. FXO takes
@@ -485,7 +485,7 @@ namespace CyreRa
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "Unknown "; } }
         public override Byte FirmwareCode { get { return (byte)255; } }
-        public override int MaxAgenda { get { return (int)350; } }
+        public override int MaxAgenda { get { return 350; } }
         public override bool VerifyRequired { get { return false; } }
         public override bool IsBravo { get { return false; } }
         public override uint DefaultBlockSize { get { return 1024; } }

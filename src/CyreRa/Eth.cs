@@ -36,28 +36,28 @@ namespace CyreRa
         public void Desserialize(byte[] array)
         {
             int pos = 0;
-            byte[] ByteAux = new byte[17];
-            Array.ConstrainedCopy(array, pos, ByteAux, 0, 17);
-            MAC_Address = ByteAux.AsUTF8String();
+            byte[] fieldBytes = new byte[17];
+            Array.ConstrainedCopy(array, pos, fieldBytes, 0, 17);
+            MAC_Address = fieldBytes.AsUTF8String();
             pos += 18;
-            ByteAux = new byte[15];
-            Array.ConstrainedCopy(array, pos, ByteAux, 0, 15);
-            IP_Address = ByteAux.AsUTF8String();
+            fieldBytes = new byte[15];
+            Array.ConstrainedCopy(array, pos, fieldBytes, 0, 15);
+            IP_Address = fieldBytes.AsUTF8String();
             pos += 16;
-            ByteAux = new byte[15];
-            Array.ConstrainedCopy(array, pos, ByteAux, 0, 15);
-            Mask = ByteAux.AsUTF8String();
+            fieldBytes = new byte[15];
+            Array.ConstrainedCopy(array, pos, fieldBytes, 0, 15);
+            Mask = fieldBytes.AsUTF8String();
             pos += 16;
-            ByteAux = new byte[15];
-            Array.ConstrainedCopy(array, pos, ByteAux, 0, 15);
-            Gateway = ByteAux.AsUTF8String();
+            fieldBytes = new byte[15];
+            Array.ConstrainedCopy(array, pos, fieldBytes, 0, 15);
+            Gateway = fieldBytes.AsUTF8String();
             pos += 16;
             SignalStrength = array[pos++];
             Error = array[pos++];
 
-            ByteAux = new byte[128];
-            Array.ConstrainedCopy(array, pos, ByteAux, 0, 128);
-            var strNetworks = Encoding.UTF8.GetString(ByteAux);
+            fieldBytes = new byte[128];
+            Array.ConstrainedCopy(array, pos, fieldBytes, 0, 128);
+            var strNetworks = Encoding.UTF8.GetString(fieldBytes);
             
             // Embedded NULs are removed so the padding is not left in names.
             strNetworks = strNetworks.Trim().Replace("\0", "");

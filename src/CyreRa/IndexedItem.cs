@@ -10,10 +10,10 @@ namespace CyreRa {
         public int    Index   = -1;
         public string Content = "";
 
-        public IndexedItem(int ind, string ctx)
+        public IndexedItem(int index, string content)
         {
-            this.Index   = ind;
-            this.Content = ctx;
+            this.Index   = index;
+            this.Content = content;
         }
     }
 }

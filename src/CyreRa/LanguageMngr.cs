@@ -41,18 +41,18 @@ namespace CyreRa {
         public static string FetchDefinition(string src, string custom_lang = "") {
             // An empty custom_lang means "use the configured language"; the file is reread on
             // every call, nothing is cached.
-            string LNG_ = custom_lang;
-            if (LNG_ == "") {
-                LNG_ = GetLanguage();
+            string language = custom_lang;
+            if (language == "") {
+                language = GetLanguage();
             }
 
-            string BINFILE = GetBinaryLocation("Languages/" + LNG_ + ".txt");
+            string filePath = GetBinaryLocation("Languages/" + language + ".txt");
             // A missing language file is not an error: the source text comes back untranslated.
-            if (!File.Exists(BINFILE)) { 
+            if (!File.Exists(filePath)) { 
                 return src;
             }
 
-            var lines = File.ReadAllLines(BINFILE);
+            var lines = File.ReadAllLines(filePath);
             // Process each line
             foreach (string line in lines) {
                 // Split on every '=', so a line whose value itself contains '=' yields more than
@@ -91,12 +91,12 @@ namespace CyreRa {
         /// input.
         /// </summary>
         private void LoadTranslation(string language = PT_BR) {
-            string BINFILE = GetBinaryLocation("Languages/" + language + ".txt");
-            if (!File.Exists(BINFILE)) { 
+            string filePath = GetBinaryLocation("Languages/" + language + ".txt");
+            if (!File.Exists(filePath)) { 
                 return;
             }
 
-            var lines = File.ReadAllLines(BINFILE);
+            var lines = File.ReadAllLines(filePath);
             // Process each line
             foreach (string line in lines) {
                 string[] kvp = line.Split('=');
@@ -122,13 +122,13 @@ namespace CyreRa {
 
         #region GetLanguage
         public static string GetLanguage() {
-            string BINFILE = GetBinaryLocation("Languages/Config.txt");
+            string filePath = GetBinaryLocation("Languages/Config.txt");
 
-            if (!File.Exists(BINFILE)) {
+            if (!File.Exists(filePath)) {
                 return PT_BR;
             }
 
-            var lines = File.ReadAllLines(BINFILE);
+            var lines = File.ReadAllLines(filePath);
             foreach (string line in lines) {
                 string[] parts = line.Split('=');
                 // The key is compared untrimmed, so "Language = en_US" does not match; a line
@@ -144,12 +144,12 @@ namespace CyreRa {
         #endregion
         #region LoadLanguageConfig
         private void LoadLanguageConfig(string custom_lang = "") {
-            string LNG_ = custom_lang;
-            if (LNG_ == "") {
-                LNG_ = GetLanguage();
+            string language = custom_lang;
+            if (language == "") {
+                language = GetLanguage();
             }
 
-            LoadTranslation(LNG_);
+            LoadTranslation(language);
         }
         #endregion
 

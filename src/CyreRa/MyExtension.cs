@@ -98,15 +98,14 @@ namespace CyreRa
         /// byte.Parse throws on empty text, non-digits, or values above 255. Results keep the input
         /// order.
         /// </summary>
-        public static List<byte> ConvertAllToByte(this IEnumerable<string> vls)
+        public static List<byte> ConvertAllToByte(this IEnumerable<string> values)
         {
-            List<byte> tr = new List<byte>();
-            foreach (string val in vls)
+            List<byte> bytes = new List<byte>();
+            foreach (string val in values)
             {
-                byte v = byte.Parse(val);
-                tr.Add(v);
+                bytes.Add(byte.Parse(val));
             }
-            return tr;
+            return bytes;
         }
         /// <summary>
         /// Only null or empty input gets the default; any other text must parse or it throws.
@@ -174,14 +173,14 @@ namespace CyreRa
         {
             // The matching element is not included. With no match the whole sequence is copied,
             // and a null sequence returns null.
-            List<T> x = new List<T>();
+            List<T> trimmed = new List<T>();
             if (array == null) return null;
             foreach (T e in array)
             {
                 if (e.Equals(trim_element)) break;
-                x.Add(e);
+                trimmed.Add(e);
             }
-            return x.ToArray();
+            return trimmed.ToArray();
         }
 
 		/// <summary>

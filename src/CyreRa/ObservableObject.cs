@@ -14,10 +14,8 @@ namespace CyreRa {
 			set {
 				if (OnChange != null) {
 					// With several handlers only the last one's return value decides.
-					bool answer = OnChange(_obj, value);
-
 					// Returning false keeps the old value; the constructor bypasses the check.
-					if (answer == false)
+					if (OnChange(_obj, value) == false)
 						return;
 				}
 

@@ -82,9 +82,9 @@ class StatusSTR
           this.Modelo_modulo = array[pos++];
           // A zero byte here means RS485 is enabled.
           this.RS485_Enabled = array[pos++] == 0;
-          byte[] ByteAux = new byte[15];
-          Array.ConstrainedCopy(array, pos, ByteAux, 0, 15);
-          IMEI = Encoding.UTF8.GetString(ByteAux);
+          byte[] imeiBytes = new byte[15];
+          Array.ConstrainedCopy(array, pos, imeiBytes, 0, 15);
+          IMEI = Encoding.UTF8.GetString(imeiBytes);
           pos += 16;
           InputStatus = new uint[16];
           for (int i = 0; i < 16; i++)
@@ -113,9 +113,9 @@ class StatusSTR
           if (version == StatusPacketVersion.V2)
           {
               ushort error = this.Erro;
-              var other = array[pos++];
+              var highByte = array[pos++];
               error &= 0xFF;
-              int res = (((other & 0xFF) << 8) | error);
+              int res = (((highByte & 0xFF) << 8) | error);
               this.Erro = ((ushort)res);
 
           }
@@ -164,21 +164,21 @@ class StatusSTR
           // present only when the marker lies beyond them.
           if (index >= 20)
           {
-              var byte17 = array[19];
+              var accessInput = array[19];
               // 0 means RS485 and 2 means Wiegand. Any other value leaves both false.
-              this.RS485_Enabled = byte17 == 0;
-              this.Wiegand_Enabled = byte17 == 2;
+              this.RS485_Enabled = accessInput == 0;
+              this.Wiegand_Enabled = accessInput == 2;
           }
           if (index >= 21)
           {
-              var byte17 = array[20];
-              this.HasVoLTE = byte17 == 1;
+              var volteFlag = array[20];
+              this.HasVoLTE = volteFlag == 1;
           }
 
           if (index >= 22)
           {
-              var byte17 = array[21];
-              this.CloudConnect = byte17 == 1;
+              var cloudFlag = array[21];
+              this.CloudConnect = cloudFlag == 1;
           }
       }
   }

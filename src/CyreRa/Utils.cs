@@ -82,11 +82,11 @@ namespace CyreRa
             /// </summary>
             public static byte[] StringToByteArray(string str, int length_out, char padding = 'f')
             {
-                string str2 = str.PadRight(length_out * 2, padding);
+                string padded = str.PadRight(length_out * 2, padding);
                 byte[] buffer = new byte[length_out];
                 for (int i = 0; i < length_out; i++)
                 {
-                    string s = str2.Substring(i * 2, 2);
+                    string s = padded.Substring(i * 2, 2);
                     buffer[i] = Convert.ToByte(s, 0x10);
                 }
                 return buffer;
@@ -100,9 +100,9 @@ namespace CyreRa
                 string str = "";
                 if (lenght == -1)
                 {
-                    lenght = arr.Count<byte>();
+                    lenght = arr.Count();
                 }
-                List<byte> list = arr.ToList<byte>();
+                List<byte> list = arr.ToList();
                 for (int i = 0; i < lenght; i++)
                 {
                     str = str + Convert.ToString(list[i], 0x10).PadLeft(2, '0').ToUpperInvariant();
@@ -118,8 +118,8 @@ namespace CyreRa
             public static string ByteArrayToString(IEnumerable<byte> arr, char trim = 'f', int encoding = 0x10, int padding_len = 2, char padding_char = '0')
             {
                 string str = "";
-                List<byte> list = arr.ToList<byte>();
-                for (int i = 0; i < list.Count<byte>(); i++)
+                List<byte> list = arr.ToList();
+                for (int i = 0; i < list.Count(); i++)
                 {
                     str = str + Convert.ToString(list[i], encoding).PadLeft(padding_len, padding_char);
                 }
@@ -139,7 +139,7 @@ namespace CyreRa
             /// </summary>
             public static bool GetBit(int val, int bit)
             {
-                return ((val & (((int)1) << bit)) != 0);
+                return ((val & (1 << bit)) != 0);
             }
         }
 

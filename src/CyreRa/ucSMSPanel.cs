@@ -23,11 +23,11 @@ namespace CyreRa
             {
                 foreach (int index in listAlarme.SelectedIndices.Cast<int>().Reverse().ToArray())
                     listAlarme.Items.RemoveAt(index);
-                List<String> arr = GetList();
+                List<String> numbers = GetList();
 
                 for (int i = 0; i < listAlarme.Items.Count; i++)
                 {
-                    listAlarme.Items[i] = string.Format("{0} - {1}", i + 1, arr[i]);
+                    listAlarme.Items[i] = string.Format("{0} - {1}", i + 1, numbers[i]);
                 }
             }
         }
