@@ -8,8 +8,8 @@ namespace WinUsbDemo
     partial class frmMain
     {
         /// <summary>
-        /// The designer code is split in eight parts; each one continues the statements of the
-        /// previous one, so they must run in this order.
+        /// Builds the main window. Each method below continues the statements of the one before
+        /// it, so they must run in this order.
         /// </summary>
         private void InitializeComponent()
         {
@@ -26,9 +26,9 @@ namespace WinUsbDemo
         }
 
         /// <summary>
-        /// Creates every control, suspends the layout of the containers that Part8 resumes, and
-        /// sets up the controls that no later part configures: btCarregar, the tabLista2 and
-        /// tabLista3 pages and the list-3 controls.
+        /// Creates every control and component, suspends the layout of the containers until the
+        /// window is built, and lays out btCarregar, the tabLista3 page with its list-3 controls
+        /// and the tabLista2 page.
         /// </summary>
         [DebuggerStepThrough]
         private void InitializeComponentPart1()

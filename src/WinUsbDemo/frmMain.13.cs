@@ -557,7 +557,7 @@ namespace WinUsbDemo
 			//
 			this.label35.Location = new System.Drawing.Point(143, 196);
 			this.label35.Name = "label35";
-			this.label35.Size = new System.Drawing.Size(MaxUsbLength, 17);
+			this.label35.Size = new System.Drawing.Size(64, 17);
 			this.label35.TabIndex = 33;
 			this.label35.Text = "Porta";
 			this.label35.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -574,7 +574,7 @@ namespace WinUsbDemo
 			//
 			this.label36.Location = new System.Drawing.Point(143, 170);
 			this.label36.Name = "label36";
-			this.label36.Size = new System.Drawing.Size(MaxUsbLength, 17);
+			this.label36.Size = new System.Drawing.Size(64, 17);
 			this.label36.TabIndex = 31;
 			this.label36.Text = "Servidor";
 			this.label36.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -592,7 +592,7 @@ namespace WinUsbDemo
 			//
 			this.label34.Location = new System.Drawing.Point(143, 123);
 			this.label34.Name = "label34";
-			this.label34.Size = new System.Drawing.Size(MaxUsbLength, 17);
+			this.label34.Size = new System.Drawing.Size(64, 17);
 			this.label34.TabIndex = 29;
 			this.label34.Text = "Senha";
 			this.label34.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -610,7 +610,7 @@ namespace WinUsbDemo
 			//
 			this.label31.Location = new System.Drawing.Point(143, 97);
 			this.label31.Name = "label31";
-			this.label31.Size = new System.Drawing.Size(MaxUsbLength, 17);
+			this.label31.Size = new System.Drawing.Size(64, 17);
 			this.label31.TabIndex = 27;
 			this.label31.Text = "Usuário";
 			this.label31.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -630,7 +630,7 @@ namespace WinUsbDemo
 			//
 			this.label23.Location = new System.Drawing.Point(143, 71);
 			this.label23.Name = "label23";
-			this.label23.Size = new System.Drawing.Size(MaxUsbLength, 17);
+			this.label23.Size = new System.Drawing.Size(64, 17);
 			this.label23.TabIndex = 24;
 			this.label23.Text = "APN";
 			this.label23.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -1118,7 +1118,7 @@ namespace WinUsbDemo
 			this.txtDefaultAddressReleExterno.Location = new System.Drawing.Point(398, 263);
 			this.txtDefaultAddressReleExterno.MaxLength = 3;
 			this.txtDefaultAddressReleExterno.Name = "txtDefaultAddressReleExterno";
-			this.txtDefaultAddressReleExterno.Size = new System.Drawing.Size(MaxUsbLength, 20);
+			this.txtDefaultAddressReleExterno.Size = new System.Drawing.Size(64, 20);
 			this.txtDefaultAddressReleExterno.TabIndex = 46;
 			this.txtDefaultAddressReleExterno.Text = "1";
 			this.txtDefaultAddressReleExterno.Visible = false;

@@ -996,7 +996,7 @@ namespace WinUsbDemo
             label62.AutoSize = true;
             label62.Location = new System.Drawing.Point(215, 200);
             label62.Name = "label62";
-            label62.Size = new System.Drawing.Size(MaxUsbLength, 14);
+            label62.Size = new System.Drawing.Size(64, 14);
             label62.TabIndex = 15;
             label62.Text = "Máximo (%)";
             // 

@@ -57,7 +57,7 @@ namespace WinUsbDemo
             this.txtImei.TabIndex = 0x18;
             this.txtImei.TextAlign = System.Windows.Forms.HorizontalAlignment.Right;
             this.timer_scrollBar.Enabled = true;
-            this.timer_scrollBar.Interval = MAX_APART_COUNT_ACCESS;
+            this.timer_scrollBar.Interval = 300;
             this.timer_scrollBar.Tick += new System.EventHandler(this.Timer_scrollBar_Tick);
             this.lblDateTime.AutoSize = true;
             this.lblDateTime.Location = new System.Drawing.Point(0x1ef, 0x1ca);

@@ -11,9 +11,8 @@ using CyreRa;
 namespace WinUsbDemo
 {
     /// <summary>
-    /// Event handlers of the window's controls whose code was missing: menus, the main and
-    /// advanced configuration, the contact lists, the apartment grid, the alarm panels, the
-    /// firmware update and the debug tabs.
+    /// Event handlers of the window's controls: menus, the main and advanced configuration, the
+    /// contact lists, the apartment grid, the alarm panels, the firmware update and the debug tabs.
     /// </summary>
     internal partial class frmMain : Form, ITagManager
     {
@@ -958,7 +957,7 @@ namespace WinUsbDemo
             new Thread(() =>
             {
                 bool ok = WriteFirmwareBlocks(image, model.FirmwareStartAddress, (int)model.DefaultBlockSize, null)
-                          && ProgMem(model.FirmwareEnterExitAdress, FirmwareExitWord, 0x8f, false);
+                          && ProgMem(model.FirmwareEnterExitAdress, FirmwareExitWord, CodeConfirm, false);
                 if (ok)
                 {
                     EraseMem(12);
@@ -1002,7 +1001,7 @@ namespace WinUsbDemo
                     nextErase += eraseBlock;
                 }
                 // ProgMem reads each transfer back itself when the model has VerifyRequired.
-                ok = ok && ProgMem(address, block, 0x8f, false);
+                ok = ok && ProgMem(address, block, CodeConfirm, false);
 
                 if (log != null)
                 {
@@ -1097,7 +1096,7 @@ namespace WinUsbDemo
         {
             byte[] mem = { 0x55, 0xAA, 0xAA, 0x55 };
             uint address = _equip.EquipConst.FirmwareEnterExitAdress;
-            bool ok = ProgMem(address, mem, 0x8f, false);
+            bool ok = ProgMem(address, mem, CodeConfirm, false);
             TSConcatControlText(txtFirmwareDebug, "Bootloader " + address.ToString("X5") + ": " + (ok ? "OK" : "ERRO") + Environment.NewLine);
             if (ok)
             {
@@ -1257,7 +1256,7 @@ namespace WinUsbDemo
                 return;
             }
 
-            if (ProgMem(address, data, 143, false))
+            if (ProgMem(address, data, CodeConfirm, false))
             {
                 SetMessage("Gravado com sucesso", false);
             }

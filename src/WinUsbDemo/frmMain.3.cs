@@ -103,25 +103,24 @@ namespace WinUsbDemo
 
             if (_equip.Tipo == 128)
             {
-                String aux = "";
+                String ramal = "";
                 for (int i = 36; i < (36 + 4); i++)
                 {
                     // Each byte becomes two uppercase hex digits, and the text is cut at the first
                     // 'F' padding nibble. For example, 12 34 5F FF gives "12345".
-                    aux += Convert.ToString(dados[i], 16).ToUpperInvariant().PadLeft(2, '0');
+                    ramal += Convert.ToString(dados[i], 16).ToUpperInvariant().PadLeft(2, '0');
                 }
-                int index = aux.IndexOf('F');
+                int index = ramal.IndexOf('F');
                 if (index >= 0)
-                    aux = aux.Remove(index);
-                TSSetControlText(txtChamarRamal, aux);
+                    ramal = ramal.Remove(index);
+                TSSetControlText(txtChamarRamal, ramal);
             }
 
             if (_equip.Tipo == 85)
             {
                 if (dados.Length >= 56)
                 {
-                    byte x = dados[55];
-                    TSSetControlText(txtDelaySigame, x);
+                    TSSetControlText(txtDelaySigame, dados[55]);
                 }
             }
 
@@ -146,16 +145,15 @@ namespace WinUsbDemo
                     TSSetCheckedCheckBox(chEnableControleCaixaPostal, dados[51] != 0);
                     TSSetCheckedCheckBox(chEnableProcessamentoDTMF, dados[52] != 0);
                     // Any duration above 99 shows as the default of 5.
-                    string q = dados[53] > 99 ? "5" : dados[53].ToString();
-                    TSSetControlText(txtToneDuration, q);
+                    TSSetControlText(txtToneDuration, dados[53] > 99 ? "5" : dados[53].ToString());
                 }
                 if(!_equip.IsBravo)
                     if (dados.Length >= 102)
                     {
                         // 255 is shown as 0 digits.
-                        byte a = dados[101];
-                        if (a == 255) { a = 0; }
-                        TSSetControlText(txtDigitosApartamento, a);
+                        byte digitos = dados[101];
+                        if (digitos == 255) { digitos = 0; }
+                        TSSetControlText(txtDigitosApartamento, digitos);
                     }
 
                 if (_equip.IsMPTR)
@@ -267,10 +265,10 @@ namespace WinUsbDemo
                         {
                             TSSetCheckedCheckBox(chEnableAccessControlFunc, dados[125] != 0);
 
-                            byte aux = dados[126];
+                            byte tolerancia = dados[126];
                             // An erased tolerance of 255 shows as 30.
-                            if (aux == 255) { aux = 30; }
-                            TSSetControlText(txtToleranciaAcesso, aux);
+                            if (tolerancia == 255) { tolerancia = 30; }
+                            TSSetControlText(txtToleranciaAcesso, tolerancia);
 
                             // A big-endian 16-bit value built from two bytes: 0x00, 0xF0 gives
                             // 240. Anything outside 30..18000, including an erased 0xFFFF, falls
@@ -344,9 +342,8 @@ namespace WinUsbDemo
                         }
                 }
 
-                // The fields from here on exist only in blocks longer than the basic USB frame
-                // size.
-                if (dados.Length > MaxUsbLength)
+                // The fields from here on exist only in blocks longer than the basic 64 bytes.
+                if (dados.Length > 64)
                 {
                     byte aux = dados[68];
 
@@ -426,9 +423,9 @@ namespace WinUsbDemo
 
                     if (_equip.IsMPTR)
                     {
-                        byte aux3 = dados[77];
+                        byte toques = dados[77];
                         // 255 shows as 0 rings.
-                        temp = (aux3 == 255) ? (byte)0 : aux3;
+                        temp = (toques == 255) ? (byte)0 : toques;
                         TSSetControlText(txtToquesTransbordo,temp.ToString());
 
                         byte calledFunction = dados[78];
@@ -464,16 +461,16 @@ namespace WinUsbDemo
 
                     if (_equip.IsBravo)
                     {
-                        byte aux2 = dados[80]; //0x50;
+                        byte opcao = dados[80]; //0x50;
                         // Stored values are 1-based and combo indexes are 0-based. 255 means unset
                         // and leaves the combo as it is.
-                        if (aux2 != 255) { TS_SEC_SetComboBoxIndex(cbFuncBotoeira1, aux2 - 1); }
-                        aux2 = dados[81];//0x51
-                        if (aux2 != 255) { TS_SEC_SetComboBoxIndex(cbFuncBotoeira2, aux2 - 1); }
-                        aux2 = dados[82]; //0x52
-                        if (aux2 != 255) { TS_SEC_SetComboBoxIndex(cbOperSaida1, aux2 - 1); }
-                        aux2 = dados[83]; //0x53
-                        if (aux2 != 255) { TS_SEC_SetComboBoxIndex(cbOperSaida2, aux2 - 1); }
+                        if (opcao != 255) { TS_SEC_SetComboBoxIndex(cbFuncBotoeira1, opcao - 1); }
+                        opcao = dados[81];//0x51
+                        if (opcao != 255) { TS_SEC_SetComboBoxIndex(cbFuncBotoeira2, opcao - 1); }
+                        opcao = dados[82]; //0x52
+                        if (opcao != 255) { TS_SEC_SetComboBoxIndex(cbOperSaida1, opcao - 1); }
+                        opcao = dados[83]; //0x53
+                        if (opcao != 255) { TS_SEC_SetComboBoxIndex(cbOperSaida2, opcao - 1); }
 
                         string auxS = dados[84].ToString(); //0x54
                         TSSetControlText(txtTempoAcionamentoAux,auxS);
@@ -487,16 +484,16 @@ namespace WinUsbDemo
 
                         TSSetCheckedCheckBox(chEnableAlarmeTamper, dados[88] == 1);
 
-                        byte[] an1 = new byte[8];
-                        Array.Copy(dados, 89, an1, 0, 8);
+                        byte[] nrAlarmeTamper = new byte[8];
+                        Array.Copy(dados, 89, nrAlarmeTamper, 0, 8);
                         // Eight bytes are rendered as hex pairs with 'f' padding, the same as the
                         // hotline numbers.
-                        auxS = Converters.ByteArrayToString(an1, 'f', 16, 2, '0');
+                        auxS = Converters.ByteArrayToString(nrAlarmeTamper, 'f', 16, 2, '0');
                         TSSetControlText(txtNrAlarmeTamper, auxS);
 
-                        byte[] an2 = new byte[8];
-                        Array.Copy(dados, 97, an2, 0, 8);
-                        auxS = Converters.ByteArrayToString(an2, 'f', 16, 2, '0');
+                        byte[] nrAlarmePortaAberta = new byte[8];
+                        Array.Copy(dados, 97, nrAlarmePortaAberta, 0, 8);
+                        auxS = Converters.ByteArrayToString(nrAlarmePortaAberta, 'f', 16, 2, '0');
                         TSSetControlText(txtNrAlarmePortaAberta, auxS);
 
                         TSSetCheckedCheckBox(chEnableAvisoPortaAberta, dados[105] == 1);
@@ -519,8 +516,8 @@ namespace WinUsbDemo
                         {
                             int valCmd = 1;
                             int valRele = 1;
-                            List<Control> auxCmd = new List<Control> { txtRS485Comand1, txtRS485Comand2, txtRS485Comand3, txtRS485Comand4 };
-                            List<Control> auxRele = new List<Control> { txtRS485AddRele1, txtRS485AddRele2, txtRS485AddRele3, txtRS485AddRele4 };
+                            List<Control> camposCmd = new List<Control> { txtRS485Comand1, txtRS485Comand2, txtRS485Comand3, txtRS485Comand4 };
+                            List<Control> camposRele = new List<Control> { txtRS485AddRele1, txtRS485AddRele2, txtRS485AddRele3, txtRS485AddRele4 };
                             for (int i = 0; i < 4; i++)
                             {
                                 valCmd = dados[179 + i];
@@ -531,8 +528,8 @@ namespace WinUsbDemo
                                 // Command digits 0-9 are shown with a leading '*'. Any other value
                                 // leaves the field empty, and an erased relay address of 255 shows
                                 // as 1.
-                                TSSetControlText(auxCmd[i], valCmd == -1 ? "" : "*" + valCmd.ToString());
-                                TSSetControlText(auxRele[i], valRele);
+                                TSSetControlText(camposCmd[i], valCmd == -1 ? "" : "*" + valCmd.ToString());
+                                TSSetControlText(camposRele[i], valRele);
                             }
                         }
 
@@ -797,11 +794,11 @@ namespace WinUsbDemo
                     {
                         if(_equip.Subversion >= 70 || _equip.IsSIP)
                         {
-                            byte aux1 = dados[76];//0x4C;
+                            byte funcao = dados[76];//0x4C;
                             // An index the combo cannot hold falls back to the first item.
-                            if (TSGetComboBoxItemsCount(cbFuncChamadaEntrante) > (aux1))
+                            if (TSGetComboBoxItemsCount(cbFuncChamadaEntrante) > (funcao))
                             {
-                                TSSetComboBoxSelectedIndex(cbFuncChamadaEntrante,aux1);
+                                TSSetComboBoxSelectedIndex(cbFuncChamadaEntrante,funcao);
                             }
                             else
                             {

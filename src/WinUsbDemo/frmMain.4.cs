@@ -139,7 +139,7 @@ namespace WinUsbDemo
             int maxLoad = _equip.EquipConst.MaxAgenda;
             bool ignore_loading = false;
 
-            var y = new ApartList();
+            var apartList = new ApartList();
             // The loop ends when TotalAgenda contacts are found, MaxAgenda slots are scanned, or
             // an apartment entry is rejected.
             while (maxContact>0 && maxLoad-->0 && !ignore_loading)
@@ -167,8 +167,8 @@ namespace WinUsbDemo
 
                 // With an intercom-type device, an entry stored with flag 0xFF is treated as an
                 // apartment entry (0x44) so that it is paired with its apartment code.
-                bool isIntircon = (dt[0] != 255 && dt[7] == 255 && _equip.IsPorteiroOnline);
-                if (isIntircon)
+                bool isIntercom = (dt[0] != 255 && dt[7] == 255 && _equip.IsPorteiroOnline);
+                if (isIntercom)
                     dt[7] = 0x44;
 
                 // The flag byte is saved before the array is cut to its first 7 bytes, because
@@ -206,14 +206,14 @@ namespace WinUsbDemo
                     case 0x44:
                         if (_equip.Tipo == 120 || _equip.Tipo == 121 || _equip.Tipo == 122 || _equip.Tipo == 138)
                         {
-                            uint conVersa = GetAddresByAddress_ListApart_Condo(endereco);
-                            byte[] apdt_v = new byte[4];
-                            if (!ReadMem(ref apdt_v, conVersa))
+                            uint aptAddress = GetAddresByAddress_ListApart_Condo(endereco);
+                            byte[] aptData = new byte[4];
+                            if (!ReadMem(ref aptData, aptAddress))
                                 break;
 
                             // When AddAppartEntryList returns false, the whole load loop stops
                             // after this slot. A true result goes on to the next slot.
-                            if(AddAppartEntryList(ConvertByteArrayToString(apdt_v), ConvertByteArrayToString(dt), y, true))
+                            if(AddAppartEntryList(ConvertByteArrayToString(aptData), ConvertByteArrayToString(dt), apartList, true))
                                 break;
                             ignore_loading = true;
                         }
@@ -221,16 +221,16 @@ namespace WinUsbDemo
                         {
                             if(!(_equip.EquipConst is CyreRa.IExternalMemory))
                             {
-                                uint conVersa = GetAddresByAddress_ListApart_Condo(endereco);
-                                byte[] apdt_v = new byte[4];
-                                if (!ReadMem(ref apdt_v, conVersa))
+                                uint aptAddress = GetAddresByAddress_ListApart_Condo(endereco);
+                                byte[] aptData = new byte[4];
+                                if (!ReadMem(ref aptData, aptAddress))
                                     break;
 
                                 // An apartment slot starting with 0xFF is empty. The number is
                                 // then shown as a plain contact.
-                                if (apdt_v[0] != 0xFF)
+                                if (aptData[0] != 0xFF)
                                 {
-                                    if (AddAppartEntryList(ConvertByteArrayToString(apdt_v), ConvertByteArrayToString(dt), y, true))
+                                    if (AddAppartEntryList(ConvertByteArrayToString(aptData), ConvertByteArrayToString(dt), apartList, true))
                                         break;
                                     ignore_loading = true;
                                 }
@@ -259,7 +259,7 @@ namespace WinUsbDemo
                 endereco_boot += 8;
             }
             // The apartment grid is filled once, from the collected list, after the scan ends.
-            PopulateApartList(y);
+            PopulateApartList(apartList);
             atualizarContAgenda();
         }
 
@@ -368,7 +368,7 @@ namespace WinUsbDemo
             bool out_of_bounds = false;
 
             TSSetControlText(txtSigame, "");
-            List<string> slzd = new List<string>();
+            List<string> records = new List<string>();
 
             bool has_some_data_condo = true;
             while (CODES < CODES_MAX && !out_of_bounds)
@@ -404,16 +404,16 @@ namespace WinUsbDemo
 
                     string query = CyreRa.Utils.Converters.ByteArrayToString(slice, 'f', 16, 2, '0');
                     if (query != "")
-                        slzd.Add(query);
+                        records.Add(query);
                 }
                 CODES += (uint)EP.Length;
             }
 
             TSSetControlText(txtSigame, "");
-            if (slzd.Count > 0 && has_some_data_condo)
+            if (records.Count > 0 && has_some_data_condo)
             {
                 // Only the last valid record found ends up in the text box.
-                TSSetControlText(txtSigame, slzd[slzd.Count - 1]);
+                TSSetControlText(txtSigame, records[records.Count - 1]);
             }
         }
 
@@ -515,16 +515,16 @@ namespace WinUsbDemo
 
             // The text is cut at the first 'f' nibble, which is the padding of a packed hex
             // number.
-            int indexLength = apt_cond.IndexOf('f');
-            int indexLength2 = apt_cont.IndexOf('f');
+            int condTrimIndex = apt_cond.IndexOf('f');
+            int contTrimIndex = apt_cont.IndexOf('f');
 
-            if (indexLength != -1)
+            if (condTrimIndex != -1)
             {
-                apt_cond = apt_cond.Remove(indexLength);
+                apt_cond = apt_cond.Remove(condTrimIndex);
             }
-            if (indexLength2 != -1)
+            if (contTrimIndex != -1)
             {
-                apt_cont = apt_cont.Remove(indexLength2);
+                apt_cont = apt_cont.Remove(contTrimIndex);
             }
 
             return AddAppartEntry(apt_cond, apt_cont, bulk);
@@ -552,20 +552,20 @@ namespace WinUsbDemo
             return cont;
         }
 
-        bool CheckArray(byte[] arr1, byte[] arr2, params int[] ignore)
+        bool CheckArray(byte[] actual, byte[] expected, params int[] ignore)
         {
-            List<int> lign = new List<int>();
+            List<int> ignored = new List<int>();
             for(int i=0; i < ignore.Length; i++)
             {
-                lign.Add(ignore[i]);
+                ignored.Add(ignore[i]);
             }
             // Only the overlapping length is compared, and the indexes in ignore are skipped.
             // Arrays of different length can therefore still match.
-            for(int i=0; i<arr1.Length && i < arr2.Length; i++)
+            for(int i=0; i<actual.Length && i < expected.Length; i++)
             {
-                if (!lign.Contains(i))
+                if (!ignored.Contains(i))
                 {
-                    if (arr1[i] != arr2[i])
+                    if (actual[i] != expected[i])
                         return false;
                 }
             }
@@ -661,7 +661,7 @@ namespace WinUsbDemo
                 // counts as one try.
                 do
                 {
-                    bool status = ProgMem(CODES_DOIS, BOX, 0x8f, false);
+                    bool status = ProgMem(CODES_DOIS, BOX, CodeConfirm, false);
                     errorcount += 1;
                     if (status)
                     {
@@ -730,7 +730,7 @@ namespace WinUsbDemo
                     do
                     {
                         sendstate = false;
-                        bool status = ProgMem(CODES_DOIS, BOX, 0x8f, false);
+                        bool status = ProgMem(CODES_DOIS, BOX, CodeConfirm, false);
                         errorCount++;
                         if (status)
                         {
@@ -831,7 +831,7 @@ namespace WinUsbDemo
                     valido = false;
                     do
                     {
-                        bool status = ProgMem(CODES, dt, 0x8f, false);
+                        bool status = ProgMem(CODES, dt, CodeConfirm, false);
                         contErro += 1;
                         if (status)
                         {
@@ -898,7 +898,7 @@ namespace WinUsbDemo
                         valido = false;
                         do
                         {
-                            bool status = ProgMem(CODES, dt, 0x8f, false);
+                            bool status = ProgMem(CODES, dt, CodeConfirm, false);
                             contErro += 1;
                             if (status)
                             {
@@ -961,7 +961,7 @@ namespace WinUsbDemo
                     bool sendstate = false;
                     do
                     {
-                        bool status = ProgMem(CODES, dt, 0x8f, false);
+                        bool status = ProgMem(CODES, dt, CodeConfirm, false);
                         EraseMem(12);
                         errorCount += 1;
                         if (status)
@@ -994,7 +994,7 @@ namespace WinUsbDemo
             
             // The config buffer size depends on the model and firmware subversion. The existing
             // block is read first so that bytes the form does not set keep their device values.
-            byte[] dataConfig = new byte[MaxUsbLength];
+            byte[] dataConfig = new byte[64];
             if(_equip.IsBravo || _equip.IsPorteiroOnline)
             {
                 dataConfig = new byte[128];
@@ -1048,7 +1048,7 @@ namespace WinUsbDemo
             bool valido = true;
             do
             {
-                sendstate = ProgMem(endereco, dataConfig, 0x8f, false);
+                sendstate = ProgMem(endereco, dataConfig, CodeConfirm, false);
                 EraseMem(12);
                 contErro += 1;
                 if (sendstate)
@@ -1079,7 +1079,7 @@ namespace WinUsbDemo
                 {
                     Thread.Sleep(100);
                     byte[] siga_me = TSGetTextControl(txtSigame).AsCompactedString();
-                    if (!ProgMem(_equip.EquipConst.HotLine, siga_me, 0x8f, false))
+                    if (!ProgMem(_equip.EquipConst.HotLine, siga_me, CodeConfirm, false))
                     {
                         SetMessage("Erro 7407", true);
                         return false;
@@ -1105,7 +1105,7 @@ namespace WinUsbDemo
                     SIGAME[i] = Convert.ToByte(temp, 16);
                 }
 
-                if (!ProgMem(0x1D800, SIGAME, 0x8f, false))
+                if (!ProgMem(0x1D800, SIGAME, CodeConfirm, false))
                 {
                     SetMessage("Error 1257", true); return false;
                 }
@@ -1169,7 +1169,7 @@ namespace WinUsbDemo
             byte[] arrayCondCont = GetArrayCondContact();
             if(arrayCondCont.Length != 0)
             {
-                if (!ProgMem(BOOT_DT_COND, arrayCondCont, 0x8f, false))//Grava dados dos contatos
+                if (!ProgMem(BOOT_DT_COND, arrayCondCont, CodeConfirm, false))//Grava dados dos contatos
                 {
                     return false;
                 }
@@ -1178,7 +1178,7 @@ namespace WinUsbDemo
             byte[] arrayCondApto = GetArrayCondApto();
             if(arrayCondApto.Length != 0)
             {
-                if(!ProgMem(BOOT_DT_HOT, arrayCondApto, 0x8f, false))
+                if(!ProgMem(BOOT_DT_HOT, arrayCondApto, CodeConfirm, false))
                 {
                     return false;
                 }
@@ -1231,10 +1231,10 @@ namespace WinUsbDemo
             {
                 outVal += Convert.ToString(arr[i], encoding).PadLeft(padding_len, padding_char);
             }
-            int indexLength = outVal.IndexOf(trim);
-            if (indexLength != -1)
+            int trimIndex = outVal.IndexOf(trim);
+            if (trimIndex != -1)
             {
-                outVal = outVal.Remove(indexLength);
+                outVal = outVal.Remove(trimIndex);
             }
             return outVal;
         }

@@ -12,14 +12,14 @@ namespace WinUsbDemo
 			var index = 0;
 			foreach (var contact in smsContacts)
 				{
-				var array = GetArrayCompact(contact, 8);
-				var arraddress = (uint)(address + index);
+				var phone = GetArrayCompact(contact, 8);
+				var phoneAddress = (uint)(address + index);
 
-				if (!ProgMem(arraddress, array, 143, false))
+				if (!ProgMem(phoneAddress, phone, CodeConfirm, false))
 					{
 					return;
 					}
-				index += array.Length;
+				index += phone.Length;
 				}
 			}
 
@@ -33,7 +33,7 @@ namespace WinUsbDemo
 			try
 				{
 				var i = 0;
-				var config = new byte[32 * 4 + MaxUsbLength + 5];
+				var config = new byte[32 * 4 + 64 + 5];
 
 				var bits = 0;
 				bits |= rbAlarmeSMS.Checked ? 1 : 0; // alarm SMS
@@ -54,8 +54,8 @@ namespace WinUsbDemo
 
 				i = 8;
 				str = TSGetTextControl(_panelGPRS.txtNumber);
-				var arraynn = GetArrayCompact(str, 8);
-				Array.ConstrainedCopy(arraynn, 0, config, i, arraynn.Length);
+				var number = GetArrayCompact(str, 8);
+				Array.ConstrainedCopy(number, 0, config, i, number.Length);
 
 				i = 32;
 				str = TSGetTextControl(_panelGPRS.txtUser);
@@ -71,13 +71,13 @@ namespace WinUsbDemo
 
 				i = 32 + 32 + 32 + 32;
 				str = TSGetTextControl(_panelGPRS.txtIP);
-				Array.ConstrainedCopy(GetArrayPadded(str, MaxUsbLength), 0, config, i, MaxUsbLength);
+				Array.ConstrainedCopy(GetArrayPadded(str, 64), 0, config, i, 64);
 
-				i = 32 + 32 + 32 + 32 + MaxUsbLength;
+				i = 32 + 32 + 32 + 32 + 64;
 				str = TSGetTextControl(_panelGPRS.txtPort);
 				Array.ConstrainedCopy(GetArrayPadded(str, 5), 0, config, i, 5);
 
-				return ProgMem(address, config, 143, false);
+				return ProgMem(address, config, CodeConfirm, false);
 				}
 			catch (Exception)
 				{
@@ -88,7 +88,7 @@ namespace WinUsbDemo
 
 		void carregarConfigGPRS(uint address)
 			{
-			var config = new byte[32 * 4 + MaxUsbLength + 5];
+			var config = new byte[32 * 4 + 64 + 5];
 			// The buffer size tells ReadMem how many bytes to read, so it must match the layout
 			// written by enviarConfigGPRS.
 			if (!ReadMem(ref config, address)) return;
@@ -134,12 +134,12 @@ namespace WinUsbDemo
 			TSSetControlText(_panelGPRS.txtAPN, str);
 
 			i = 32 + 32 + 32 + 32;
-			data = new byte[MaxUsbLength];
+			data = new byte[64];
 			Array.ConstrainedCopy(config, i, data, 0, data.Length);
 			str = GetStringTrimmed(data);
 			TSSetControlText(_panelGPRS.txtIP, str);
 
-			i = 32 + 32 + 32 + 32 + MaxUsbLength;
+			i = 32 + 32 + 32 + 32 + 64;
 			data = new byte[5];
 			Array.ConstrainedCopy(config, i, data, 0, data.Length);
 			str = GetStringTrimmed(data);
@@ -157,8 +157,8 @@ namespace WinUsbDemo
 			for (j = 0; j < 5; j++)
 				{
 				byte[] phone = new byte[8];
-				var array = (uint)(address + ind);
-				if (!ReadMem(ref phone, array)) return;
+				var phoneAddress = (uint)(address + ind);
+				if (!ReadMem(ref phone, phoneAddress)) return;
 
 				// A first byte of 0xFF marks the end of the list, so reading stops before five
 				// entries when fewer were stored.
@@ -174,35 +174,35 @@ namespace WinUsbDemo
 		/// <summary>
 		/// Packs hex digits two per byte after right-padding with 'F', e.g. "1234" with length 8
 		/// gives 12 34 FF FF FF FF FF FF. Any character other than a hex digit makes Convert.ToByte
-		/// throw, and input longer than lenght*2 is cut.
+		/// throw, and input longer than length*2 is cut.
 		/// </summary>
-		static byte[] GetArrayCompact(string str, int lenght)
+		static byte[] GetArrayCompact(string str, int length)
 			{
-			var padStr = str.PadRight(lenght * 2, 'F');
-			var array = new byte[lenght];
-			for (int i = 0; i < lenght; i++)
+			var padStr = str.PadRight(length * 2, 'F');
+			var array = new byte[length];
+			for (int i = 0; i < length; i++)
 				array[i] = Convert.ToByte(padStr.Substring(i * 2, 2), 16);
 			return array;
 			}
 
-		static string GetStringDesconpact(byte[] str, params char[] trim)
+		static string GetStringDesconpact(byte[] data, params char[] trim)
 			{
-			var bstr = "";
-			for (int i = 0; i < str.Length; i++)
-				bstr += Convert.ToString(str[i], 16).PadLeft(2, '0');
+			var hex = "";
+			for (int i = 0; i < data.Length; i++)
+				hex += Convert.ToString(data[i], 16).PadLeft(2, '0');
 			// Strips the 'F' padding added by GetArrayCompact, so a number ending in a real F
 			// digit loses it too.
-			bstr = bstr.Trim(trim);
-			return bstr.Trim(); // super trim!
+			hex = hex.Trim(trim);
+			return hex.Trim(); // super trim!
 			}
 
-		byte[] GetArrayPadded(string str, int lenght)
+		byte[] GetArrayPadded(string str, int length)
 			{
-			var arr1 = System.Text.Encoding.ASCII.GetBytes(str);
-			var arr2 = new byte[lenght];
-			var min = arr1.Length > lenght ? lenght : arr1.Length;
-			Array.ConstrainedCopy(arr1, 0, arr2, 0, min);
-			return arr2;
+			var bytes = System.Text.Encoding.ASCII.GetBytes(str);
+			var padded = new byte[length];
+			var min = bytes.Length > length ? length : bytes.Length;
+			Array.ConstrainedCopy(bytes, 0, padded, 0, min);
+			return padded;
 			}
 
 		string GetStringTrimmed(byte[] array)
@@ -232,10 +232,10 @@ namespace WinUsbDemo
 
 			uint addr;
 
-			int https = 0;
+			int itemIndex = 0;
 			for (index = listContact2.Items.Count; index > 0; index--)
 				{
-				phone = listContact2.Items[https].ToString();
+				phone = listContact2.Items[itemIndex].ToString();
 
 				index_tel = 0;
 
@@ -269,7 +269,7 @@ namespace WinUsbDemo
 						}
 
 					addr = endereco;
-					if (!ProgMem(addr, telefone, 143, false))
+					if (!ProgMem(addr, telefone, CodeConfirm, false))
 						{
 						SetMessage("Erro 7892", true);
 						}
@@ -277,7 +277,7 @@ namespace WinUsbDemo
 					EraseMem(0xC);
 					}
 				endereco += 8;
-				https++;
+				itemIndex++;
 				}
 			}
 

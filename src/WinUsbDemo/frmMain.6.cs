@@ -94,24 +94,22 @@ namespace WinUsbDemo
                 }
                 if (_equip.IsMP1T_Slim && _equip.Subversion >= 90) {
                     Array.ConstrainedCopy(TSGetTextControl(txtHotlineMP1TSlim).AsCompactedString('f', 4), 0, dataConfig, 105, 4);
-                    var letVal = TSGetTextControl(txtTempoHotlineMP1TSlim).ToByte(0);
-                    dataConfig[109] = letVal;
+                    dataConfig[109] = TSGetTextControl(txtTempoHotlineMP1TSlim).ToByte(0);
                 }
                 if (_equip.Tipo == 13 && _equip.Subversion >= 87) {
                     // This reuses the hotline controls, but type 13 stores the number at 202 and
                     // the time at 201, the reverse of the slim layout at 105 and 109.
                     Array.ConstrainedCopy(TSGetTextControl(txtHotlineMP1TSlim).AsCompactedString('f', 4), 0, dataConfig, 202, 4);
-                    var lhtVal = TSGetTextControl(txtTempoHotlineMP1TSlim).ToByte(0);
-                    dataConfig[201] = lhtVal;
+                    dataConfig[201] = TSGetTextControl(txtTempoHotlineMP1TSlim).ToByte(0);
                 }
                 if (_equip.IsMPCondominio && _equip.Subversion >= 35) {
                     dataConfig[163] = TSGetTextControl(txtMinTempoSegChamada).ToByte(0);
                     dataConfig[164] = TSGetTextControl(txtSilenceHangupTime).ToByte(0);
                 }
 
-                // Everything in this branch applies only to blocks larger than MaxUsbLength, the
+                // Everything in this branch applies only to blocks larger than 64 bytes, the
                 // extended layout; shorter blocks keep their existing bytes from 56 onward.
-                if (dataConfig.Length > MaxUsbLength) {
+                if (dataConfig.Length > 64) {
                     if (((_equip.IsBravo || (_equip.IsPorteiro && !_equip.IsPorteiroOffline)))) {
                         // The extension is stored as one digit per byte: '0' is subtracted from
                         // each ASCII character, so "25" becomes 2, 5, then 0xFF for the rest of
@@ -131,36 +129,36 @@ namespace WinUsbDemo
                         Array.ConstrainedCopy(ramalAutatendimentoEx, 0, dataConfig, 56, ramalAutatendimentoEx.Length);
 
                         // Resposta automatica
-                        byte[] cmd1 = new Byte[3];
-                        byte[] cmd2 = new Byte[3];
+                        byte[] respostaAuto1Slot = new Byte[3];
+                        byte[] respostaAuto2Slot = new Byte[3];
                         // Both command slots start as 0xFF, so a command shorter than 3 bytes
                         // leaves 0xFF in the unused positions; a command longer than 3 bytes makes
                         // the copy throw.
-                        FillArray(cmd1, 0xFF);
-                        FillArray(cmd2, 0xFF);
+                        FillArray(respostaAuto1Slot, 0xFF);
+                        FillArray(respostaAuto2Slot, 0xFF);
 
                         byte[] comandoRespostaAuto1 = ConvertStringToMC(TSGetTextControl(txtSearchCommand1));
                         byte[] comandoRespostaAuto2 = ConvertStringToMC(TSGetTextControl(txtSearchCommand2));
-                        Array.ConstrainedCopy(comandoRespostaAuto1, 0, cmd1, 0, comandoRespostaAuto1.Length);
-                        Array.ConstrainedCopy(comandoRespostaAuto2, 0, cmd2, 0, comandoRespostaAuto2.Length);
-                        Array.ConstrainedCopy(cmd1, 0, dataConfig, 69, cmd1.Length);
-                        Array.ConstrainedCopy(cmd2, 0, dataConfig, 72, cmd2.Length);
+                        Array.ConstrainedCopy(comandoRespostaAuto1, 0, respostaAuto1Slot, 0, comandoRespostaAuto1.Length);
+                        Array.ConstrainedCopy(comandoRespostaAuto2, 0, respostaAuto2Slot, 0, comandoRespostaAuto2.Length);
+                        Array.ConstrainedCopy(respostaAuto1Slot, 0, dataConfig, 69, respostaAuto1Slot.Length);
+                        Array.ConstrainedCopy(respostaAuto2Slot, 0, dataConfig, 72, respostaAuto2Slot.Length);
                         // A blank entry is padded to "00" so it parses to 0. Unlike the first code
                         // at byte 4, zero is stored as is here and not mapped to 255.
                         byte fidelizador2 = Convert.ToByte(TSGetTextControl(txtFidelizador2).PadLeft(2, '0'), 16);
                         dataConfig[68] = fidelizador2;
 
-                        String transbordoEnCurso = txtToquesTransbordo.Text;
+                        String toquesTransbordo = txtToquesTransbordo.Text;
                         // Empty or non-numeric input falls back to 0 rings for overflow and 25 for
                         // the contacts overflow time. A value over 255 is truncated by the byte
                         // cast, so 300 is stored as 44.
-                        transbordoEnCurso = !transbordoEnCurso.Equals("") && IsNumeric(transbordoEnCurso)
-                                                ? transbordoEnCurso
-                                                : "0";
+                        toquesTransbordo = !toquesTransbordo.Equals("") && IsNumeric(toquesTransbordo)
+                                               ? toquesTransbordo
+                                               : "0";
                         String tempoTransbordoContatos = txtTempoTransbordoContatos.Text;
                         tempoTransbordoContatos = !tempoTransbordoContatos.Equals("") && IsNumeric(tempoTransbordoContatos) ? tempoTransbordoContatos : "25" ;
                         dataConfig[67] = (byte)Convert.ToInt32(tempoTransbordoContatos);
-                        dataConfig[77] = (byte)Convert.ToInt32(transbordoEnCurso);
+                        dataConfig[77] = (byte)Convert.ToInt32(toquesTransbordo);
                         if (_equip.IsBravo && _equip.Subversion >= 54 && !_equip.IsSIP) {
                             dataConfig[178] = TSGetTextControl(txtDefaultAddressReleExterno).ToByte(0);
                             var txtRS485ComandList = new List<Control>() {txtRS485Comand1, txtRS485Comand2, txtRS485Comand3, txtRS485Comand4};
@@ -394,13 +392,13 @@ namespace WinUsbDemo
                                     // are not multiples of 15 are rounded down.
                                     var beg = TSGetTextControl(txtMaskVocalInicio).Split(new [] { ':' }).ConvertAllToByte();
 
-                                    int volVocIni = ((beg[1] / 15) & 7) << 5 | (beg[0] & 0x1f);
-                                    dataConfig[157] = (byte)volVocIni;
+                                    int vocTime = ((beg[1] / 15) & 7) << 5 | (beg[0] & 0x1f);
+                                    dataConfig[157] = (byte)vocTime;
 
                                     var end = TSGetTextControl(txtMaskVocalFim).Split(new [] { ':' }).ConvertAllToByte();
 
-                                    volVocIni = ((end[1] / 15) & 7) << 5 | (end[0] & 0x1f);
-                                    dataConfig[158] = (byte)volVocIni;
+                                    vocTime = ((end[1] / 15) & 7) << 5 | (end[0] & 0x1f);
+                                    dataConfig[158] = (byte)vocTime;
                                 } else {
                                     // 0xFF in both bytes marks the voice-prompt window as
                                     // disabled.
@@ -491,19 +489,19 @@ namespace WinUsbDemo
                                 if (TSGetCheckedCheckBox(chEnablePeriodRemoto)) {
                                     var begTime = TSGetTextControl(txtTurnoCelularBeg).Split(new[] {':'}).ConvertAllToByte();
 
-                                    int begTooFar = (begTime[1]/15 & 7) << 5 | (begTime[0] & 0x1f);
-                                    dataConfig[151] = (byte)begTooFar;
+                                    int begTimeRemoto = (begTime[1]/15 & 7) << 5 | (begTime[0] & 0x1f);
+                                    dataConfig[151] = (byte)begTimeRemoto;
 
                                     var endTime = TSGetTextControl(txtTurnoCelularEnd).Split(new[] {':'}).ConvertAllToByte();
 
-                                    int endTooFar = (endTime[1]/15 & 7) << 5 | (endTime[0] & 0x1f);
-                                    dataConfig[152] = (byte)endTooFar;
+                                    int endTimeRemoto = (endTime[1]/15 & 7) << 5 | (endTime[0] & 0x1f);
+                                    dataConfig[152] = (byte)endTimeRemoto;
                                 }
                             }
                         }
                     }
                 }
-                // Bytes 51 to 53 and 76 are written even for blocks no longer than MaxUsbLength.
+                // Bytes 51 to 53 and 76 are written even for blocks no longer than 64 bytes.
                 if ((_equip.IsBravo || _equip.IsPorteiroOnline)) {
                     if (_equip.Subversion >= 70 || _equip.IsBravo) {
                         dataConfig[51] = (byte)(TSGetCheckedCheckBox(chEnableControleCaixaPostal) ? 1 : 0);
@@ -516,8 +514,7 @@ namespace WinUsbDemo
                         }
                         dataConfig[53] = Convert.ToByte(tBuffer);
                         if (dataConfig.Length >= 77) {
-                            int ind = TSGetComboBoxSelectedIndex(cbFuncChamadaEntrante);
-                            dataConfig[76] = (byte)ind;
+                            dataConfig[76] = (byte)TSGetComboBoxSelectedIndex(cbFuncChamadaEntrante);
                         }
                     }
                 }

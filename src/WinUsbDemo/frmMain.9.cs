@@ -281,7 +281,7 @@ namespace WinUsbDemo
         {
           LoadLockUSB( 1 );
         }
-        if( !USBConfirmCommand( 143, 5 ) )
+        if( !USBConfirmCommand( CodeConfirm, MaxTries ) )
           return false;
         return true;
       }
@@ -309,7 +309,7 @@ namespace WinUsbDemo
         {
           LoadLockUSB( 1 );
         }
-        if( !USBConfirmCommand( 143, 5 ) )
+        if( !USBConfirmCommand( CodeConfirm, MaxTries ) )
           return false;
         return true;
       }
@@ -425,8 +425,8 @@ namespace WinUsbDemo
       }
       else
       {
-        var info = sel - 1;
-        SetCountIOTelemetrix( val, info );
+        var index = sel - 1;
+        SetCountIOTelemetrix( val, index );
       }
     }
 
@@ -447,7 +447,7 @@ namespace WinUsbDemo
           Array.ConstrainedCopy( val_bytes, 0, command, 1, val_bytes.Length );
 
           // A failed send stops the loop, so the counters after it are not written.
-          if( !myWinUsbDevice.CommandOutbound( MaxUsbLength, command ) )
+          if( !myWinUsbDevice.CommandOutbound( 64, command ) )
           {
             this.SetMessage( "Erro 21802", true );
             return;
@@ -657,10 +657,9 @@ namespace WinUsbDemo
           {txtTempoHotlineMP1TSlim,new NumericParser() { MaxValue=90, MinValue=0, DefaultValue=10 } },
         };
 
-      // On a device that is not Bravo, the apartment digit limit is raised to MaxUsbLength instead
-      // of 8.
+      // On a device that is not Bravo, the apartment digit limit is raised to 64 instead of 8.
       if( !this._equip.IsBravo )
-        ( parsers[ txtDigitosApartamento ] as NumericParser ).MaxValue = MaxUsbLength;
+        ( parsers[ txtDigitosApartamento ] as NumericParser ).MaxValue = 64;
 
       if( parsers.ContainsKey( sender ) )
       {

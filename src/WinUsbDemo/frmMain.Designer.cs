@@ -628,7 +628,7 @@ namespace WinUsbDemo
             // 
             // btRestartStressTest
             // 
-            this.btRestartStressTest.Location = new System.Drawing.Point(15, MAX_APART_COUNT_ACCESS);
+            this.btRestartStressTest.Location = new System.Drawing.Point(15, 300);
             this.btRestartStressTest.Name = "btRestartStressTest";
             this.btRestartStressTest.Size = new System.Drawing.Size(75, 23);
             this.btRestartStressTest.TabIndex = 3;
@@ -1215,7 +1215,7 @@ namespace WinUsbDemo
             // 
             // txtContactPulse
             // 
-            this.txtContactPulse.Location = new System.Drawing.Point(91, MaxUsbLength);
+            this.txtContactPulse.Location = new System.Drawing.Point(91, 64);
             this.txtContactPulse.MaxLength = 15;
             this.txtContactPulse.Name = "txtContactPulse";
             this.txtContactPulse.Size = new System.Drawing.Size(100, 20);
@@ -1228,7 +1228,7 @@ namespace WinUsbDemo
             // 
             this.listContactPulse.FormattingEnabled = true;
             this.listContactPulse.ItemHeight = 14;
-            this.listContactPulse.Location = new System.Drawing.Point(295, MaxUsbLength);
+            this.listContactPulse.Location = new System.Drawing.Point(295, 64);
             this.listContactPulse.Name = "listContactPulse";
             this.listContactPulse.Size = new System.Drawing.Size(120, 144);
             this.listContactPulse.TabIndex = 0;
