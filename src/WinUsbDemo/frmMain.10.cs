@@ -400,7 +400,7 @@ namespace WinUsbDemo
         private byte[] GetAlarmesConf()
         {
             byte[] array = new byte[7];
-            int temp = 0;
+            int weekdays = 0;
             List<CheckBox> list = new List<CheckBox>() { cbEnableAlarmeDomingo,
                                                         cbEnableAlarmeSegunda,
                                                         cbEnableAlarmeTerca,
@@ -413,9 +413,9 @@ namespace WinUsbDemo
             // Bit i is the checkbox at index i, so Sunday is bit 0 and Saturday is bit 6. For
             // example, Monday plus Friday gives 0b00100010 = 0x22.
             for (int i = 0; i < list.Count; ++i)
-                temp |= (list[i].Checked ? 1 : 0) << i;
+                weekdays |= (list[i].Checked ? 1 : 0) << i;
 
-            array[0] = (byte)temp;
+            array[0] = (byte)weekdays;
 
             // 0xFF in both time bytes means "no time window". SetAlarmesConf only recognises that
             // case when both bytes are 0xFF.
@@ -755,13 +755,13 @@ namespace WinUsbDemo
                             senha = accessControlEntry.Password;
 
                             //construindo Req dest TAG
-                            byte[] array1 = new byte[13];
-                            array1.Fill<byte>(0xFF);
-                            byte[] array2 = accessControlEntry.Password.AsCompactedString();
-                            Array.ConstrainedCopy(array2, 0, array1, 0, array2.Length);
-                            array1[8] = (byte)accessControlEntry.SAccessType;
-                            array2 = accessControlEntry.Apartamento.AsCompactedString('f', 4);
-                            Array.ConstrainedCopy(array2, 0, array1, 9, array2.Length);
+                            byte[] payload = new byte[13];
+                            payload.Fill<byte>(0xFF);
+                            byte[] compacted = accessControlEntry.Password.AsCompactedString();
+                            Array.ConstrainedCopy(compacted, 0, payload, 0, compacted.Length);
+                            payload[8] = (byte)accessControlEntry.SAccessType;
+                            compacted = accessControlEntry.Apartamento.AsCompactedString('f', 4);
+                            Array.ConstrainedCopy(compacted, 0, payload, 9, compacted.Length);
 
                             // The USB lock is taken before each command. On success LoadLockUSB is
                             // called before moving to the next state.
@@ -770,7 +770,7 @@ namespace WinUsbDemo
                             byte cmd_req = 150;
                             // On failure the loop retries without calling LoadLockUSB. Any
                             // successful command resets the consecutive error count to 0.
-                            if (!myWinUsbDevice.CommandOutbound(cmd_req, array1))
+                            if (!myWinUsbDevice.CommandOutbound(cmd_req, payload))
                             {
                                 PrintTagMessage("Erro ao requisitar TAG");
                                 erros++;
@@ -872,13 +872,11 @@ namespace WinUsbDemo
 
             Random random = new Random();
 
-            List<string> list_apts = new List<string>();
+            List<string> lista_apts = new List<string>();
             this.Invoke(new MethodInvoker(() =>
             {
-                list_apts = GetApartsFromDGV();
+                lista_apts = GetApartsFromDGV();
             }));
-
-            List<string> lista_apts = list_apts;
 
             int comando = 0;
             int erros = 0;
@@ -929,15 +927,15 @@ namespace WinUsbDemo
                                 PrintTagMessage("REQ " + apt_sel);
 
                             //enviando requisição
-                            byte[] array1 = new byte[4];
-                            array1.Fill<byte>(0xFF);
-                            byte[] array2 = apt_sel.AsCompactedString();
-                            Array.ConstrainedCopy(array2, 0, array1, 0, array2.Length);
+                            byte[] payload = new byte[4];
+                            payload.Fill<byte>(0xFF);
+                            byte[] compacted = apt_sel.AsCompactedString();
+                            Array.ConstrainedCopy(compacted, 0, payload, 0, compacted.Length);
 
                             WaitLockUSB();
 
                             byte cmd_req = 151;
-                            if (!myWinUsbDevice.CommandOutbound(cmd_req, array1))
+                            if (!myWinUsbDevice.CommandOutbound(cmd_req, payload))
                             {
                                 PrintTagMessage("Erro ao requisitar TEL");
                                 erros++;

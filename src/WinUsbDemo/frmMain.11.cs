@@ -37,8 +37,8 @@ namespace WinUsbDemo
         private void TSendDeviceInformation(string rawdata = "", Dictionary<string, string> parameters = null)
         {
             // Runs on a new thread so the calling thread does not wait.
-            Thread tr = new Thread(() => SendDeviceInformation(rawdata, parameters));
-            tr.Start();
+            Thread thread = new Thread(() => SendDeviceInformation(rawdata, parameters));
+            thread.Start();
         }
 
         private void SendDeviceInformation(string rawdata = "", Dictionary<string, string> parameters = null)
@@ -105,26 +105,26 @@ namespace WinUsbDemo
                     idx += 2;
                     UInt16 rtpPort = BitConverter.ToUInt16(readBytes, idx);
 
-                    string cpos = TSGetTextControl(txtSIP_Status);
-                    string npos = "";
-                    npos += "Bravo SIP PRO " + sipversion + "\r\n";
-                    npos += "IP: " + ipAddress + "\r\n";
-                    npos += "MAC: " + macAddress + "\r\n";
-                    npos += "Servidor: " + serverAddress + "\r\n";
-                    npos += "Usuário: " + username + "\r\n";
-                    npos += "Porta Externa: " + externalPort.ToString() + "\r\n";
-                    npos += "Porta Interna: " + internalPort.ToString() + "\r\n";
-                    npos += "Porta RTP: " + rtpPort.ToString() + "\r\n";
+                    string shownText = TSGetTextControl(txtSIP_Status);
+                    string statusText = "";
+                    statusText += "Bravo SIP PRO " + sipversion + "\r\n";
+                    statusText += "IP: " + ipAddress + "\r\n";
+                    statusText += "MAC: " + macAddress + "\r\n";
+                    statusText += "Servidor: " + serverAddress + "\r\n";
+                    statusText += "Usuário: " + username + "\r\n";
+                    statusText += "Porta Externa: " + externalPort.ToString() + "\r\n";
+                    statusText += "Porta Interna: " + internalPort.ToString() + "\r\n";
+                    statusText += "Porta RTP: " + rtpPort.ToString() + "\r\n";
                     // Any non-zero byte counts as enabled, and the same applies to the
                     // registration status below.
-                    npos += "STUN: " + (useStun == 0 ? "Desabilitado" : "Habilitado") + "\r\n";
-                    npos += "Status Registro: " + (registerStatus == 0 ? "Não registrado" : "Registrado") + "\r\n";
+                    statusText += "STUN: " + (useStun == 0 ? "Desabilitado" : "Habilitado") + "\r\n";
+                    statusText += "Status Registro: " + (registerStatus == 0 ? "Não registrado" : "Registrado") + "\r\n";
 
                     // The box is written only when some field changed, so it is not rewritten on
                     // every tick while nothing differs.
-                    if (npos != cpos)
+                    if (statusText != shownText)
                     {
-                        TSSetControlText(txtSIP_Status, npos);
+                        TSSetControlText(txtSIP_Status, statusText);
                     }
                 }
             }
@@ -149,7 +149,7 @@ namespace WinUsbDemo
 
         private void ajudaToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            System.Windows.Forms.Keys modifN = Control.ModifierKeys;
+            System.Windows.Forms.Keys modifiers = Control.ModifierKeys;
         }
 
         private void imprimirEtiquetaToolStripMenuItem_Click(object sender, EventArgs e)
@@ -186,7 +186,7 @@ namespace WinUsbDemo
             // Set initial values
             float y = 0;
             float x = 0;
-            float blic = 0;
+            float top = 0;
             string line = null;
             int first = print_index;
 
@@ -198,7 +198,7 @@ namespace WinUsbDemo
             {
                 line = linesToPrint[print_index];
                 // The row position comes from the line's index on this page times the font height.
-                y = blic + ((print_index - first) * printFont.GetHeight(ev.Graphics));
+                y = top + ((print_index - first) * printFont.GetHeight(ev.Graphics));
 
                 // Calculate center of line
                 SizeF stringSize = new SizeF();

@@ -28,7 +28,7 @@ namespace WinUsbDemo
         private delegate void TSSetTootStripLabelVisibleCallback(ToolStripLabel lbl, bool visible);
         private delegate void TSSetControlEnableCallback(Control control, bool enable);
         private delegate void TSSetControlVisibleCallback(Control control, bool visible);
-        private delegate void TSSetControlImageCallback(Label control, Image text);
+        private delegate void TSSetControlImageCallback(Label control, Image image);
         private delegate void TSSetControlTextCallback(Control control, string text);
         private delegate string TSGetControlTextCallback(Control control);
         private delegate void TSSetCheckedCheckBoxCallback(CheckBox control, bool val);

@@ -14,8 +14,8 @@ namespace WinUsbDemo
 {
     /// <summary>
     /// The program's side of the USB link: the panel on the cable (detection and status), the USB
-    /// lock, and the memory and command primitives of the protocol in GAPS.md (gaps/usb.md
-    /// sections 1-5). Every transfer goes through myWinUsbDevice.CommandOutbound/CommandInbound.
+    /// lock, and the memory and command primitives of the protocol. Every transfer goes through
+    /// myWinUsbDevice.CommandOutbound/CommandInbound.
     /// </summary>
     internal partial class frmMain : Form, ITagManager
     {
@@ -362,13 +362,13 @@ namespace WinUsbDemo
             return ReadStatus(code, ref buf);
         }
 
-        private bool USBSetDateTime(byte[] arr7)
+        private bool USBSetDateTime(byte[] dateTime)
         {
             WaitLockUSB();
             bool ok;
             try
             {
-                ok = UsbOut(CodeDateTime, arr7);
+                ok = UsbOut(CodeDateTime, dateTime);
             }
             finally
             {

@@ -95,24 +95,23 @@ namespace WinUsbDemo
         {
             try
             {
-                System.Windows.Forms.OpenFileDialog openFileDialog1 = new OpenFileDialog();
-                string FilesFilter = string.Format("Config (*.{0};*.{1})|*.{0};*.{1}", filtroArquivo, FileExtensionConfig);
+                System.Windows.Forms.OpenFileDialog openFileDialog = new OpenFileDialog();
 
-                openFileDialog1.Filter = FilesFilter;
-                if (openFileDialog1.ShowDialog() != System.Windows.Forms.DialogResult.OK)
+                openFileDialog.Filter = string.Format("Config (*.{0};*.{1})|*.{0};*.{1}", filtroArquivo, FileExtensionConfig);
+                if (openFileDialog.ShowDialog() != System.Windows.Forms.DialogResult.OK)
                 {
                     return;
                 }
 
                 // The current extension is checked first, so a name matching both filters is
                 // opened as a current-format file.
-                if (openFileDialog1.FileName.EndsWith(FileExtensionConfig))//Open New Files
+                if (openFileDialog.FileName.EndsWith(FileExtensionConfig))//Open New Files
                 {
-                    OpenFileNew(openFileDialog1.FileName);
+                    OpenFileNew(openFileDialog.FileName);
                 }
-                else if (openFileDialog1.FileName.EndsWith(filtroArquivo))//Open Old Files
+                else if (openFileDialog.FileName.EndsWith(filtroArquivo))//Open Old Files
                 {
-                    OpenFileOld(openFileDialog1.FileName);
+                    OpenFileOld(openFileDialog.FileName);
                 }
             }
             catch (Exception)
@@ -157,11 +156,10 @@ namespace WinUsbDemo
         {//Open Old Files
             try
             {
-                string filePath = fl_name;
                 // The current file name is stored before loading, so it is set even when
                 // abrirArquivo fails.
                 arquivoAtual = fl_name;
-                abrirArquivo(filePath);
+                abrirArquivo(fl_name);
             }
             catch (Exception ex)
             {
@@ -200,8 +198,7 @@ namespace WinUsbDemo
                 string b = line.Substring(i, 2);
                 bs.Add(Convert.ToByte(b, 16));
             }
-            byte[] dec = bs.ToArray();
-            return System.Text.Encoding.UTF8.GetString(dec);
+            return System.Text.Encoding.UTF8.GetString(bs.ToArray());
         }
         private void btBootloader_Click(object sender, System.EventArgs e)
         {
@@ -626,37 +623,37 @@ namespace WinUsbDemo
         /// </summary>
         private byte fromCheckBox()
         {
-            byte Endereco = 0x00;
+            byte opcoes = 0x00;
             if (chCallBack.Checked)
             {
-                Endereco = 0x01;
+                opcoes = 0x01;
             }
 
             if (chFidelizador.Checked)
             {
-                Endereco = (byte)(Endereco + 0x02);
+                opcoes = (byte)(opcoes + 0x02);
             }
 
             if (chBlockID.Checked)
             {
-                Endereco = (byte)(Endereco + 0x08);
+                opcoes = (byte)(opcoes + 0x08);
             }
 
             if (chWhitelist.Checked)
             {
-                Endereco = (byte)(Endereco + 0x20);
+                opcoes = (byte)(opcoes + 0x20);
             }
 
             if (chBlockInCall.Checked)
             {
-                Endereco = (byte)(Endereco + 0x40);
+                opcoes = (byte)(opcoes + 0x40);
             }
             if (chEnableDiagnostico.Checked)
             {
-                Endereco = (byte)(Endereco + 0x80);
+                opcoes = (byte)(opcoes + 0x80);
             }
 
-            return Endereco;
+            return opcoes;
         }
         internal int GetListCount()
         {
@@ -755,11 +752,11 @@ namespace WinUsbDemo
                 return;
             }
 
-            char[] Teste = texto.ToCharArray();
+            char[] caracteres = texto.ToCharArray();
             i = 0;
             for (; i < texto.Length; i++)
             {
-                if (Teste[i] < 0x30 || Teste[i] > 0x39)
+                if (caracteres[i] < 0x30 || caracteres[i] > 0x39)
                 {
                     SetMessage("Somente números", true);
                     return;
@@ -813,12 +810,12 @@ namespace WinUsbDemo
             int i = 0;
 
 
-            char[] Teste;
-            Teste = texto.ToCharArray();
+            char[] caracteres;
+            caracteres = texto.ToCharArray();
             i = 0;
             for (; i < texto.Length; i++)
             {
-                if (Teste[i] < 0x30 || Teste[i] > 0x39)
+                if (caracteres[i] < 0x30 || caracteres[i] > 0x39)
                 {
                     SetMessage("Somente números", true);
                     return;
@@ -868,12 +865,12 @@ namespace WinUsbDemo
                 return;
             }
 
-            char[] Teste;
-            Teste = texto.ToCharArray();
+            char[] caracteres;
+            caracteres = texto.ToCharArray();
             i = 0;
             for (; i < texto.Length; i++)
             {
-                if (Teste[i] < 0x30 || Teste[i] > 0x39)
+                if (caracteres[i] < 0x30 || caracteres[i] > 0x39)
                 {
                     SetMessage("Só números", true);
                     return;

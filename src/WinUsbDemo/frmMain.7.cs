@@ -34,9 +34,9 @@ namespace WinUsbDemo
         /// </summary>
         private int TSGetNumericControl(NumericUpDown control)
         {
-            int tss = 0;
-            Invoke(new MethodInvoker(() => { tss = decimal.ToInt32(control.Value); }));
-            return tss;
+            int value = 0;
+            Invoke(new MethodInvoker(() => { value = decimal.ToInt32(control.Value); }));
+            return value;
         }
 
         private string TSGetTextControl(Control control)
@@ -602,19 +602,19 @@ namespace WinUsbDemo
                         bool isRS485 = cbComunicacaoExterna.SelectedIndex == (int)ExternalCommunicationMode.RS485 || chAcessoEnableRS485.Checked;
                         var isLocked = GetAvaliableExternalReleRS485();
 
-                        var accessR = new frmAccessRule(apt, _equip.ForceWriteTag, _equip.IsControleDeAcesso, isRS485, isLocked);
-                        accessR.SetTagManager(this);
+                        var ruleDialog = new frmAccessRule(apt, _equip.ForceWriteTag, _equip.IsControleDeAcesso, isRS485, isLocked);
+                        ruleDialog.SetTagManager(this);
                         if (_equip.IsSmartGate)
                         {
-                            accessR.EnableControleRemoto = true;
+                            ruleDialog.EnableControleRemoto = true;
                         }
-                        accessR.EnableWiegand = TSGetComboBoxSelectedIndex(cbComunicacaoExterna) == (int)ExternalCommunicationMode.Wiegand;
+                        ruleDialog.EnableWiegand = TSGetComboBoxSelectedIndex(cbComunicacaoExterna) == (int)ExternalCommunicationMode.Wiegand;
 						// Firmware code 18 limits the dialog to Wiegand only.
-						accessR.WiegandOnly = _equip.EquipConst.FirmwareCode == 18;
+						ruleDialog.WiegandOnly = _equip.EquipConst.FirmwareCode == 18;
 
-						if (accessR.ShowDialog() == DialogResult.OK)
+						if (ruleDialog.ShowDialog() == DialogResult.OK)
                         {
-                            var acc = accessR.GetRule();
+                            var acc = ruleDialog.GetRule();
                             var tipo = !acc.IsFromAccessControl
                                 ? acc.SAccessType.ToFriendlyString(false)
                                 : acc.CAccessType.ToString();
@@ -668,17 +668,17 @@ namespace WinUsbDemo
                 AccessControlEntry oldRule = M_AccessControl_All.First(t => t.UUID == selected);
                 bool isRS485 = cbComunicacaoExterna.SelectedIndex == (int)ExternalCommunicationMode.RS485 || chAcessoEnableRS485.Checked;
                 var isLocked = GetAvaliableExternalReleRS485();
-                var editRule = new frmAccessRule(oldRule.Clone(), _equip.ForceWriteTag, _equip.IsControleDeAcesso, isRS485, isLocked);
-                editRule.SetTagManager(this);
+                var editDialog = new frmAccessRule(oldRule.Clone(), _equip.ForceWriteTag, _equip.IsControleDeAcesso, isRS485, isLocked);
+                editDialog.SetTagManager(this);
                 if (_equip.IsSmartGate)
                 {
-                    editRule.EnableControleRemoto = true;
+                    editDialog.EnableControleRemoto = true;
                 }
-                editRule.EnableWiegand = TSGetComboBoxSelectedIndex(cbComunicacaoExterna) == (int)ExternalCommunicationMode.Wiegand;
-                editRule.WiegandOnly = _equip.EquipConst.FirmwareCode == 18;
-                if (editRule.ShowDialog() == DialogResult.OK)
+                editDialog.EnableWiegand = TSGetComboBoxSelectedIndex(cbComunicacaoExterna) == (int)ExternalCommunicationMode.Wiegand;
+                editDialog.WiegandOnly = _equip.EquipConst.FirmwareCode == 18;
+                if (editDialog.ShowDialog() == DialogResult.OK)
                 {
-                    var newRule = editRule.GetRule();
+                    var newRule = editDialog.GetRule();
                     var tipo = !newRule.IsFromAccessControl
                                 ? newRule.SAccessType.ToFriendlyString(false)
                                 : newRule.CAccessType.ToString();
@@ -713,9 +713,9 @@ namespace WinUsbDemo
                 }
                 foreach (var uuid in selectedIDs)
                 {
-                    var grid = FindRowByUUID(uuid);
-                    if (grid != -1)
-                        dgvAcessRules.Rows.RemoveAt(grid);
+                    var gridIndex = FindRowByUUID(uuid);
+                    if (gridIndex != -1)
+                        dgvAcessRules.Rows.RemoveAt(gridIndex);
 
                     var memoryIndex = M_AccessControl_All.FindIndex(t => t.UUID == uuid);
                     if (memoryIndex != -1)
@@ -769,10 +769,10 @@ namespace WinUsbDemo
 
                 ClearDgvAccessRules();
 
-                var apatRules = M_AccessControl_All.Where(t => t.Apartamento == apt);
-                if (apatRules.Count() > 0)
+                var apartRules = M_AccessControl_All.Where(t => t.Apartamento == apt);
+                if (apartRules.Count() > 0)
                 {
-                    foreach (var item in apatRules)
+                    foreach (var item in apartRules)
                     {
                         if (!item.Deleted)
                         {
@@ -837,7 +837,7 @@ namespace WinUsbDemo
             // A changed rule is one whose parent copy came from the device. The parent holds the
             // old values the device knows, so the delete is built from it and not from the edited
             // rule.
-            var isChanged = M_AccessControl_All.Where(t => t.ParentEntry != null &&
+            var changedEntries = M_AccessControl_All.Where(t => t.ParentEntry != null &&
                                                t.ParentEntry.InDeviceMemory &&
                                                t.UpdateRequired &&
                                                !t.Deleted);
@@ -859,7 +859,7 @@ namespace WinUsbDemo
                 }
             }
 
-            foreach (var item in isChanged)
+            foreach (var item in changedEntries)
             {
                 // The old rule must be deleted before the edited one is inserted. In the reverse
                 // order the device could hold both, or reject the insert as a duplicate password.
@@ -915,11 +915,11 @@ namespace WinUsbDemo
         private void PopulateCbApartAccess()
         {
             cbApartAccessRules.Items.Clear();
-            var tmpApts = M_Apartamentos.ToArray();
-            var accApts = M_Apartamentos_Access.Where(t => !tmpApts.Contains(t));
+            var listedApts = M_Apartamentos.ToArray();
+            var accApts = M_Apartamentos_Access.Where(t => !listedApts.Contains(t));
             var gridApts = new List<string>();
 
-            gridApts.AddRange(tmpApts);
+            gridApts.AddRange(listedApts);
             gridApts.AddRange(accApts);
 
             cbApartAccessRules.Items.AddRange(gridApts.ToArray());

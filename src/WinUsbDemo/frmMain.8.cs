@@ -33,12 +33,12 @@ namespace WinUsbDemo
             {
                 return null;
             }
-            int num = 0;
-            while ((num = num + 1) < arr.Length)
+            int length = 0;
+            while ((length = length + 1) < arr.Length)
             {
-                if (ValidateTagCheckSum(arr.Take<byte>(num).ToArray<byte>()))
+                if (ValidateTagCheckSum(arr.Take(length).ToArray()))
                 {
-                    return Converters.ByteArrayToString(arr.Take<byte>(num).ToArray<byte>(), 's', 0x10, 2, '0');
+                    return Converters.ByteArrayToString(arr.Take(length).ToArray(), 's', 0x10, 2, '0');
                 }
             }
             return null;
@@ -54,13 +54,13 @@ namespace WinUsbDemo
             {
                 return false;
             }
-            byte num = arr[arr.Length - 1];
-            int num2 = 0;
+            byte expected = arr[arr.Length - 1];
+            int calculated = 0;
             for (int i = 0; i < (arr.Length - 1); i++)
             {
-                num2 ^= arr[i];
+                calculated ^= arr[i];
             }
-            return (num2 == num);
+            return (calculated == expected);
         }
 
         /// <summary>
@@ -97,21 +97,21 @@ namespace WinUsbDemo
             }
             else
             {
-                byte[] buffer2 = this.ReadDataFromWiegand(false, wiegandPort);
-                if (buffer2 != null)
+                byte[] wiegandBuffer = this.ReadDataFromWiegand(false, wiegandPort);
+                if (wiegandBuffer != null)
                 {
                     // Same checksum rebuild as the reader path above, applied to the Wiegand
                     // buffer.
                     if (recalc_check)
                     {
-                        buffer2[3] = 0;
-                        buffer2[4] = 0;
+                        wiegandBuffer[3] = 0;
+                        wiegandBuffer[4] = 0;
                         for (int j = 0; j < 3; j++)
                         {
-                            buffer2[4] = (byte)(buffer2[4] ^ buffer2[j]);
+                            wiegandBuffer[4] = (byte)(wiegandBuffer[4] ^ wiegandBuffer[j]);
                         }
                     }
-                    return Converters.CastHexArrayToString(buffer2, 5);
+                    return Converters.CastHexArrayToString(wiegandBuffer, 5);
                 }
             }
             return null;
@@ -135,28 +135,28 @@ namespace WinUsbDemo
             byte[] buffer = this.ReadTagDataInfo(read_with_apart);
             if ((buffer != null) && (buffer.Length >= 0x18))
             {
-                byte[] arr = new byte[8];
-                byte[] dst = new byte[0x10];
-                Array.ConstrainedCopy(buffer, 0, arr, 0, arr.Length);
-                Array.ConstrainedCopy(buffer, 8, dst, 0, dst.Length);
+                byte[] idBytes = new byte[8];
+                byte[] apartBytes = new byte[0x10];
+                Array.ConstrainedCopy(buffer, 0, idBytes, 0, idBytes.Length);
+                Array.ConstrainedCopy(buffer, 8, apartBytes, 0, apartBytes.Length);
                 // Control tags take the first 4 bytes as they are. Other tags are cut at the first
                 // prefix with a valid checksum, which may give null.
-                string str = validate_as_control ? Converters.CastHexArrayToString(arr, 4) : this.GetValidTagID(arr);
-                string str2 = "";
+                string tagId = validate_as_control ? Converters.CastHexArrayToString(idBytes, 4) : this.GetValidTagID(idBytes);
+                string apart = "";
                 if (read_with_apart)
                 {
                     // Each apartment byte holds one decimal digit. The first byte of 10 or more
                     // ends the number, so 01 00 02 FF gives "102".
-                    for (int i = 0; i < dst.Length; i++)
+                    for (int i = 0; i < apartBytes.Length; i++)
                     {
-                        if (dst[i] >= 10)
+                        if (apartBytes[i] >= 10)
                         {
                             break;
                         }
-                        str2 = string.Format("{0}{1}", str2, dst[i]);
+                        apart = string.Format("{0}{1}", apart, apartBytes[i]);
                     }
                 }
-                return new[] { str, str2 };
+                return new[] { tagId, apart };
             }
             return null;
         }
@@ -233,54 +233,54 @@ namespace WinUsbDemo
         private void ExportAccessRulesToCSV(string fileName, bool isFromControleAcesso = false)
         {
             this.LockForm(true);
-            IEnumerable<AccessControlEntry> enumerable = Enumerable.ToList<AccessControlEntry>(Enumerable.Where<AccessControlEntry>(this.M_AccessControl_All, delegate(AccessControlEntry t) {
+            IEnumerable<AccessControlEntry> entries = Enumerable.ToList(Enumerable.Where(this.M_AccessControl_All, delegate(AccessControlEntry t) {
                 return !t.Deleted;
             }));
             this.ReleaseForm();
             StreamWriter writer = new StreamWriter(fileName);
-            foreach (AccessControlEntry entry in enumerable)
+            foreach (AccessControlEntry entry in entries)
             {
-                string str;
-                string str2;
-                string str3;
-                string str4;
+                string beginDate;
+                string endDate;
+                string beginTime;
+                string endTime;
                 if (entry.BeginingDate.HasValue)
                 {
-                    str = entry.BeginingDate.Value.ToString("yyyy-MM-dd");
+                    beginDate = entry.BeginingDate.Value.ToString("yyyy-MM-dd");
                 }
                 else
                 {
-                    str = null;
+                    beginDate = null;
                 }
                 if (entry.EndingDate.HasValue)
                 {
-                    str2 = entry.EndingDate.Value.ToString("yyyy-MM-dd");
+                    endDate = entry.EndingDate.Value.ToString("yyyy-MM-dd");
                 }
                 else
                 {
-                    str2 = null;
+                    endDate = null;
                 }
                 if (entry.BeginingTime.HasValue)
                 {
-                    str3 = entry.BeginingTime.Value.ToString("HH:mm");
+                    beginTime = entry.BeginingTime.Value.ToString("HH:mm");
                 }
                 else
                 {
-                    str3 = null;
+                    beginTime = null;
                 }
                 if (entry.EndingTime.HasValue)
                 {
-                    str4 = entry.EndingTime.Value.ToString("HH:mm");
+                    endTime = entry.EndingTime.Value.ToString("HH:mm");
                 }
                 else
                 {
-                    str4 = null;
+                    endTime = null;
                 }
                 // Access-control devices store their own entry and output types, so those are
                 // exported in place of the standard ones.
-                string str5 = isFromControleAcesso ? entry.ControleEntryType.ToString() : entry.SEntryType.ToString();
-                string str6 = isFromControleAcesso ? entry.ControleOutputType.ToString() : entry.SOutputType.ToString();
-                writer.WriteLine($"\"{entry.Apartamento}\";\"{entry.Password}\";{str5};{str6};{str};{str3};{str2};{str4};{entry.WeekRange.RawValue}");
+                string entryType = isFromControleAcesso ? entry.ControleEntryType.ToString() : entry.SEntryType.ToString();
+                string outputType = isFromControleAcesso ? entry.ControleOutputType.ToString() : entry.SOutputType.ToString();
+                writer.WriteLine($"\"{entry.Apartamento}\";\"{entry.Password}\";{entryType};{outputType};{beginDate};{beginTime};{endDate};{endTime};{entry.WeekRange.RawValue}");
             }
             writer.Close();
         }
@@ -292,14 +292,14 @@ namespace WinUsbDemo
         private void btIdentifyTAG_Click(object sender, EventArgs e)
         {
             bool validate_as_control = this._equip.IsSmartGate;
-            string[] strArray = this.ReadAllDataFromTag(false, validate_as_control);
-            if ((strArray != null) && (strArray.Length >= 2))
+            string[] tagData = this.ReadAllDataFromTag(false, validate_as_control);
+            if ((tagData != null) && (tagData.Length >= 2))
             {
-                this.txtTagID.Text = strArray[0];
-                this.txtApartTag.Text = strArray[1];
-                if (!string.IsNullOrEmpty(strArray[0]))
+                this.txtTagID.Text = tagData[0];
+                this.txtApartTag.Text = tagData[1];
+                if (!string.IsNullOrEmpty(tagData[0]))
                 {
-                    Clipboard.SetText(strArray[0]);
+                    Clipboard.SetText(tagData[0]);
                 }
             }
             else
@@ -349,70 +349,70 @@ namespace WinUsbDemo
             string line;
             using (StreamReader reader = new StreamReader(fileName))
             {
-                int num = 0;
-                bool flag = true;
-                List<string> list = new List<string>();
+                int importedCount = 0;
+                bool keepReading = true;
+                List<string> newAparts = new List<string>();
                 this.M_AccessControl_All.Clear();
-                ApartList list2 = this.LoadApartList();
+                ApartList savedAparts = this.LoadApartList();
                 // Devices without these interfaces fall back to a limit of 5 apartments and 8
                 // passwords per apartment.
                 int maxExternalAmmountContacts = (this._equip.EquipConst is IExternalMemory) ? ((IExternalMemory)this._equip.EquipConst).MaxExternalAmmountContacts : 5;
                 int maxPassPerApart = (this._equip.EquipConst is IAccessControl) ? ((IAccessControl)this._equip.EquipConst).MaxPassPerApart : 8;
                 // Short aliases from the file are mapped to the output names before validation: fa
                 // becomes fecho, aux becomes rele.
-                Dictionary<string, string> dictionary = new Dictionary<string, string> { { "fa", "fecho" }, { "aux", "rele" } };
-                List<string> list4 = new List<string> { "tag", "senha", "wiegand", "tagewiegand" };
+                Dictionary<string, string> aliases = new Dictionary<string, string> { { "fa", "fecho" }, { "aux", "rele" } };
+                List<string> entryNames = new List<string> { "tag", "senha", "wiegand", "tagewiegand" };
                 // The literal lists are discarded and refilled from the enum names in lower case, so
                 // the accepted values always follow the enums.
-                list4.Clear();
-                foreach (AccessControlEntry.EntryType type in Enumerable.Cast<AccessControlEntry.EntryType>(Enum.GetValues(typeof(AccessControlEntry.EntryType))))
+                entryNames.Clear();
+                foreach (AccessControlEntry.EntryType entryType in Enumerable.Cast<AccessControlEntry.EntryType>(Enum.GetValues(typeof(AccessControlEntry.EntryType))))
                 {
-                    list4.Add(type.ToString().ToLowerInvariant());
+                    entryNames.Add(entryType.ToString().ToLowerInvariant());
                 }
-                List<string> list5 = new List<string> { "fecho", "rele", "fechoerele" };
-                list5.Clear();
-                foreach (AccessControlEntry.OutputType type2 in Enumerable.Cast<AccessControlEntry.OutputType>(Enum.GetValues(typeof(AccessControlEntry.OutputType))))
+                List<string> outputNames = new List<string> { "fecho", "rele", "fechoerele" };
+                outputNames.Clear();
+                foreach (AccessControlEntry.OutputType outputType in Enumerable.Cast<AccessControlEntry.OutputType>(Enum.GetValues(typeof(AccessControlEntry.OutputType))))
                 {
-                    list5.Add(type2.ToString().ToLowerInvariant());
+                    outputNames.Add(outputType.ToString().ToLowerInvariant());
                 }
                 // Access-control and SmartGate files use their own sets of entry and output names.
                 if (isFromControleAcesso)
                 {
-                    list4 = new List<string> { "wiegand1", "wiegand2", "wiegand3", "wiegand4", "wiegandtodas" };
-                    foreach (AccessControlEntry.InputControleAcesso tipo4 in Enumerable.Cast<AccessControlEntry.InputControleAcesso>(Enum.GetValues(typeof(AccessControlEntry.InputControleAcesso))))
+                    entryNames = new List<string> { "wiegand1", "wiegand2", "wiegand3", "wiegand4", "wiegandtodas" };
+                    foreach (AccessControlEntry.InputControleAcesso controleInput in Enumerable.Cast<AccessControlEntry.InputControleAcesso>(Enum.GetValues(typeof(AccessControlEntry.InputControleAcesso))))
                     {
-                        list4.Add(tipo4.ToString().ToLowerInvariant());
+                        entryNames.Add(controleInput.ToString().ToLowerInvariant());
                     }
-                    list5 = new List<string> { "rele1", "rele2", "rele1e2", "rele3", "rele4", "rele3e4", "default" };
-                    foreach (AccessControlEntry.OutputControleAcesso tipo5 in Enumerable.Cast<AccessControlEntry.OutputControleAcesso>(Enum.GetValues(typeof(AccessControlEntry.OutputControleAcesso))))
+                    outputNames = new List<string> { "rele1", "rele2", "rele1e2", "rele3", "rele4", "rele3e4", "default" };
+                    foreach (AccessControlEntry.OutputControleAcesso controleOutput in Enumerable.Cast<AccessControlEntry.OutputControleAcesso>(Enum.GetValues(typeof(AccessControlEntry.OutputControleAcesso))))
                     {
-                        list5.Add(tipo5.ToString().ToLowerInvariant());
+                        outputNames.Add(controleOutput.ToString().ToLowerInvariant());
                     }
                 }
                 else if (isFromSmartGate)
                 {
-                    list4 = new List<string> { "controle" };
-                    list5 = new List<string> { "rele1", "rele2", "rele1e2" };
+                    entryNames = new List<string> { "controle" };
+                    outputNames = new List<string> { "rele1", "rele2", "rele1e2" };
                 }
-                bool flag2 = true;
-                bool flag3 = true;
-                bool flag4 = true;
-                bool flag5 = false;
-                int num2 = 0;
-                // Setting flag to false stops reading after the current line. This happens when the
-                // user declines to go on at a limit.
-                while (((line = reader.ReadLine()) != null) && flag)
+                bool isNativeLayout = true;
+                bool isFirstLine = true;
+                bool ignoreBlock = true;
+                bool skipSummary = false;
+                int duplicateCount = 0;
+                // Setting keepReading to false stops reading after the current line. This happens when
+                // the user declines to go on at a limit.
+                while (((line = reader.ReadLine()) != null) && keepReading)
                 {
                     line = line.Trim();
                     if (!string.IsNullOrEmpty(line))
                     {
-                        string[] strArray = line.Split(new[] { ';', ',' });
-                        if (flag3)
+                        string[] fields = line.Split(new[] { ';', ',' });
+                        if (isFirstLine)
                         {
-                            flag3 = false;
+                            isFirstLine = false;
                             // The file is treated as web format only when column 4 is a known entry
                             // name and column 5 is a known output name.
-                            if (((strArray.Length > 4) && list4.Contains(strArray[4].ToLower())) && ((strArray.Length > 5) && list5.Contains(strArray[5].ToLower())))
+                            if (((fields.Length > 4) && entryNames.Contains(fields[4].ToLower())) && ((fields.Length > 5) && outputNames.Contains(fields[5].ToLower())))
                             {
                                 if (MessageBox.Show(LanguageMngr.GetStringCI("O formato do arquivo corresponde ao exportado pela plataforma Web. Deseja continuar com esse formato?"), LanguageMngr.GetStringCI("Atenção"), MessageBoxButtons.YesNo) == DialogResult.No)
                                 {
@@ -423,107 +423,107 @@ namespace WinUsbDemo
                                 DialogResult result = MessageBox.Show(LanguageMngr.GetStringCI("Deseja unir a informação de bloco ao número de apartamento?"), LanguageMngr.GetStringCI("Atenção"), MessageBoxButtons.YesNoCancel);
                                 if (result == DialogResult.Yes)
                                 {
-                                    flag4 = false;
+                                    ignoreBlock = false;
                                 }
                                 if (result == DialogResult.Cancel)
                                 {
                                     return;
                                 }
-                                flag2 = false;
+                                isNativeLayout = false;
                             }
                         }
-                        if (strArray.Length >= 2)
+                        if (fields.Length >= 2)
                         {
-                            int num3 = 0;
-                            string str = "";
-                            if (!flag2)
+                            int column = 0;
+                            string block = "";
+                            if (!isNativeLayout)
                             {
-                                str = strArray[num3++];
+                                block = fields[column++];
                             }
-                            string item = strArray[num3++];
-                            if (!flag4)
+                            string apart = fields[column++];
+                            if (!ignoreBlock)
                             {
-                                item = str + item;
+                                apart = block + apart;
                             }
                             // Only digits are kept in the apartment, so "Ap 101" becomes "101".
-                            item = new string(Enumerable.ToArray(Enumerable.Where(item, new Func<char, bool>(char.IsDigit))));
-                            if (!flag2)
+                            apart = new string(Enumerable.ToArray(Enumerable.Where(apart, new Func<char, bool>(char.IsDigit))));
+                            if (!isNativeLayout)
                             {
                                 // In the web layout, the column between the apartment and the password
                                 // is skipped.
-                                num3++;
+                                column++;
                             }
-                            string str6 = "0123456789ABCDEF";
-                            string pass = strArray[num3++].ToUpperInvariant();
+                            string hexDigits = "0123456789ABCDEF";
+                            string pass = fields[column++].ToUpperInvariant();
                             // Only hex characters are kept in the password, after converting to upper
                             // case. For example, "ab-12" becomes "AB12".
-                            pass = new string(Enumerable.ToArray(Enumerable.Where(pass, t => Enumerable.Contains(str6, t))));
-                            if (!string.IsNullOrEmpty(item) && !string.IsNullOrEmpty(pass))
+                            pass = new string(Enumerable.ToArray(Enumerable.Where(pass, t => Enumerable.Contains(hexDigits, t))));
+                            if (!string.IsNullOrEmpty(apart) && !string.IsNullOrEmpty(pass))
                             {
-                                AccessControlEntry entry = new AccessControlEntry(item, false) {
+                                AccessControlEntry entry = new AccessControlEntry(apart, false) {
                                     Password = pass,
                                     IsFromAccessControl = isFromControleAcesso
                                 };
                                 if (isFromControleAcesso)
                                 {
-                                    string str7 = (strArray.Length > num3) ? strArray[num3].ToLower() : "";
-                                    if (!list4.Contains(str7))
+                                    string inputName = (fields.Length > column) ? fields[column].ToLower() : "";
+                                    if (!entryNames.Contains(inputName))
                                     {
                                         // An unknown input name falls back to WiegandTodas, so
                                         // Enum.Parse does not see an unknown name.
-                                        str7 = AccessControlEntry.InputControleAcesso.WiegandTodas.ToString();
+                                        inputName = AccessControlEntry.InputControleAcesso.WiegandTodas.ToString();
                                     }
-                                    entry.ControleEntryType = (strArray.Length > num3) && (strArray[num3] != "") ? ((AccessControlEntry.InputControleAcesso)Enum.Parse(typeof(AccessControlEntry.InputControleAcesso), str7, true)) : AccessControlEntry.InputControleAcesso.WiegandTodas;
-                                    num3++;
-                                    entry.ControleOutputType = (strArray.Length > num3) && list5.Contains(strArray[num3].ToLower()) ? ((AccessControlEntry.OutputControleAcesso)Enum.Parse(typeof(AccessControlEntry.OutputControleAcesso), strArray[num3], true)) : AccessControlEntry.OutputControleAcesso.Default;
-                                    num3++;
+                                    entry.ControleEntryType = (fields.Length > column) && (fields[column] != "") ? ((AccessControlEntry.InputControleAcesso)Enum.Parse(typeof(AccessControlEntry.InputControleAcesso), inputName, true)) : AccessControlEntry.InputControleAcesso.WiegandTodas;
+                                    column++;
+                                    entry.ControleOutputType = (fields.Length > column) && outputNames.Contains(fields[column].ToLower()) ? ((AccessControlEntry.OutputControleAcesso)Enum.Parse(typeof(AccessControlEntry.OutputControleAcesso), fields[column], true)) : AccessControlEntry.OutputControleAcesso.Default;
+                                    column++;
                                     entry.SEntryType = AccessControlEntry.EntryType.None;
                                     entry.SOutputType = AccessControlEntry.OutputType.None;
                                 }
                                 else
                                 {
-                                    if (strArray.Length > num3)
+                                    if (fields.Length > column)
                                     {
-                                        string str8 = strArray[num3].ToLower();
-                                        if (dictionary.ContainsKey(str8))
+                                        string entryName = fields[column].ToLower();
+                                        if (aliases.ContainsKey(entryName))
                                         {
-                                            str8 = dictionary[str8];
+                                            entryName = aliases[entryName];
                                         }
                                         // An unknown entry name falls back to Senha. A missing column
                                         // also gives Senha, and the index is still advanced so later
                                         // columns stay aligned.
-                                        if (!list4.Contains(str8))
+                                        if (!entryNames.Contains(entryName))
                                         {
-                                            str8 = AccessControlEntry.EntryType.Senha.ToString();
+                                            entryName = AccessControlEntry.EntryType.Senha.ToString();
                                         }
-                                        entry.SEntryType = (strArray.Length > num3) && (strArray[num3] != "") ? ((AccessControlEntry.EntryType)Enum.Parse(typeof(AccessControlEntry.EntryType), str8, true)) : AccessControlEntry.EntryType.Senha;
-                                        num3++;
+                                        entry.SEntryType = (fields.Length > column) && (fields[column] != "") ? ((AccessControlEntry.EntryType)Enum.Parse(typeof(AccessControlEntry.EntryType), entryName, true)) : AccessControlEntry.EntryType.Senha;
+                                        column++;
                                     }
                                     else
                                     {
                                         entry.SEntryType = AccessControlEntry.EntryType.Senha;
-                                        num3++;
+                                        column++;
                                     }
-                                    if (strArray.Length > num3)
+                                    if (fields.Length > column)
                                     {
-                                        string str9 = strArray[num3].ToLower();
-                                        if (dictionary.ContainsKey(str9))
+                                        string outputName = fields[column].ToLower();
+                                        if (aliases.ContainsKey(outputName))
                                         {
-                                            str9 = dictionary[str9];
+                                            outputName = aliases[outputName];
                                         }
                                         // An unknown output name falls back to Fecho. As above, the
                                         // index advances even when the column is missing.
-                                        if (!list5.Contains(str9))
+                                        if (!outputNames.Contains(outputName))
                                         {
-                                            str9 = AccessControlEntry.OutputType.Fecho.ToString();
+                                            outputName = AccessControlEntry.OutputType.Fecho.ToString();
                                         }
-                                        entry.SOutputType = (strArray.Length > num3) && (strArray[num3] != "") ? ((AccessControlEntry.OutputType)Enum.Parse(typeof(AccessControlEntry.OutputType), str9, true)) : AccessControlEntry.OutputType.Fecho;
-                                        num3++;
+                                        entry.SOutputType = (fields.Length > column) && (fields[column] != "") ? ((AccessControlEntry.OutputType)Enum.Parse(typeof(AccessControlEntry.OutputType), outputName, true)) : AccessControlEntry.OutputType.Fecho;
+                                        column++;
                                     }
                                     else
                                     {
                                         entry.SOutputType = AccessControlEntry.OutputType.Fecho;
-                                        num3++;
+                                        column++;
                                     }
                                 }
                                 // A Senha entry must have exactly 4 hex characters after filtering.
@@ -531,42 +531,42 @@ namespace WinUsbDemo
                                 // new apartments saved and the summary shown.
                                 if ((pass.Length != 4) && (entry.SEntryType == AccessControlEntry.EntryType.Senha))
                                 {
-                                    MessageBox.Show(LanguageMngr.GetStringCI("Formato incorreto de senha para o apartamento {0} - {1}").Format(new object[] { item, pass }));
-                                    flag = false;
+                                    MessageBox.Show(LanguageMngr.GetStringCI("Formato incorreto de senha para o apartamento {0} - {1}").Format(new object[] { apart, pass }));
+                                    keepReading = false;
                                     continue;
                                 }
                                 // Each date or time field is optional. The index always advances so
                                 // the columns stay fixed. DateTime.Parse throws on text it cannot
                                 // read, and the button handler shows that error.
-                                if ((strArray.Length > num3) && (strArray[num3] != ""))
+                                if ((fields.Length > column) && (fields[column] != ""))
                                 {
-                                    entry.BeginingDate = new DateTime?(DateTime.Parse(strArray[num3]));
+                                    entry.BeginingDate = new DateTime?(DateTime.Parse(fields[column]));
                                 }
-                                num3++;
-                                if ((strArray.Length > num3) && (strArray[num3] != ""))
+                                column++;
+                                if ((fields.Length > column) && (fields[column] != ""))
                                 {
-                                    entry.BeginingTime = new DateTime?(DateTime.Parse(strArray[num3]));
+                                    entry.BeginingTime = new DateTime?(DateTime.Parse(fields[column]));
                                 }
-                                num3++;
-                                if ((strArray.Length > num3) && (strArray[num3] != ""))
+                                column++;
+                                if ((fields.Length > column) && (fields[column] != ""))
                                 {
-                                    entry.EndingDate = new DateTime?(DateTime.Parse(strArray[num3]));
+                                    entry.EndingDate = new DateTime?(DateTime.Parse(fields[column]));
                                 }
-                                num3++;
-                                if ((strArray.Length > num3) && (strArray[num3] != ""))
+                                column++;
+                                if ((fields.Length > column) && (fields[column] != ""))
                                 {
-                                    entry.EndingTime = new DateTime?(DateTime.Parse(strArray[num3]));
+                                    entry.EndingTime = new DateTime?(DateTime.Parse(fields[column]));
                                 }
-                                num3++;
+                                column++;
                                 // In the native layout, the weekdays are one raw byte, as written by
                                 // the export.
-                                if (flag2)
+                                if (isNativeLayout)
                                 {
-                                    if ((strArray.Length > num3) && (strArray[num3] != ""))
+                                    if ((fields.Length > column) && (fields[column] != ""))
                                     {
-                                        entry.WeekRange.RawValue = byte.Parse(strArray[num3]);
+                                        entry.WeekRange.RawValue = byte.Parse(fields[column]);
                                     }
-                                    num3++;
+                                    column++;
                                 }
                                 else
                                 {
@@ -574,86 +574,87 @@ namespace WinUsbDemo
                                     // abbreviations. They are combined into an empty mask, and unknown
                                     // tokens are ignored.
                                     entry.WeekRange.RawValue = 0;
-                                    while (num3 < strArray.Length)
+                                    while (column < fields.Length)
                                     {
-                                        string str10 = strArray[num3].ToLower();
-                                        if (!(str10 == ""))
+                                        string dayName = fields[column].ToLower();
+                                        if (!(dayName == ""))
                                         {
-                                            if (str10 == LanguageMngr.GetStringCI("dom"))
+                                            if (dayName == LanguageMngr.GetStringCI("dom"))
                                             {
                                                 entry.WeekRange.Domingo = true;
                                             }
-                                            if (str10 == LanguageMngr.GetStringCI("seg"))
+                                            if (dayName == LanguageMngr.GetStringCI("seg"))
                                             {
                                                 entry.WeekRange.Segunda = true;
                                             }
-                                            if (str10 == LanguageMngr.GetStringCI("ter"))
+                                            if (dayName == LanguageMngr.GetStringCI("ter"))
                                             {
                                                 entry.WeekRange.Terca = true;
                                             }
-                                            if (str10 == LanguageMngr.GetStringCI("qua"))
+                                            if (dayName == LanguageMngr.GetStringCI("qua"))
                                             {
                                                 entry.WeekRange.Quarta = true;
                                             }
-                                            if (str10 == LanguageMngr.GetStringCI("qui"))
+                                            if (dayName == LanguageMngr.GetStringCI("qui"))
                                             {
                                                 entry.WeekRange.Quinta = true;
                                             }
-                                            if (str10 == LanguageMngr.GetStringCI("sex"))
+                                            if (dayName == LanguageMngr.GetStringCI("sex"))
                                             {
                                                 entry.WeekRange.Sexta = true;
                                             }
-                                            if (str10 == LanguageMngr.GetStringCI("sab"))
+                                            if (dayName == LanguageMngr.GetStringCI("sab"))
                                             {
                                                 entry.WeekRange.Sabado = true;
                                             }
                                         }
-                                        num3++;
+                                        column++;
                                     }
                                 }
                                 // An entry counts as a duplicate when password, apartment and entry
-                                // type all match. Duplicates are counted in num2 and not added.
+                                // type all match. Duplicates are counted in duplicateCount and not
+                                // added.
                                 Predicate<AccessControlEntry> pred = isFromControleAcesso
-                                    ? new Predicate<AccessControlEntry>(t => ((t.Password == pass) && (t.Apartamento == item)) && (t.ControleEntryType == entry.ControleEntryType))
-                                    : new Predicate<AccessControlEntry>(t => ((t.Password == pass) && (t.Apartamento == item)) && (t.SEntryType == entry.SEntryType));
+                                    ? new Predicate<AccessControlEntry>(t => ((t.Password == pass) && (t.Apartamento == apart)) && (t.ControleEntryType == entry.ControleEntryType))
+                                    : new Predicate<AccessControlEntry>(t => ((t.Password == pass) && (t.Apartamento == apart)) && (t.SEntryType == entry.SEntryType));
                                 if (!Enumerable.Any(this.M_AccessControl_All, t => pred(t)))
                                 {
                                     // A line that would go past the per-apartment limit is skipped.
                                     // Only Yes keeps the import going.
-                                    if (Enumerable.Count(this.M_AccessControl_All, t => t.Apartamento == item) >= maxPassPerApart)
+                                    if (Enumerable.Count(this.M_AccessControl_All, t => t.Apartamento == apart) >= maxPassPerApart)
                                     {
-                                        if (MessageBox.Show(LanguageMngr.GetStringCI("número máximo de senhas para o apartamento {0} atingido! Deseja continuar com a importação?").Format(new object[] { item }), LanguageMngr.GetStringCI("Aviso"), MessageBoxButtons.YesNoCancel) != DialogResult.Yes)
+                                        if (MessageBox.Show(LanguageMngr.GetStringCI("número máximo de senhas para o apartamento {0} atingido! Deseja continuar com a importação?").Format(new object[] { apart }), LanguageMngr.GetStringCI("Aviso"), MessageBoxButtons.YesNoCancel) != DialogResult.Yes)
                                         {
-                                            flag = false;
+                                            keepReading = false;
                                         }
                                         continue;
                                     }
                                     // The apartment count is the new apartments from this file plus
                                     // the distinct ones already saved. The limit applies only to an
                                     // apartment that would be new.
-                                    int num5 = Enumerable.Count(list) + list2.CountDistinct();
-                                    bool flag6 = !list.Contains(item) && (list2.Count(item) == 0);
-                                    if ((num5 >= maxExternalAmmountContacts) && flag6)
+                                    int apartCount = Enumerable.Count(newAparts) + savedAparts.CountDistinct();
+                                    bool isNewApart = !newAparts.Contains(apart) && (savedAparts.Count(apart) == 0);
+                                    if ((apartCount >= maxExternalAmmountContacts) && isNewApart)
                                     {
                                         if (MessageBox.Show(LanguageMngr.GetStringCI("Número máximo de apartamentos atingido! Deseja continuar com a importação?"), LanguageMngr.GetStringCI("Aviso"), MessageBoxButtons.YesNoCancel) != DialogResult.Yes)
                                         {
-                                            flag = false;
+                                            keepReading = false;
                                         }
                                         continue;
                                     }
-                                    if (!this.M_Apartamentos.Contains(item) && !this.M_Apartamentos_Access.Contains(item))
+                                    if (!this.M_Apartamentos.Contains(apart) && !this.M_Apartamentos_Access.Contains(apart))
                                     {
-                                        this.M_Apartamentos_Access.Add(item);
+                                        this.M_Apartamentos_Access.Add(apart);
                                     }
-                                    if (!list.Contains(item) && (list2.Count(item) <= 0))
+                                    if (!newAparts.Contains(apart) && (savedAparts.Count(apart) <= 0))
                                     {
-                                        list.Add(item);
+                                        newAparts.Add(apart);
                                     }
                                     this.M_AccessControl_All.Add(entry);
-                                    num++;
+                                    importedCount++;
                                     continue;
                                 }
-                                num2++;
+                                duplicateCount++;
                             }
                         }
                     }
@@ -662,22 +663,22 @@ namespace WinUsbDemo
                 // The new apartments are added to the saved apartment list before the grid is rebuilt.
                 // The summary then reports how many entries were imported and how many duplicates were
                 // skipped.
-                if (!flag5)
+                if (!skipSummary)
                 {
-                    if (list.Count > 0)
+                    if (newAparts.Count > 0)
                     {
-                        ApartList list3 = this.LoadApartList();
-                        foreach (string str4 in list)
+                        ApartList apartList = this.LoadApartList();
+                        foreach (string newApart in newAparts)
                         {
-                            this.AddAppartEntryList(str4, null, list3, false);
+                            this.AddAppartEntryList(newApart, null, apartList, false);
                         }
                         this.ClearApartList();
-                        this.PopulateApartList(list3);
+                        this.PopulateApartList(apartList);
                     }
-                    string text = LanguageMngr.GetStringCI("{0} registros importados").Format(new object[] { num });
-                    if (num2 > 0)
+                    string text = LanguageMngr.GetStringCI("{0} registros importados").Format(new object[] { importedCount });
+                    if (duplicateCount > 0)
                     {
-                        text = text + ". " + LanguageMngr.GetStringCI("{0} duplicados ignorados").Format(new object[] { num2 });
+                        text = text + ". " + LanguageMngr.GetStringCI("{0} duplicados ignorados").Format(new object[] { duplicateCount });
                     }
                     MessageBox.Show(text);
                 }
@@ -690,9 +691,9 @@ namespace WinUsbDemo
             if (buffer != null)
             {
                 string str = "";
-                foreach (byte num in buffer)
+                foreach (byte b in buffer)
                 {
-                    str = str + Convert.ToString(num, 0x10) + " ";
+                    str = str + Convert.ToString(b, 0x10) + " ";
                 }
                 MessageBox.Show(string.Format("Lidos {0} bytes: {1}", buffer.Length, str.Trim()));
             }
@@ -776,8 +777,8 @@ namespace WinUsbDemo
                         }
                         else
                         {
-                            int num;
-                            if (!int.TryParse(str, out num) || (num < 0) || (num > 0x80))
+                            int address;
+                            if (!int.TryParse(str, out address) || (address < 0) || (address > 0x80))
                             {
                                 MessageBox.Show(LanguageMngr.GetStringCI("Endereço Inválido [0-128]"));
                                 this.dgViewAccessControl.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "1";
@@ -792,8 +793,8 @@ namespace WinUsbDemo
                         }
                         else
                         {
-                            int num2;
-                            if (!int.TryParse(str, out num2) || (num2 <= 0) || (num2 > 15))
+                            int time;
+                            if (!int.TryParse(str, out time) || (time <= 0) || (time > 15))
                             {
                                 MessageBox.Show(LanguageMngr.GetStringCI("Tempo Inválido [1-15]"));
                                 this.dgViewAccessControl.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "4";
@@ -808,8 +809,8 @@ namespace WinUsbDemo
                         }
                         else
                         {
-                            int num3;
-                            if (!int.TryParse(str, out num3) || (num3 < 0) || (num3 > 7))
+                            int output;
+                            if (!int.TryParse(str, out output) || (output < 0) || (output > 7))
                             {
                                 MessageBox.Show(LanguageMngr.GetStringCI("Saída Inválida [0-7]"));
                                 this.dgViewAccessControl.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = "1";
@@ -834,10 +835,10 @@ namespace WinUsbDemo
             // The clock can be set only on these device families.
             if ((this._equip.IsBravo || (this._equip.EquipConst is MG2P)) || (this._equip.IsControleDeAcesso || this._equip.IsSmartGate))
             {
-                frmDateTime time = new frmDateTime();
-                if (time.ShowDialog() == DialogResult.OK)
+                frmDateTime dateDialog = new frmDateTime();
+                if (dateDialog.ShowDialog() == DialogResult.OK)
                 {
-                    DateTime dateTime = time.GetDateTime();
+                    DateTime dateTime = dateDialog.GetDateTime();
                     // The device clock takes 7 bytes in this order: hour, minute, second, day,
                     // month, year minus 2000, weekday. For example, 2024 is sent as 24. Weekday
                     // uses .NET numbering, where Sunday is 0.
