@@ -763,12 +763,12 @@ namespace WinUsbDemo
                             compacted = accessControlEntry.Apartamento.AsCompactedString('f', 4);
                             Array.ConstrainedCopy(compacted, 0, payload, 9, compacted.Length);
 
-                            // The USB lock is taken before each command. On success LoadLockUSB is
+                            // The USB lock is taken before each command. On success ReleaseLockUSB is
                             // called before moving to the next state.
                             WaitLockUSB();
 
                             byte cmd_req = 150;
-                            // On failure the loop retries without calling LoadLockUSB. Any
+                            // On failure the loop retries without calling ReleaseLockUSB. Any
                             // successful command resets the consecutive error count to 0.
                             if (!myWinUsbDevice.CommandOutbound(cmd_req, payload))
                             {
@@ -778,7 +778,7 @@ namespace WinUsbDemo
                             }
 
                             erros = 0;
-                            LoadLockUSB();
+                            ReleaseLockUSB();
                             ++comando;
                             break;
                         }
@@ -798,7 +798,7 @@ namespace WinUsbDemo
                             }
 
                             erros = 0;
-                            LoadLockUSB();
+                            ReleaseLockUSB();
 
                             TAGStates state = (TAGStates)array_receive[0];
                             // While the device reports processando, the state stays at 1 and
@@ -943,7 +943,7 @@ namespace WinUsbDemo
                             }
 
                             erros = 0;
-                            LoadLockUSB();
+                            ReleaseLockUSB();
                             ++comando;
                         }
 
@@ -963,7 +963,7 @@ namespace WinUsbDemo
                             }
 
                             erros = 0;
-                            LoadLockUSB();
+                            ReleaseLockUSB();
 
                             TelefonesStates state = (TelefonesStates)array_receive[0];
                             // Continuing here keeps the state at 1, so the same request is polled

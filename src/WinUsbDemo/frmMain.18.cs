@@ -92,7 +92,7 @@ namespace WinUsbDemo
         /// Releases the USB lock: n of the calling thread's holds, or all of them when n is -1,
         /// so that a hold left by a failed command is released as well.
         /// </summary>
-        private void LoadLockUSB(int n = -1)
+        private void ReleaseLockUSB(int n = -1)
         {
             lock (usbLockSync)
             {
@@ -229,7 +229,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB();
+                ReleaseLockUSB();
             }
         }
 
@@ -246,7 +246,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB();
+                ReleaseLockUSB();
             }
         }
 
@@ -271,7 +271,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB();
+                ReleaseLockUSB();
             }
         }
 
@@ -323,7 +323,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB();
+                ReleaseLockUSB();
             }
         }
 
@@ -353,7 +353,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB();
+                ReleaseLockUSB();
             }
         }
 
@@ -372,7 +372,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB();
+                ReleaseLockUSB();
             }
             if (!ok)
             {

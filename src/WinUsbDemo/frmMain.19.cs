@@ -95,7 +95,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB(-1);
+                ReleaseLockUSB(-1);
             }
         }
 
@@ -144,7 +144,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB(-1);
+                ReleaseLockUSB(-1);
             }
         }
 
@@ -191,7 +191,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB(-1);
+                ReleaseLockUSB(-1);
             }
             LogExternal(status == EMOperationStatus.Done
                 ? LanguageMngr.GetStringCI("Apartamentos apagados da memória externa")
@@ -314,7 +314,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB(-1);
+                ReleaseLockUSB(-1);
             }
         }
 
@@ -336,7 +336,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB(-1);
+                ReleaseLockUSB(-1);
             }
         }
 
@@ -349,7 +349,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB(-1);
+                ReleaseLockUSB(-1);
             }
         }
 
@@ -378,7 +378,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB(-1);
+                ReleaseLockUSB(-1);
             }
         }
 
@@ -413,7 +413,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB(-1);
+                ReleaseLockUSB(-1);
             }
         }
 
@@ -456,7 +456,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB(-1);
+                ReleaseLockUSB(-1);
             }
         }
 
@@ -481,7 +481,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB(-1);
+                ReleaseLockUSB(-1);
             }
 
             if (!read)
@@ -526,7 +526,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB(-1);
+                ReleaseLockUSB(-1);
             }
         }
 
@@ -548,7 +548,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB(-1);
+                ReleaseLockUSB(-1);
             }
         }
 
@@ -565,7 +565,7 @@ namespace WinUsbDemo
             }
             finally
             {
-                LoadLockUSB(-1);
+                ReleaseLockUSB(-1);
             }
         }
 

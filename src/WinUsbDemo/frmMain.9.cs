@@ -279,7 +279,7 @@ namespace WinUsbDemo
         }
         finally
         {
-          LoadLockUSB( 1 );
+          ReleaseLockUSB( 1 );
         }
         if( !USBConfirmCommand( CodeConfirm, MaxTries ) )
           return false;
@@ -307,7 +307,7 @@ namespace WinUsbDemo
         }
         finally
         {
-          LoadLockUSB( 1 );
+          ReleaseLockUSB( 1 );
         }
         if( !USBConfirmCommand( CodeConfirm, MaxTries ) )
           return false;
@@ -364,7 +364,7 @@ namespace WinUsbDemo
       WaitLockUSB( -1 );
       byte[] arr = new byte[] { 0x01 };
       bool succ = myWinUsbDevice.CommandOutbound( 34, arr );
-      LoadLockUSB( -1 );
+      ReleaseLockUSB( -1 );
       RestartStatusTimer();
 
       if( succ )
@@ -395,7 +395,7 @@ namespace WinUsbDemo
       WaitLockUSB( -1 );
       byte[] arr = new byte[] { 0x01 };
       myWinUsbDevice.CommandOutbound( val, arr );
-      LoadLockUSB( -1 );
+      ReleaseLockUSB( -1 );
       RestartStatusTimer();
     }
 
@@ -455,7 +455,7 @@ namespace WinUsbDemo
         }
         finally
         {
-          LoadLockUSB( -1 );
+          ReleaseLockUSB( -1 );
         }
       }
     }
