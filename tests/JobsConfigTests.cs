@@ -16,7 +16,7 @@ namespace WinUsbDemo.Tests
     {
         /// <summary>
         /// The window on model, with the Debug tab's pause between transfers set to 0 as a user
-        /// may set it (timer2_Tick reads it every 500 ms).
+        /// may set it (timerCheckDevice_Tick reads it every 500 ms).
         /// </summary>
         static void Start(string model, Action<MainWindow> test)
         {

@@ -1053,7 +1053,7 @@ namespace WinUsbDemo
             }
         }
 
-        private void txtPauseTestTAG_Click(object sender, EventArgs e)
+        private void btPauseTestTAG_Click(object sender, EventArgs e)
         {
             if (!this.pauseTestTag)
             {

@@ -172,7 +172,7 @@ namespace WinUsbDemo
             this.chDiagAdv.Text = "Ativar diagnóstico Slic";
             this.chDiagAdv.UseVisualStyleBackColor = true;
             this.chDiagAdv.Visible = false;
-            this.chDiagAdv.CheckedChanged += new EventHandler(this.cbDiagAdv_CheckedChanged);
+            this.chDiagAdv.CheckedChanged += new EventHandler(this.chDiagAdv_CheckedChanged);
             this.lblRoaming.ImageAlign = ContentAlignment.MiddleRight;
             this.lblRoaming.Location = new System.Drawing.Point(0x11b, 20);
             this.lblRoaming.Name = "lblRoaming";
@@ -365,7 +365,7 @@ namespace WinUsbDemo
             this.tbVolumeRx.TabIndex = 0x1c;
             this.tbVolumeRx.TickStyle = TickStyle.None;
             this.tbVolumeRx.Value = 4;
-            this.tbVolumeRx.Scroll += new EventHandler(this.trackBar2_Scroll);
+            this.tbVolumeRx.Scroll += new EventHandler(this.tbVolumeRx_Scroll);
             this.tbVolumeTx.Location = new System.Drawing.Point(0x18b, 60);
             this.tbVolumeTx.Maximum = 9;
             this.tbVolumeTx.Name = "tbVolumeTx";

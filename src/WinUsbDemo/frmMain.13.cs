@@ -464,7 +464,7 @@ namespace WinUsbDemo
 			this.rbAlarmeSMS.Text = "Envio SMS";
 			this.rbAlarmeSMS.UseVisualStyleBackColor = true;
             this.rbAlarmeSMS.Visible = false;
-            this.rbAlarmeSMS.CheckedChanged += new System.EventHandler(this.rdAlarmeSMS_CheckedChanged);
+            this.rbAlarmeSMS.CheckedChanged += new System.EventHandler(this.rbAlarmeSMS_CheckedChanged);
 			//
 			//tabSlic
 			//

@@ -50,8 +50,8 @@ namespace WinUsbDemo
         private readonly object usbLockSync = new object();
         private Thread usbLockOwner;
         /// <summary>
-        /// Pause after each transfer, in ms, from txtDelay (tab Debug); read by timer2_Tick on
-        /// the UI thread.
+        /// Pause after each transfer, in ms, from txtDelay (tab Debug); read by
+        /// timerCheckDevice_Tick on the UI thread.
         /// </summary>
         private int usbDelay;
         /// <summary>
@@ -128,8 +128,9 @@ namespace WinUsbDemo
         }
 
         /// <summary>
-        /// A failed transfer to a panel that is no longer on the cable marks it gone (timer2_Tick
-        /// shows it). The transfer is traced in txtDebug, then the delay of the Debug tab passes.
+        /// A failed transfer to a panel that is no longer on the cable marks it gone
+        /// (timerCheckDevice_Tick shows it). The transfer is traced in txtDebug, then the delay of
+        /// the Debug tab passes.
         /// </summary>
         private void AfterTransfer(string direction, byte code, byte[] data, bool ok)
         {
@@ -547,7 +548,7 @@ namespace WinUsbDemo
         /// while the status polling is off (btBootloader_Click stops it while the panel restarts)
         /// is set up again as well.
         /// </summary>
-        private void timer2_Tick(object sender, EventArgs e)
+        private void timerCheckDevice_Tick(object sender, EventArgs e)
         {
             int delay;
             usbDelay = int.TryParse(txtDelay.Text, out delay) && delay > 0 ? delay : 0;

@@ -24,10 +24,10 @@ namespace WinUsbDemo
             this.btEnviar.UseVisualStyleBackColor = true;
             this.btEnviar.Click += new System.EventHandler(this.btEnviar_Click);
             this.timerStatus.Interval = 5000;
-            this.timerStatus.Tick += new System.EventHandler(this.timer1_Tick);
+            this.timerStatus.Tick += new System.EventHandler(this.timerStatus_Tick);
             this.timerCheckDevice.Enabled = true;
             this.timerCheckDevice.Interval = 500;
-            this.timerCheckDevice.Tick += new System.EventHandler(this.timer2_Tick);
+            this.timerCheckDevice.Tick += new System.EventHandler(this.timerCheckDevice_Tick);
             this.label28.AutoSize = true;
             this.label28.Font = new System.Drawing.Font("Arial", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
             this.label28.ForeColor = System.Drawing.Color.Red;

@@ -287,8 +287,8 @@ namespace WinUsbDemo
             }
         }
         /// <summary>
-        /// While _LockTimer is set, timer1_Tick does no device reads. Other code can set it to keep
-        /// the timer from competing for the USB link.
+        /// While _LockTimer is set, timerStatus_Tick does no device reads. Other code can set it to
+        /// keep the timer from competing for the USB link.
         /// </summary>
         internal void StopStatusTimer()
         {
@@ -298,7 +298,7 @@ namespace WinUsbDemo
         {
             _LockTimer = false;
         }
-        private void timer1_Tick(object sender, EventArgs e)
+        private void timerStatus_Tick(object sender, EventArgs e)
         {
             // Status is polled only while a device is present, loading is enabled, the lock is
             // off, and the pause box is unchecked.

@@ -195,7 +195,7 @@ namespace WinUsbDemo
             CompareValueOnLeave(txtTransmissionInterval, EventArgs.Empty);
         }
 
-        private void trackBar2_Scroll(object sender, EventArgs e)
+        private void tbVolumeRx_Scroll(object sender, EventArgs e)
         {
             txtVolumeRx.Text = tbVolumeRx.Value.ToString();
         }
@@ -445,7 +445,7 @@ namespace WinUsbDemo
         /// The SLIC diagnostic is shown on its own tab, which is there only while the box is
         /// checked.
         /// </summary>
-        private void cbDiagAdv_CheckedChanged(object sender, EventArgs e)
+        private void chDiagAdv_CheckedChanged(object sender, EventArgs e)
         {
             if (chDiagAdv.Checked)
             {
@@ -808,7 +808,7 @@ namespace WinUsbDemo
         /// <summary>
         /// panelAlarme shows the SMS panel while "Envio SMS" is chosen.
         /// </summary>
-        private void rdAlarmeSMS_CheckedChanged(object sender, EventArgs e)
+        private void rbAlarmeSMS_CheckedChanged(object sender, EventArgs e)
         {
             if (!rbAlarmeSMS.Checked)
             {

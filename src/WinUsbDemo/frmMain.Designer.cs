@@ -1043,7 +1043,7 @@ namespace WinUsbDemo
             this.btPauseTestTAG.TabIndex = 3;
             this.btPauseTestTAG.Text = "Pause";
             this.btPauseTestTAG.UseVisualStyleBackColor = true;
-            this.btPauseTestTAG.Click += new System.EventHandler(this.txtPauseTestTAG_Click);
+            this.btPauseTestTAG.Click += new System.EventHandler(this.btPauseTestTAG_Click);
             // 
             // txtMessageTestTAG
             // 
