@@ -29,7 +29,7 @@ namespace WinUsbDemo
 
         private string prev_apn = "";
         private List<string> linesToPrint = new List<string>();
-        private frmAvaliableWifi _frm;
+        private frmAvaliableWifi _frmWifi;
 
         /// <summary>
         /// Byte 46 of the configuration block as last read from the device. It is sent back

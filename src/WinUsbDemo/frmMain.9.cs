@@ -343,17 +343,17 @@ namespace WinUsbDemo
     {
       // The network list opens with the status already held. Pressing the dialog's update request
       // triggers a fresh scan through OnWifiListRequest.
-      _frm = new frmAvaliableWifi();
-      _frm.UpdateAvaliableNetworks( _equip.StatusWifi.Networks, false );
-      _frm.OnUpdateRequest += OnWifiListRequest;
+      _frmWifi = new frmAvaliableWifi();
+      _frmWifi.UpdateAvaliableNetworks( _equip.StatusWifi.Networks, false );
+      _frmWifi.OnUpdateRequest += OnWifiListRequest;
 
-      if( _frm.ShowDialog() == DialogResult.OK )
+      if( _frmWifi.ShowDialog() == DialogResult.OK )
       {
-        string name = _frm.GetSelectedNetworkName();
+        string name = _frmWifi.GetSelectedNetworkName();
         txtSSID.Text = name;
       }
-      _frm.OnUpdateRequest -= OnWifiListRequest;
-      _frm.Dispose();
+      _frmWifi.OnUpdateRequest -= OnWifiListRequest;
+      _frmWifi.Dispose();
     }
 
     void OnWifiListRequest()
@@ -373,7 +373,7 @@ namespace WinUsbDemo
         // network list, is read again.
         Thread.Sleep( 5000 );
         LoadTelemetrixStatusInfo();
-        _frm.UpdateAvaliableNetworks( _equip.StatusWifi.Networks, true );
+        _frmWifi.UpdateAvaliableNetworks( _equip.StatusWifi.Networks, true );
       }
     }
 

@@ -128,7 +128,7 @@ namespace WinUsbDemo
         /// ignore further prompts, defaultPromptResponse is used instead of asking again. It starts
         /// as No, so skipped prompts decline unless it is changed.
         /// </summary>
-        private bool hasAskedIFShouldeFurtherPrompts = false;
+        private bool hasAskedIfShouldIgnoreFurtherPrompts = false;
         private bool shouldIgnoreFurtherPrompts = false;
         private DialogResult defaultPromptResponse = DialogResult.No;
 
