@@ -1,1238 +1,1014 @@
-using CyreRa;
-using System;
-using System.Windows.Forms;
-
 namespace WinUsbDemo
 {
-    internal partial class frmMain : Form, ITagManager
+    using System;
+    using System.Diagnostics;
+    using System.Drawing;
+    using System.Windows.Forms;
+
+    partial class frmMain
     {
-        [System.Diagnostics.DebuggerStepThrough]
-        private void InitializeComponentPart7()
+        /// <summary>
+        /// Builds the main window. Each method it calls continues the statements of the one before
+        /// it, so they must run in this order.
+        /// </summary>
+        private void InitializeComponent()
         {
-            // 
-            // chMPTRValidateDialTone
-            // 
-            this.chMPTRValidateDialTone.Location = new System.Drawing.Point(76, 235);
-            this.chMPTRValidateDialTone.Name = "chMPTRValidateDialTone";
-            this.chMPTRValidateDialTone.Size = new System.Drawing.Size(119, 18);
-            this.chMPTRValidateDialTone.TabIndex = 80;
-            this.chMPTRValidateDialTone.Text = "Validar tom de linha";
-            this.chMPTRValidateDialTone.UseVisualStyleBackColor = true;
-            // 
-            // chMPTREnableVAD
-            // 
-            this.chMPTREnableVAD.AutoSize = true;
-            this.chMPTREnableVAD.Location = new System.Drawing.Point(76, 154);
-            this.chMPTREnableVAD.Name = "chMPTREnableVAD";
-            this.chMPTREnableVAD.Size = new System.Drawing.Size(162, 18);
-            this.chMPTREnableVAD.TabIndex = 78;
-            this.chMPTREnableVAD.Text = "Validar atendimento via VAD";
-            this.chMPTREnableVAD.UseVisualStyleBackColor = true;
-            this.chMPTREnableVAD.CheckedChanged += new System.EventHandler(this.chMPTREnableVAD_CheckedChanged);
-            // 
-            // label151
-            // 
-            this.label151.AutoSize = true;
-            this.label151.Location = new System.Drawing.Point(261, 155);
-            this.label151.Name = "label151";
-            this.label151.Size = new System.Drawing.Size(149, 14);
-            this.label151.TabIndex = 77;
-            this.label151.Text = "Sensibilidade do VAD (0-255)";
-            // 
-            // txtMPTRTreshVAD
-            // 
-            this.txtMPTRTreshVAD.Enabled = false;
-            this.txtMPTRTreshVAD.Location = new System.Drawing.Point(420, 152);
-            this.txtMPTRTreshVAD.MaxLength = 3;
-            this.txtMPTRTreshVAD.Name = "txtMPTRTreshVAD";
-            this.txtMPTRTreshVAD.Size = new System.Drawing.Size(53, 20);
-            this.txtMPTRTreshVAD.TabIndex = 76;
-            this.txtMPTRTreshVAD.Text = "128";
-            this.txtMPTRTreshVAD.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.ValidateNumber);
-            this.txtMPTRTreshVAD.Leave += new System.EventHandler(this.CompareValueOnLeave);
-            // 
-            // chMPTREnableDetectTone
-            // 
-            this.chMPTREnableDetectTone.AutoSize = true;
-            this.chMPTREnableDetectTone.Location = new System.Drawing.Point(76, 196);
-            this.chMPTREnableDetectTone.Name = "chMPTREnableDetectTone";
-            this.chMPTREnableDetectTone.Size = new System.Drawing.Size(188, 18);
-            this.chMPTREnableDetectTone.TabIndex = 75;
-            this.chMPTREnableDetectTone.Text = "Habilitar detecção de atendimento";
-            this.chMPTREnableDetectTone.UseVisualStyleBackColor = true;
-            // 
-            // chMPTRInversaoPolaridadeFXO
-            // 
-            this.chMPTRInversaoPolaridadeFXO.AutoSize = true;
-            this.chMPTRInversaoPolaridadeFXO.Location = new System.Drawing.Point(76, 81);
-            this.chMPTRInversaoPolaridadeFXO.Name = "chMPTRInversaoPolaridadeFXO";
-            this.chMPTRInversaoPolaridadeFXO.Size = new System.Drawing.Size(180, 18);
-            this.chMPTRInversaoPolaridadeFXO.TabIndex = 74;
-            this.chMPTRInversaoPolaridadeFXO.Text = "Detectar Inversão de Polaridade";
-            this.chMPTRInversaoPolaridadeFXO.UseVisualStyleBackColor = true;
-            this.chMPTRInversaoPolaridadeFXO.CheckedChanged += new System.EventHandler(this.chMPTRInversaoPolaridadeFXO_CheckedChanged);
-            // 
-            // chMPTRBackupFXO
-            // 
-            this.chMPTRBackupFXO.AutoSize = true;
-            this.chMPTRBackupFXO.Location = new System.Drawing.Point(76, 46);
-            this.chMPTRBackupFXO.Name = "chMPTRBackupFXO";
-            this.chMPTRBackupFXO.Size = new System.Drawing.Size(115, 18);
-            this.chMPTRBackupFXO.TabIndex = 73;
-            this.chMPTRBackupFXO.Text = "Backup Linha FXO";
-            this.chMPTRBackupFXO.UseVisualStyleBackColor = true;
-            this.chMPTRBackupFXO.CheckedChanged += new System.EventHandler(this.chMPTRBackupFXO_CheckedChanged);
-            // 
-            // chMPTRCaixaPostalFXO
-            // 
-            this.chMPTRCaixaPostalFXO.AutoSize = true;
-            this.chMPTRCaixaPostalFXO.Enabled = false;
-            this.chMPTRCaixaPostalFXO.Location = new System.Drawing.Point(76, 118);
-            this.chMPTRCaixaPostalFXO.Name = "chMPTRCaixaPostalFXO";
-            this.chMPTRCaixaPostalFXO.Size = new System.Drawing.Size(150, 18);
-            this.chMPTRCaixaPostalFXO.TabIndex = 71;
-            this.chMPTRCaixaPostalFXO.Text = "Detecção de Caixa-Postal";
-            this.chMPTRCaixaPostalFXO.UseVisualStyleBackColor = true;
-            // 
-            // tabEvents
-            // 
-            this.tabEvents.BackColor = System.Drawing.SystemColors.Control;
-            this.tabEvents.Controls.Add(this.btClearEventTable);
-            this.tabEvents.Controls.Add(this.dgvEvents);
-            this.tabEvents.Controls.Add(this.numCommand);
-            this.tabEvents.Controls.Add(this.btReadExternalComand);
-            this.tabEvents.Location = new System.Drawing.Point(4, 22);
-            this.tabEvents.Name = "tabEvents";
-            this.tabEvents.Size = new System.Drawing.Size(549, 351);
-            this.tabEvents.TabIndex = 15;
-            this.tabEvents.Text = "Eventos";
-            // 
-            // btClearEventTable
-            // 
-            this.btClearEventTable.Location = new System.Drawing.Point(459, 276);
-            this.btClearEventTable.Name = "btClearEventTable";
-            this.btClearEventTable.Size = new System.Drawing.Size(75, 23);
-            this.btClearEventTable.TabIndex = 10;
-            this.btClearEventTable.Text = "Limpar";
-            this.btClearEventTable.UseVisualStyleBackColor = true;
-            this.btClearEventTable.Click += new System.EventHandler(this.btClearEventTable_Click);
-            // 
-            // dgvEvents
-            // 
-            this.dgvEvents.AllowUserToAddRows = false;
-            this.dgvEvents.AllowUserToDeleteRows = false;
-            this.dgvEvents.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            this.dgvEvents.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.ID,
-            this.Status,
-            this.Date,
-            this.Hour,
-            this.Line,
-            this.Apto,
-            this.Command,
-            this.User,
-            this.IO});
-            this.dgvEvents.Location = new System.Drawing.Point(15, 71);
-            this.dgvEvents.Name = "dgvEvents";
-            this.dgvEvents.ReadOnly = true;
-            this.dgvEvents.RowHeadersWidth = 10;
-            this.dgvEvents.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.dgvEvents.Size = new System.Drawing.Size(519, 197);
-            this.dgvEvents.TabIndex = 9;
-            // 
-            // ID
-            // 
-            this.ID.HeaderText = "ID";
-            this.ID.MinimumWidth = 8;
-            this.ID.Name = "ID";
-            this.ID.ReadOnly = true;
-            this.ID.Width = 40;
-            // 
-            // Status
-            // 
-            this.Status.HeaderText = "Status";
-            this.Status.MinimumWidth = 8;
-            this.Status.Name = "Status";
-            this.Status.ReadOnly = true;
-            this.Status.Width = 50;
-            // 
-            // Date
-            // 
-            this.Date.HeaderText = "Date";
-            this.Date.MinimumWidth = 8;
-            this.Date.Name = "Date";
-            this.Date.ReadOnly = true;
-            this.Date.Width = 70;
-            // 
-            // Hour
-            // 
-            this.Hour.HeaderText = "Hora";
-            this.Hour.MinimumWidth = 8;
-            this.Hour.Name = "Hour";
-            this.Hour.ReadOnly = true;
-            this.Hour.Width = 70;
-            // 
-            // Line
-            // 
-            this.Line.HeaderText = "Linha";
-            this.Line.MinimumWidth = 8;
-            this.Line.Name = "Line";
-            this.Line.ReadOnly = true;
-            this.Line.Width = 50;
-            // 
-            // Apto
-            // 
-            this.Apto.HeaderText = "Apto";
-            this.Apto.MinimumWidth = 8;
-            this.Apto.Name = "Apto";
-            this.Apto.ReadOnly = true;
-            this.Apto.Width = 50;
-            // 
-            // Command
-            // 
-            this.Command.HeaderText = "Contato";
-            this.Command.MinimumWidth = 8;
-            this.Command.Name = "Command";
-            this.Command.ReadOnly = true;
-            this.Command.Width = 80;
-            // 
-            // User
-            // 
-            this.User.HeaderText = "Comando";
-            this.User.MinimumWidth = 8;
-            this.User.Name = "User";
-            this.User.ReadOnly = true;
-            this.User.Width = 50;
-            // 
-            // IO
-            // 
-            this.IO.HeaderText = "IO";
-            this.IO.MinimumWidth = 8;
-            this.IO.Name = "IO";
-            this.IO.ReadOnly = true;
-            this.IO.Width = 50;
-            // 
-            // numCommand
-            // 
-            this.numCommand.Location = new System.Drawing.Point(15, 10);
-            this.numCommand.Maximum = new decimal(new int[] {
-            10000,
-            0,
-            0,
-            0});
-            this.numCommand.Minimum = new decimal(new int[] {
-            1,
-            0,
-            0,
-            0});
-            this.numCommand.Name = "numCommand";
-            this.numCommand.Size = new System.Drawing.Size(75, 20);
-            this.numCommand.TabIndex = 8;
-            this.numCommand.Value = new decimal(new int[] {
-            1,
-            0,
-            0,
-            0});
-            // 
-            // btReadExternalComand
-            // 
-            this.btReadExternalComand.Location = new System.Drawing.Point(15, 33);
-            this.btReadExternalComand.Name = "btReadExternalComand";
-            this.btReadExternalComand.Size = new System.Drawing.Size(75, 23);
-            this.btReadExternalComand.TabIndex = 7;
-            this.btReadExternalComand.Text = "Ler Eventos";
-            this.btReadExternalComand.UseVisualStyleBackColor = true;
-            this.btReadExternalComand.Click += new System.EventHandler(this.btReadExternalComand_Click);
-            // 
-            // tabTestBootLoader
-            // 
-            this.tabTestBootLoader.BackColor = System.Drawing.SystemColors.Control;
-            this.tabTestBootLoader.Controls.Add(this.btReadAllMemory);
-            this.tabTestBootLoader.Controls.Add(this.label30);
-            this.tabTestBootLoader.Controls.Add(this.txtBlockSize);
-            this.tabTestBootLoader.Controls.Add(this.btClearFirmware);
-            this.tabTestBootLoader.Controls.Add(this.txtFirmwareDebug);
-            this.tabTestBootLoader.Controls.Add(this.label33);
-            this.tabTestBootLoader.Controls.Add(this.label32);
-            this.tabTestBootLoader.Controls.Add(this.txtStopAddress);
-            this.tabTestBootLoader.Controls.Add(this.txtStartAddress);
-            this.tabTestBootLoader.Controls.Add(this.btTestBoot);
-            this.tabTestBootLoader.Controls.Add(this.btSendTest);
-            this.tabTestBootLoader.Location = new System.Drawing.Point(4, 22);
-            this.tabTestBootLoader.Name = "tabTestBootLoader";
-            this.tabTestBootLoader.Size = new System.Drawing.Size(549, 351);
-            this.tabTestBootLoader.TabIndex = 8;
-            this.tabTestBootLoader.Text = "Teste Firmware";
-            // 
-            // btReadAllMemory
-            // 
-            this.btReadAllMemory.Location = new System.Drawing.Point(359, 36);
-            this.btReadAllMemory.Name = "btReadAllMemory";
-            this.btReadAllMemory.Size = new System.Drawing.Size(75, 23);
-            this.btReadAllMemory.TabIndex = 23;
-            this.btReadAllMemory.Text = "ReadAll";
-            this.toolTip1.SetToolTip(this.btReadAllMemory, "Modo Atualização de Firmware");
-            this.btReadAllMemory.UseVisualStyleBackColor = true;
-            this.btReadAllMemory.Click += new System.EventHandler(this.btReadAllMemory_Click);
-            // 
-            // label30
-            // 
-            this.label30.AutoSize = true;
-            this.label30.Location = new System.Drawing.Point(367, 11);
-            this.label30.Name = "label30";
-            this.label30.Size = new System.Drawing.Size(57, 14);
-            this.label30.TabIndex = 22;
-            this.label30.Text = "Block Size";
-            // 
-            // txtBlockSize
-            // 
-            this.txtBlockSize.Location = new System.Drawing.Point(430, 8);
-            this.txtBlockSize.Name = "txtBlockSize";
-            this.txtBlockSize.Size = new System.Drawing.Size(100, 20);
-            this.txtBlockSize.TabIndex = 21;
-            this.txtBlockSize.Text = "32";
-            // 
-            // btClearFirmware
-            // 
-            this.btClearFirmware.Location = new System.Drawing.Point(455, 34);
-            this.btClearFirmware.Name = "btClearFirmware";
-            this.btClearFirmware.Size = new System.Drawing.Size(75, 27);
-            this.btClearFirmware.TabIndex = 20;
-            this.btClearFirmware.Text = "Clear";
-            this.btClearFirmware.UseVisualStyleBackColor = true;
-            this.btClearFirmware.Click += new System.EventHandler(this.btClearFirmware_Click);
-            // 
-            // txtFirmwareDebug
-            // 
-            this.txtFirmwareDebug.Font = new System.Drawing.Font("Lucida Console", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtFirmwareDebug.Location = new System.Drawing.Point(16, 73);
-            this.txtFirmwareDebug.MaxLength = 100000;
-            this.txtFirmwareDebug.Multiline = true;
-            this.txtFirmwareDebug.Name = "txtFirmwareDebug";
-            this.txtFirmwareDebug.ReadOnly = true;
-            this.txtFirmwareDebug.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.txtFirmwareDebug.Size = new System.Drawing.Size(514, 217);
-            this.txtFirmwareDebug.TabIndex = 19;
-            this.txtFirmwareDebug.CursorChanged += new System.EventHandler(this.txtFirmwareDebug_CursorChanged);
-            this.txtFirmwareDebug.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtFirmwareDebug_KeyDown);
-            this.txtFirmwareDebug.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtFirmwareDebug_KeyPress);
-            // 
-            // label33
-            // 
-            this.label33.AutoSize = true;
-            this.label33.Location = new System.Drawing.Point(115, 44);
-            this.label33.Name = "label33";
-            this.label33.Size = new System.Drawing.Size(29, 14);
-            this.label33.TabIndex = 18;
-            this.label33.Text = "Stop";
-            // 
-            // label32
-            // 
-            this.label32.AutoSize = true;
-            this.label32.Location = new System.Drawing.Point(115, 13);
-            this.label32.Name = "label32";
-            this.label32.Size = new System.Drawing.Size(30, 14);
-            this.label32.TabIndex = 17;
-            this.label32.Text = "Start";
-            // 
-            // txtStopAddress
-            // 
-            this.txtStopAddress.Location = new System.Drawing.Point(151, 41);
-            this.txtStopAddress.Name = "txtStopAddress";
-            this.txtStopAddress.Size = new System.Drawing.Size(100, 20);
-            this.txtStopAddress.TabIndex = 16;
-            this.txtStopAddress.Text = "1F000";
-            // 
-            // txtStartAddress
-            // 
-            this.txtStartAddress.Location = new System.Drawing.Point(151, 10);
-            this.txtStartAddress.Name = "txtStartAddress";
-            this.txtStartAddress.Size = new System.Drawing.Size(100, 20);
-            this.txtStartAddress.TabIndex = 15;
-            this.txtStartAddress.Text = "4000";
-            // 
-            // btTestBoot
-            // 
-            this.btTestBoot.Location = new System.Drawing.Point(15, 38);
-            this.btTestBoot.Name = "btTestBoot";
-            this.btTestBoot.Size = new System.Drawing.Size(75, 23);
-            this.btTestBoot.TabIndex = 14;
-            this.btTestBoot.Text = "Bootloader";
-            this.toolTip1.SetToolTip(this.btTestBoot, "Modo Atualização de Firmware");
-            this.btTestBoot.UseVisualStyleBackColor = true;
-            this.btTestBoot.Click += new System.EventHandler(this.btTestBoot_Click);
-            // 
-            // btSendTest
-            // 
-            this.btSendTest.Location = new System.Drawing.Point(15, 9);
-            this.btSendTest.Name = "btSendTest";
-            this.btSendTest.Size = new System.Drawing.Size(75, 23);
-            this.btSendTest.TabIndex = 8;
-            this.btSendTest.Text = "Enviar Teste";
-            this.btSendTest.UseVisualStyleBackColor = true;
-            this.btSendTest.Click += new System.EventHandler(this.btSendTest_Click);
-            // 
-            // tabMemoria
-            // 
-            this.tabMemoria.BackColor = System.Drawing.SystemColors.Control;
-            this.tabMemoria.Controls.Add(this.btDeleteSenhas);
-            this.tabMemoria.Controls.Add(this.btClearEMLog);
-            this.tabMemoria.Controls.Add(this.txtLogExternal);
-            this.tabMemoria.Controls.Add(this.btDeleteExternal);
-            this.tabMemoria.Controls.Add(this.btReadExternal);
-            this.tabMemoria.Controls.Add(this.btWriteExternal);
-            this.tabMemoria.Location = new System.Drawing.Point(4, 22);
-            this.tabMemoria.Name = "tabMemoria";
-            this.tabMemoria.Size = new System.Drawing.Size(549, 351);
-            this.tabMemoria.TabIndex = 14;
-            this.tabMemoria.Text = "Memória";
-            // 
-            // btDeleteSenhas
-            // 
-            this.btDeleteSenhas.Location = new System.Drawing.Point(236, 33);
-            this.btDeleteSenhas.Name = "btDeleteSenhas";
-            this.btDeleteSenhas.Size = new System.Drawing.Size(93, 23);
-            this.btDeleteSenhas.TabIndex = 5;
-            this.btDeleteSenhas.Text = "Deletar Senhas";
-            this.btDeleteSenhas.UseVisualStyleBackColor = true;
-            this.btDeleteSenhas.Click += new System.EventHandler(this.btDeleteSenhas_Click);
-            // 
-            // btClearEMLog
-            // 
-            this.btClearEMLog.Location = new System.Drawing.Point(439, 33);
-            this.btClearEMLog.Name = "btClearEMLog";
-            this.btClearEMLog.Size = new System.Drawing.Size(75, 23);
-            this.btClearEMLog.TabIndex = 4;
-            this.btClearEMLog.Text = "Limpar";
-            this.btClearEMLog.UseVisualStyleBackColor = true;
-            this.btClearEMLog.Click += new System.EventHandler(this.btClearEMLog_Click);
-            // 
-            // txtLogExternal
-            // 
-            this.txtLogExternal.Location = new System.Drawing.Point(44, 78);
-            this.txtLogExternal.MaxLength = 64000;
-            this.txtLogExternal.Multiline = true;
-            this.txtLogExternal.Name = "txtLogExternal";
-            this.txtLogExternal.ReadOnly = true;
-            this.txtLogExternal.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            this.txtLogExternal.Size = new System.Drawing.Size(470, 244);
-            this.txtLogExternal.TabIndex = 3;
-            // 
-            // btDeleteExternal
-            // 
-            this.btDeleteExternal.Location = new System.Drawing.Point(137, 33);
-            this.btDeleteExternal.Name = "btDeleteExternal";
-            this.btDeleteExternal.Size = new System.Drawing.Size(93, 23);
-            this.btDeleteExternal.TabIndex = 2;
-            this.btDeleteExternal.Text = "Deletar Aparts";
-            this.btDeleteExternal.UseVisualStyleBackColor = true;
-            this.btDeleteExternal.Click += new System.EventHandler(this.btDeleteExternal_Click);
-            // 
-            // btReadExternal
-            // 
-            this.btReadExternal.Location = new System.Drawing.Point(344, 33);
-            this.btReadExternal.Name = "btReadExternal";
-            this.btReadExternal.Size = new System.Drawing.Size(75, 23);
-            this.btReadExternal.TabIndex = 1;
-            this.btReadExternal.Text = "Ler";
-            this.btReadExternal.UseVisualStyleBackColor = true;
-            this.btReadExternal.Click += new System.EventHandler(this.btReadExternal_Click);
-            // 
-            // btWriteExternal
-            // 
-            this.btWriteExternal.Location = new System.Drawing.Point(44, 33);
-            this.btWriteExternal.Name = "btWriteExternal";
-            this.btWriteExternal.Size = new System.Drawing.Size(75, 23);
-            this.btWriteExternal.TabIndex = 0;
-            this.btWriteExternal.Text = "Escrever";
-            this.btWriteExternal.UseVisualStyleBackColor = true;
-            this.btWriteExternal.Click += new System.EventHandler(this.btWriteExternal_Click);
-            // 
-            // tabDebugUSB
-            // 
-            this.tabDebugUSB.BackColor = System.Drawing.SystemColors.Control;
-            this.tabDebugUSB.Controls.Add(this.chPauseTimer);
-            this.tabDebugUSB.Controls.Add(this.btClearDebug);
-            this.tabDebugUSB.Controls.Add(this.cbPause);
-            this.tabDebugUSB.Controls.Add(this.label29);
-            this.tabDebugUSB.Controls.Add(this.txtDelay);
-            this.tabDebugUSB.Controls.Add(this.txtDebug);
-            this.tabDebugUSB.Location = new System.Drawing.Point(4, 22);
-            this.tabDebugUSB.Name = "tabDebugUSB";
-            this.tabDebugUSB.Size = new System.Drawing.Size(549, 351);
-            this.tabDebugUSB.TabIndex = 7;
-            this.tabDebugUSB.Text = "Debug";
-            // 
-            // chPauseTimer
-            // 
-            this.chPauseTimer.AutoSize = true;
-            this.chPauseTimer.Location = new System.Drawing.Point(218, 13);
-            this.chPauseTimer.Name = "chPauseTimer";
-            this.chPauseTimer.Size = new System.Drawing.Size(92, 18);
-            this.chPauseTimer.TabIndex = 5;
-            this.chPauseTimer.Text = " Pausar Timer";
-            this.chPauseTimer.UseVisualStyleBackColor = true;
-            // 
-            // btClearDebug
-            // 
-            this.btClearDebug.Location = new System.Drawing.Point(449, 12);
-            this.btClearDebug.Name = "btClearDebug";
-            this.btClearDebug.Size = new System.Drawing.Size(75, 23);
-            this.btClearDebug.TabIndex = 4;
-            this.btClearDebug.Text = "Clear";
-            this.btClearDebug.UseVisualStyleBackColor = true;
-            this.btClearDebug.Click += new System.EventHandler(this.btClearDebug_Click);
-            // 
-            // cbPause
-            // 
-            this.cbPause.AutoSize = true;
-            this.cbPause.Location = new System.Drawing.Point(376, 17);
-            this.cbPause.Name = "cbPause";
-            this.cbPause.Size = new System.Drawing.Size(60, 18);
-            this.cbPause.TabIndex = 3;
-            this.cbPause.Text = "Pausar";
-            this.cbPause.UseVisualStyleBackColor = true;
-            // 
-            // label29
-            // 
-            this.label29.AutoSize = true;
-            this.label29.Location = new System.Drawing.Point(25, 16);
-            this.label29.Name = "label29";
-            this.label29.Size = new System.Drawing.Size(59, 14);
-            this.label29.TabIndex = 2;
-            this.label29.Text = "Delay (ms)";
-            // 
-            // txtDelay
-            // 
-            this.txtDelay.Location = new System.Drawing.Point(91, 13);
-            this.txtDelay.Name = "txtDelay";
-            this.txtDelay.Size = new System.Drawing.Size(100, 20);
-            this.txtDelay.TabIndex = 1;
-            this.txtDelay.Text = "7";
-            this.txtDelay.Leave += new System.EventHandler(this.txtDelay_Leave);
-            // 
-            // txtDebug
-            // 
-            this.txtDebug.Font = new System.Drawing.Font("Lucida Console", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtDebug.Location = new System.Drawing.Point(15, 50);
-            this.txtDebug.MaxLength = 120000;
-            this.txtDebug.Multiline = true;
-            this.txtDebug.Name = "txtDebug";
-            this.txtDebug.ReadOnly = true;
-            this.txtDebug.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.txtDebug.Size = new System.Drawing.Size(509, 247);
-            this.txtDebug.TabIndex = 0;
-            this.txtDebug.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtDebug_KeyDown);
-            // 
-            // tabUSB
-            // 
-            this.tabUSB.BackColor = System.Drawing.SystemColors.Control;
-            this.tabUSB.Controls.Add(this.label22);
-            this.tabUSB.Controls.Add(this.txtContent);
-            this.tabUSB.Controls.Add(this.label21);
-            this.tabUSB.Controls.Add(this.txtCount);
-            this.tabUSB.Controls.Add(this.label20);
-            this.tabUSB.Controls.Add(this.txtAddress);
-            this.tabUSB.Controls.Add(this.btWrite);
-            this.tabUSB.Controls.Add(this.btReadAdd);
-            this.tabUSB.Location = new System.Drawing.Point(4, 22);
-            this.tabUSB.Name = "tabUSB";
-            this.tabUSB.Size = new System.Drawing.Size(549, 351);
-            this.tabUSB.TabIndex = 12;
-            this.tabUSB.Text = "USB";
-            // 
-            // label22
-            // 
-            this.label22.AutoSize = true;
-            this.label22.Location = new System.Drawing.Point(41, 105);
-            this.label22.Name = "label22";
-            this.label22.Size = new System.Drawing.Size(44, 14);
-            this.label22.TabIndex = 7;
-            this.label22.Text = "Content";
-            // 
-            // txtContent
-            // 
-            this.txtContent.Location = new System.Drawing.Point(96, 102);
-            this.txtContent.Multiline = true;
-            this.txtContent.Name = "txtContent";
-            this.txtContent.Size = new System.Drawing.Size(266, 124);
-            this.txtContent.TabIndex = 6;
-            this.txtContent.TextChanged += new System.EventHandler(this.txtContent_TextChanged);
-            // 
-            // label21
-            // 
-            this.label21.AutoSize = true;
-            this.label21.Location = new System.Drawing.Point(267, 54);
-            this.label21.Name = "label21";
-            this.label21.Size = new System.Drawing.Size(35, 14);
-            this.label21.TabIndex = 5;
-            this.label21.Text = "Count";
-            // 
-            // txtCount
-            // 
-            this.txtCount.Location = new System.Drawing.Point(308, 51);
-            this.txtCount.Name = "txtCount";
-            this.txtCount.Size = new System.Drawing.Size(54, 20);
-            this.txtCount.TabIndex = 4;
-            this.txtCount.Text = "32";
-            // 
-            // label20
-            // 
-            this.label20.AutoSize = true;
-            this.label20.Location = new System.Drawing.Point(41, 53);
-            this.label20.Name = "label20";
-            this.label20.Size = new System.Drawing.Size(49, 14);
-            this.label20.TabIndex = 3;
-            this.label20.Text = "Address";
-            // 
-            // txtAddress
-            // 
-            this.txtAddress.Location = new System.Drawing.Point(96, 50);
-            this.txtAddress.Name = "txtAddress";
-            this.txtAddress.Size = new System.Drawing.Size(100, 20);
-            this.txtAddress.TabIndex = 2;
-            this.txtAddress.Text = "1FC00";
-            // 
-            // btWrite
-            // 
-            this.btWrite.Location = new System.Drawing.Point(420, 130);
-            this.btWrite.Name = "btWrite";
-            this.btWrite.Size = new System.Drawing.Size(75, 23);
-            this.btWrite.TabIndex = 1;
-            this.btWrite.Text = "Write";
-            this.btWrite.UseVisualStyleBackColor = true;
-            this.btWrite.Click += new System.EventHandler(this.btWrite_Click);
-            // 
-            // btReadAdd
-            // 
-            this.btReadAdd.Location = new System.Drawing.Point(420, 101);
-            this.btReadAdd.Name = "btReadAdd";
-            this.btReadAdd.Size = new System.Drawing.Size(75, 23);
-            this.btReadAdd.TabIndex = 0;
-            this.btReadAdd.Text = "Read";
-            this.btReadAdd.UseVisualStyleBackColor = true;
-            this.btReadAdd.Click += new System.EventHandler(this.btReadAdd_Click);
-            // 
-            // tabTesteStress
-            // 
-            this.tabTesteStress.BackColor = System.Drawing.SystemColors.Control;
-            this.tabTesteStress.Controls.Add(this.btRestartStressTest);
-            this.tabTesteStress.Controls.Add(this.txtMessageTestStress);
-            this.tabTesteStress.Controls.Add(this.btLimparMessageStressTest);
-            this.tabTesteStress.Location = new System.Drawing.Point(4, 22);
-            this.tabTesteStress.Name = "tabTesteStress";
-            this.tabTesteStress.Padding = new System.Windows.Forms.Padding(3);
-            this.tabTesteStress.Size = new System.Drawing.Size(549, 351);
-            this.tabTesteStress.TabIndex = 43;
-            this.tabTesteStress.Text = "TESTE";
-            // 
-            // btRestartStressTest
-            // 
-            this.btRestartStressTest.Location = new System.Drawing.Point(15, 300);
-            this.btRestartStressTest.Name = "btRestartStressTest";
-            this.btRestartStressTest.Size = new System.Drawing.Size(75, 23);
-            this.btRestartStressTest.TabIndex = 3;
-            this.btRestartStressTest.Text = "Reiniciar";
-            this.btRestartStressTest.UseVisualStyleBackColor = true;
-            this.btRestartStressTest.Click += new System.EventHandler(this.btRestartStressTest_Click);
-            // 
-            // txtMessageTestStress
-            // 
-            this.txtMessageTestStress.Location = new System.Drawing.Point(15, 16);
-            this.txtMessageTestStress.Multiline = true;
-            this.txtMessageTestStress.Name = "txtMessageTestStress";
-            this.txtMessageTestStress.ReadOnly = true;
-            this.txtMessageTestStress.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.txtMessageTestStress.Size = new System.Drawing.Size(518, 266);
-            this.txtMessageTestStress.TabIndex = 1;
-            // 
-            // btLimparMessageStressTest
-            // 
-            this.btLimparMessageStressTest.Location = new System.Drawing.Point(458, 305);
-            this.btLimparMessageStressTest.Name = "btLimparMessageStressTest";
-            this.btLimparMessageStressTest.Size = new System.Drawing.Size(75, 23);
-            this.btLimparMessageStressTest.TabIndex = 0;
-            this.btLimparMessageStressTest.Text = "Limpar";
-            this.btLimparMessageStressTest.UseVisualStyleBackColor = true;
-            this.btLimparMessageStressTest.Click += new System.EventHandler(this.btLimparMessageStressTest_Click);
-            // 
-            // tabExportWeb
-            // 
-            this.tabExportWeb.BackColor = System.Drawing.SystemColors.Control;
-            this.tabExportWeb.Controls.Add(this.btExportaAcessosWeb);
-            this.tabExportWeb.Controls.Add(this.btExportaContactsWeb);
-            this.tabExportWeb.Controls.Add(this.btExportaAgendaWeb);
-            this.tabExportWeb.Location = new System.Drawing.Point(4, 22);
-            this.tabExportWeb.Name = "tabExportWeb";
-            this.tabExportWeb.Padding = new System.Windows.Forms.Padding(3);
-            this.tabExportWeb.Size = new System.Drawing.Size(549, 351);
-            this.tabExportWeb.TabIndex = 44;
-            this.tabExportWeb.Text = "Exportar";
-            // 
-            // btExportaAcessosWeb
-            // 
-            this.btExportaAcessosWeb.Location = new System.Drawing.Point(253, 181);
-            this.btExportaAcessosWeb.Name = "btExportaAcessosWeb";
-            this.btExportaAcessosWeb.Size = new System.Drawing.Size(75, 23);
-            this.btExportaAcessosWeb.TabIndex = 2;
-            this.btExportaAcessosWeb.Text = "Acessos";
-            this.btExportaAcessosWeb.UseVisualStyleBackColor = true;
-            this.btExportaAcessosWeb.Click += new System.EventHandler(this.btExportaAcessosWeb_Click);
-            // 
-            // btExportaContactsWeb
-            // 
-            this.btExportaContactsWeb.Location = new System.Drawing.Point(253, 126);
-            this.btExportaContactsWeb.Name = "btExportaContactsWeb";
-            this.btExportaContactsWeb.Size = new System.Drawing.Size(75, 23);
-            this.btExportaContactsWeb.TabIndex = 1;
-            this.btExportaContactsWeb.Text = "Contatos";
-            this.btExportaContactsWeb.UseVisualStyleBackColor = true;
-            this.btExportaContactsWeb.Click += new System.EventHandler(this.btExportaContactsWeb_Click);
-            // 
-            // btExportaAgendaWeb
-            // 
-            this.btExportaAgendaWeb.Location = new System.Drawing.Point(253, 76);
-            this.btExportaAgendaWeb.Name = "btExportaAgendaWeb";
-            this.btExportaAgendaWeb.Size = new System.Drawing.Size(75, 23);
-            this.btExportaAgendaWeb.TabIndex = 0;
-            this.btExportaAgendaWeb.Text = "Agenda";
-            this.btExportaAgendaWeb.UseVisualStyleBackColor = true;
-            this.btExportaAgendaWeb.Click += new System.EventHandler(this.btExportaAgendaWeb_Click);
-            // 
-            // tabSIP
-            // 
-            this.tabSIP.BackColor = System.Drawing.SystemColors.Control;
-            this.tabSIP.Controls.Add(this.txtSIP_TimeoutCall);
-            this.tabSIP.Controls.Add(this.label160);
-            this.tabSIP.Controls.Add(this.txtSIP_NumeroChamadaEntrante);
-            this.tabSIP.Controls.Add(this.label159);
-            this.tabSIP.Controls.Add(this.cbSIPRotaChamadaEntrante);
-            this.tabSIP.Controls.Add(this.label158);
-            this.tabSIP.Location = new System.Drawing.Point(4, 22);
-            this.tabSIP.Name = "tabSIP";
-            this.tabSIP.Padding = new System.Windows.Forms.Padding(3);
-            this.tabSIP.Size = new System.Drawing.Size(549, 351);
-            this.tabSIP.TabIndex = 47;
-            this.tabSIP.Text = "SIP";
-            // 
-            // txtSIP_TimeoutCall
-            // 
-            this.txtSIP_TimeoutCall.Location = new System.Drawing.Point(199, 140);
-            this.txtSIP_TimeoutCall.Name = "txtSIP_TimeoutCall";
-            this.txtSIP_TimeoutCall.Size = new System.Drawing.Size(100, 20);
-            this.txtSIP_TimeoutCall.TabIndex = 5;
-            // 
-            // label160
-            // 
-            this.label160.AutoSize = true;
-            this.label160.Location = new System.Drawing.Point(81, 143);
-            this.label160.Name = "label160";
-            this.label160.Size = new System.Drawing.Size(110, 14);
-            this.label160.TabIndex = 4;
-            this.label160.Text = "Timeout Chamada SIP";
-            // 
-            // txtSIP_NumeroChamadaEntrante
-            // 
-            this.txtSIP_NumeroChamadaEntrante.Location = new System.Drawing.Point(199, 71);
-            this.txtSIP_NumeroChamadaEntrante.Name = "txtSIP_NumeroChamadaEntrante";
-            this.txtSIP_NumeroChamadaEntrante.Size = new System.Drawing.Size(100, 20);
-            this.txtSIP_NumeroChamadaEntrante.TabIndex = 3;
-            // 
-            // label159
-            // 
-            this.label159.AutoSize = true;
-            this.label159.Location = new System.Drawing.Point(112, 77);
-            this.label159.Name = "label159";
-            this.label159.Size = new System.Drawing.Size(62, 14);
-            this.label159.TabIndex = 2;
-            this.label159.Text = "Número SIP";
-            // 
-            // cbSIPRotaChamadaEntrante
-            // 
-            this.cbSIPRotaChamadaEntrante.FormattingEnabled = true;
-            this.cbSIPRotaChamadaEntrante.Items.AddRange(new object[] {
-            "Encaminhar para o Painel",
-            "Encaminha para núm SIP"});
-            this.cbSIPRotaChamadaEntrante.Location = new System.Drawing.Point(199, 30);
-            this.cbSIPRotaChamadaEntrante.Name = "cbSIPRotaChamadaEntrante";
-            this.cbSIPRotaChamadaEntrante.Size = new System.Drawing.Size(156, 22);
-            this.cbSIPRotaChamadaEntrante.TabIndex = 1;
-            // 
-            // label158
-            // 
-            this.label158.AutoSize = true;
-            this.label158.Location = new System.Drawing.Point(12, 33);
-            this.label158.Name = "label158";
-            this.label158.Size = new System.Drawing.Size(162, 14);
-            this.label158.TabIndex = 0;
-            this.label158.Text = "Rota chamada entrante (celular)";
-            // 
-            // tabVolumeSIP
-            // 
-            this.tabVolumeSIP.BackColor = System.Drawing.SystemColors.Control;
-            this.tabVolumeSIP.Controls.Add(this.tbVol_SIP_SipCelular);
-            this.tabVolumeSIP.Controls.Add(this.tbVol_SIP_CelularSip);
-            this.tabVolumeSIP.Controls.Add(this.tbVol_SIP_PainelCelular);
-            this.tabVolumeSIP.Controls.Add(this.tbVol_SIP_CelularPainel);
-            this.tabVolumeSIP.Controls.Add(this.tbVol_SIP_PainelSip);
-            this.tabVolumeSIP.Controls.Add(this.label156);
-            this.tabVolumeSIP.Controls.Add(this.label157);
-            this.tabVolumeSIP.Controls.Add(this.label154);
-            this.tabVolumeSIP.Controls.Add(this.label155);
-            this.tabVolumeSIP.Controls.Add(this.label153);
-            this.tabVolumeSIP.Controls.Add(this.label152);
-            this.tabVolumeSIP.Controls.Add(this.tbVol_SIP_SipPainel);
-            this.tabVolumeSIP.Location = new System.Drawing.Point(4, 22);
-            this.tabVolumeSIP.Name = "tabVolumeSIP";
-            this.tabVolumeSIP.Padding = new System.Windows.Forms.Padding(3);
-            this.tabVolumeSIP.Size = new System.Drawing.Size(549, 351);
-            this.tabVolumeSIP.TabIndex = 46;
-            this.tabVolumeSIP.Text = "Volume SIP";
-            // 
-            // tbVol_SIP_SipCelular
-            // 
-            this.tbVol_SIP_SipCelular.Location = new System.Drawing.Point(279, 232);
-            this.tbVol_SIP_SipCelular.Maximum = 9;
-            this.tbVol_SIP_SipCelular.Name = "tbVol_SIP_SipCelular";
-            this.tbVol_SIP_SipCelular.Size = new System.Drawing.Size(104, 45);
-            this.tbVol_SIP_SipCelular.TabIndex = 16;
-            this.tbVol_SIP_SipCelular.Value = 4;
-            // 
-            // tbVol_SIP_CelularSip
-            // 
-            this.tbVol_SIP_CelularSip.Location = new System.Drawing.Point(279, 181);
-            this.tbVol_SIP_CelularSip.Maximum = 9;
-            this.tbVol_SIP_CelularSip.Name = "tbVol_SIP_CelularSip";
-            this.tbVol_SIP_CelularSip.Size = new System.Drawing.Size(104, 45);
-            this.tbVol_SIP_CelularSip.TabIndex = 15;
-            this.tbVol_SIP_CelularSip.Value = 4;
-            // 
-            // tbVol_SIP_PainelCelular
-            // 
-            this.tbVol_SIP_PainelCelular.Location = new System.Drawing.Point(428, 84);
-            this.tbVol_SIP_PainelCelular.Maximum = 9;
-            this.tbVol_SIP_PainelCelular.Name = "tbVol_SIP_PainelCelular";
-            this.tbVol_SIP_PainelCelular.Size = new System.Drawing.Size(104, 45);
-            this.tbVol_SIP_PainelCelular.TabIndex = 14;
-            this.tbVol_SIP_PainelCelular.Value = 4;
-            // 
-            // tbVol_SIP_CelularPainel
-            // 
-            this.tbVol_SIP_CelularPainel.Location = new System.Drawing.Point(428, 33);
-            this.tbVol_SIP_CelularPainel.Maximum = 9;
-            this.tbVol_SIP_CelularPainel.Name = "tbVol_SIP_CelularPainel";
-            this.tbVol_SIP_CelularPainel.Size = new System.Drawing.Size(104, 45);
-            this.tbVol_SIP_CelularPainel.TabIndex = 13;
-            this.tbVol_SIP_CelularPainel.Value = 4;
-            // 
-            // tbVol_SIP_PainelSip
-            // 
-            this.tbVol_SIP_PainelSip.Location = new System.Drawing.Point(140, 78);
-            this.tbVol_SIP_PainelSip.Maximum = 9;
-            this.tbVol_SIP_PainelSip.Name = "tbVol_SIP_PainelSip";
-            this.tbVol_SIP_PainelSip.Size = new System.Drawing.Size(104, 45);
-            this.tbVol_SIP_PainelSip.TabIndex = 12;
-            this.tbVol_SIP_PainelSip.Value = 4;
-            // 
-            // label156
-            // 
-            this.label156.AutoSize = true;
-            this.label156.Location = new System.Drawing.Point(173, 232);
-            this.label156.Name = "label156";
-            this.label156.Size = new System.Drawing.Size(71, 14);
-            this.label156.TabIndex = 11;
-            this.label156.Text = "SIP -> Celular";
-            // 
-            // label157
-            // 
-            this.label157.AutoSize = true;
-            this.label157.Location = new System.Drawing.Point(173, 181);
-            this.label157.Name = "label157";
-            this.label157.Size = new System.Drawing.Size(71, 14);
-            this.label157.TabIndex = 9;
-            this.label157.Text = "Celular -> SIP";
-            // 
-            // label154
-            // 
-            this.label154.AutoSize = true;
-            this.label154.Location = new System.Drawing.Point(322, 84);
-            this.label154.Name = "label154";
-            this.label154.Size = new System.Drawing.Size(84, 14);
-            this.label154.TabIndex = 7;
-            this.label154.Text = "Painel -> Celular";
-            // 
-            // label155
-            // 
-            this.label155.AutoSize = true;
-            this.label155.Location = new System.Drawing.Point(322, 33);
-            this.label155.Name = "label155";
-            this.label155.Size = new System.Drawing.Size(84, 14);
-            this.label155.TabIndex = 5;
-            this.label155.Text = "Celular -> Painel";
-            // 
-            // label153
-            // 
-            this.label153.AutoSize = true;
-            this.label153.Location = new System.Drawing.Point(34, 78);
-            this.label153.Name = "label153";
-            this.label153.Size = new System.Drawing.Size(66, 14);
-            this.label153.TabIndex = 3;
-            this.label153.Text = "Painel -> SIP";
-            // 
-            // label152
-            // 
-            this.label152.AutoSize = true;
-            this.label152.Location = new System.Drawing.Point(34, 33);
-            this.label152.Name = "label152";
-            this.label152.Size = new System.Drawing.Size(66, 14);
-            this.label152.TabIndex = 1;
-            this.label152.Text = "SIP -> Painel";
-            // 
-            // tbVol_SIP_SipPainel
-            // 
-            this.tbVol_SIP_SipPainel.Location = new System.Drawing.Point(140, 33);
-            this.tbVol_SIP_SipPainel.Maximum = 9;
-            this.tbVol_SIP_SipPainel.Name = "tbVol_SIP_SipPainel";
-            this.tbVol_SIP_SipPainel.Size = new System.Drawing.Size(104, 45);
-            this.tbVol_SIP_SipPainel.TabIndex = 0;
-            this.tbVol_SIP_SipPainel.Value = 4;
-            // 
-            // tabFirmware
-            // 
-            this.tabFirmware.BackColor = System.Drawing.SystemColors.Control;
-            this.tabFirmware.Controls.Add(this.btBootloader);
-            this.tabFirmware.Controls.Add(this.txtFirmwareFileLoaded);
-            this.tabFirmware.Controls.Add(this.txtFirmwareVersionEquip);
-            this.tabFirmware.Controls.Add(this.label17);
-            this.tabFirmware.Controls.Add(this.label16);
-            this.tabFirmware.Controls.Add(this.btEnviarFirmware);
-            this.tabFirmware.Controls.Add(this.btArquivoFirmware);
-            this.tabFirmware.Location = new System.Drawing.Point(4, 23);
-            this.tabFirmware.Name = "tabFirmware";
-            this.tabFirmware.Padding = new System.Windows.Forms.Padding(3);
-            this.tabFirmware.Size = new System.Drawing.Size(549, 350);
-            this.tabFirmware.TabIndex = 2;
-            this.tabFirmware.Text = "Firmware";
-            // 
-            // btBootloader
-            // 
-            this.btBootloader.Enabled = false;
-            this.btBootloader.Location = new System.Drawing.Point(251, 91);
-            this.btBootloader.Name = "btBootloader";
-            this.btBootloader.Size = new System.Drawing.Size(75, 23);
-            this.btBootloader.TabIndex = 6;
-            this.btBootloader.Text = "Bootloader";
-            this.toolTip1.SetToolTip(this.btBootloader, "Modo Atualização de Firmware");
-            this.btBootloader.UseVisualStyleBackColor = true;
-            this.btBootloader.Click += new System.EventHandler(this.btBootloader_Click);
-            // 
-            // btEnviarFirmware
-            // 
-            this.btEnviarFirmware.Enabled = false;
-            this.btEnviarFirmware.Location = new System.Drawing.Point(347, 91);
-            this.btEnviarFirmware.Name = "btEnviarFirmware";
-            this.btEnviarFirmware.Size = new System.Drawing.Size(75, 23);
-            this.btEnviarFirmware.TabIndex = 1;
-            this.btEnviarFirmware.Text = "Enviar";
-            this.btEnviarFirmware.UseVisualStyleBackColor = true;
-            this.btEnviarFirmware.Click += new System.EventHandler(this.btEnviarFirmware_Click);
-            // 
-            // tabTesteTags
-            // 
-            this.tabTesteTags.BackColor = System.Drawing.SystemColors.Control;
-            this.tabTesteTags.Controls.Add(this.nudDelayLoopTeste);
-            this.tabTesteTags.Controls.Add(this.rbTesteTelefones);
-            this.tabTesteTags.Controls.Add(this.rbTesteTags);
-            this.tabTesteTags.Controls.Add(this.chPrintDebugTestTag);
-            this.tabTesteTags.Controls.Add(this.lblContagemTestTags);
-            this.tabTesteTags.Controls.Add(this.btClearMessageTestTAG);
-            this.tabTesteTags.Controls.Add(this.btPauseTestTAG);
-            this.tabTesteTags.Controls.Add(this.txtMessageTestTAG);
-            this.tabTesteTags.Controls.Add(this.btStartTestTAG);
-            this.tabTesteTags.Location = new System.Drawing.Point(4, 22);
-            this.tabTesteTags.Name = "tabTesteTags";
-            this.tabTesteTags.Padding = new System.Windows.Forms.Padding(3);
-            this.tabTesteTags.Size = new System.Drawing.Size(549, 351);
-            this.tabTesteTags.TabIndex = 45;
-            this.tabTesteTags.Text = "Teste TAGs/Telefones";
-            // 
-            // nudDelayLoopTeste
-            // 
-            this.nudDelayLoopTeste.Increment = new decimal(new int[] {
-            5,
-            0,
-            0,
-            0});
-            this.nudDelayLoopTeste.Location = new System.Drawing.Point(28, 6);
-            this.nudDelayLoopTeste.Maximum = new decimal(new int[] {
-            1000,
-            0,
-            0,
-            0});
-            this.nudDelayLoopTeste.Minimum = new decimal(new int[] {
-            1,
-            0,
-            0,
-            0});
-            this.nudDelayLoopTeste.Name = "nudDelayLoopTeste";
-            this.nudDelayLoopTeste.Size = new System.Drawing.Size(62, 20);
-            this.nudDelayLoopTeste.TabIndex = 9;
-            this.nudDelayLoopTeste.Value = new decimal(new int[] {
-            10,
-            0,
-            0,
-            0});
-            // 
-            // rbTesteTelefones
-            // 
-            this.rbTesteTelefones.AutoSize = true;
-            this.rbTesteTelefones.Location = new System.Drawing.Point(276, 9);
-            this.rbTesteTelefones.Name = "rbTesteTelefones";
-            this.rbTesteTelefones.Size = new System.Drawing.Size(72, 18);
-            this.rbTesteTelefones.TabIndex = 8;
-            this.rbTesteTelefones.Text = "Telefones";
-            this.rbTesteTelefones.UseVisualStyleBackColor = true;
-            // 
-            // rbTesteTags
-            // 
-            this.rbTesteTags.AutoSize = true;
-            this.rbTesteTags.Checked = true;
-            this.rbTesteTags.Location = new System.Drawing.Point(218, 9);
-            this.rbTesteTags.Name = "rbTesteTags";
-            this.rbTesteTags.Size = new System.Drawing.Size(52, 18);
-            this.rbTesteTags.TabIndex = 7;
-            this.rbTesteTags.TabStop = true;
-            this.rbTesteTags.Text = "TAGs";
-            this.rbTesteTags.UseVisualStyleBackColor = true;
-            // 
-            // chPrintDebugTestTag
-            // 
-            this.chPrintDebugTestTag.AutoSize = true;
-            this.chPrintDebugTestTag.Location = new System.Drawing.Point(444, 9);
-            this.chPrintDebugTestTag.Name = "chPrintDebugTestTag";
-            this.chPrintDebugTestTag.Size = new System.Drawing.Size(57, 18);
-            this.chPrintDebugTestTag.TabIndex = 6;
-            this.chPrintDebugTestTag.Text = "Debug";
-            this.chPrintDebugTestTag.UseVisualStyleBackColor = true;
-            this.chPrintDebugTestTag.CheckedChanged += new System.EventHandler(this.chPrintDebugTestTag_CheckedChanged);
-            // 
-            // lblContagemTestTags
-            // 
-            this.lblContagemTestTags.AutoSize = true;
-            this.lblContagemTestTags.Location = new System.Drawing.Point(215, 37);
-            this.lblContagemTestTags.Name = "lblContagemTestTags";
-            this.lblContagemTestTags.Size = new System.Drawing.Size(51, 14);
-            this.lblContagemTestTags.TabIndex = 5;
-            this.lblContagemTestTags.Text = "Testando";
-            // 
-            // btClearMessageTestTAG
-            // 
-            this.btClearMessageTestTAG.Location = new System.Drawing.Point(449, 33);
-            this.btClearMessageTestTAG.Name = "btClearMessageTestTAG";
-            this.btClearMessageTestTAG.Size = new System.Drawing.Size(75, 23);
-            this.btClearMessageTestTAG.TabIndex = 4;
-            this.btClearMessageTestTAG.Text = "Limpar";
-            this.btClearMessageTestTAG.UseVisualStyleBackColor = true;
-            this.btClearMessageTestTAG.Click += new System.EventHandler(this.btClearMessageTestTAG_Click);
-            // 
-            // btPauseTestTAG
-            // 
-            this.btPauseTestTAG.Location = new System.Drawing.Point(116, 33);
-            this.btPauseTestTAG.Name = "btPauseTestTAG";
-            this.btPauseTestTAG.Size = new System.Drawing.Size(75, 23);
-            this.btPauseTestTAG.TabIndex = 3;
-            this.btPauseTestTAG.Text = "Pause";
-            this.btPauseTestTAG.UseVisualStyleBackColor = true;
-            this.btPauseTestTAG.Click += new System.EventHandler(this.btPauseTestTAG_Click);
-            // 
-            // txtMessageTestTAG
-            // 
-            this.txtMessageTestTAG.Location = new System.Drawing.Point(28, 62);
-            this.txtMessageTestTAG.Multiline = true;
-            this.txtMessageTestTAG.Name = "txtMessageTestTAG";
-            this.txtMessageTestTAG.ScrollBars = System.Windows.Forms.ScrollBars.Both;
-            this.txtMessageTestTAG.Size = new System.Drawing.Size(496, 261);
-            this.txtMessageTestTAG.TabIndex = 1;
-            // 
-            // btStartTestTAG
-            // 
-            this.btStartTestTAG.Location = new System.Drawing.Point(28, 33);
-            this.btStartTestTAG.Name = "btStartTestTAG";
-            this.btStartTestTAG.Size = new System.Drawing.Size(75, 23);
-            this.btStartTestTAG.TabIndex = 0;
-            this.btStartTestTAG.Text = "Start";
-            this.btStartTestTAG.UseVisualStyleBackColor = true;
-            this.btStartTestTAG.Click += new System.EventHandler(this.btStartTestTAG_Click);
-            // 
-            // tabStatusSIP
-            // 
-            this.tabStatusSIP.BackColor = System.Drawing.SystemColors.Control;
-            this.tabStatusSIP.Controls.Add(this.txtSIP_Status);
-            this.tabStatusSIP.Location = new System.Drawing.Point(4, 22);
-            this.tabStatusSIP.Name = "tabStatusSIP";
-            this.tabStatusSIP.Padding = new System.Windows.Forms.Padding(3);
-            this.tabStatusSIP.Size = new System.Drawing.Size(549, 351);
-            this.tabStatusSIP.TabIndex = 48;
-            this.tabStatusSIP.Text = "Status SIP";
-            // 
-            // txtSIP_Status
-            // 
-            this.txtSIP_Status.Location = new System.Drawing.Point(15, 16);
-            this.txtSIP_Status.Multiline = true;
-            this.txtSIP_Status.Name = "txtSIP_Status";
-            this.txtSIP_Status.ReadOnly = true;
-            this.txtSIP_Status.Size = new System.Drawing.Size(515, 307);
-            this.txtSIP_Status.TabIndex = 0;
-            // 
-            // tabPulse
-            // 
-            this.tabPulse.BackColor = System.Drawing.SystemColors.Control;
-            this.tabPulse.Controls.Add(this.cbPulseVocalizacao);
-            this.tabPulse.Controls.Add(this.label165);
-            this.tabPulse.Controls.Add(this.label164);
-            this.tabPulse.Controls.Add(this.label163);
-            this.tabPulse.Controls.Add(this.label162);
-            this.tabPulse.Controls.Add(this.label161);
-            this.tabPulse.Controls.Add(this.label43);
-            this.tabPulse.Controls.Add(this.btPulseMoveDown);
-            this.tabPulse.Controls.Add(this.btPulseMoveUp);
-            this.tabPulse.Controls.Add(this.btPulseRemove);
-            this.tabPulse.Controls.Add(this.btPulseAdd);
-            this.tabPulse.Controls.Add(this.txtContactPulse);
-            this.tabPulse.Controls.Add(this.listContactPulse);
-            this.tabPulse.Location = new System.Drawing.Point(4, 22);
-            this.tabPulse.Name = "tabPulse";
-            this.tabPulse.Padding = new System.Windows.Forms.Padding(3);
-            this.tabPulse.Size = new System.Drawing.Size(549, 351);
-            this.tabPulse.TabIndex = 49;
-            this.tabPulse.Text = "Pulse";
-            // 
-            // cbPulseVocalizacao
-            // 
-            this.cbPulseVocalizacao.FormattingEnabled = true;
-            this.cbPulseVocalizacao.Items.AddRange(new object[] {
-            "Desabilitado",
-            "Morador",
-            "Portaria"});
-            this.cbPulseVocalizacao.Location = new System.Drawing.Point(234, 275);
-            this.cbPulseVocalizacao.Name = "cbPulseVocalizacao";
-            this.cbPulseVocalizacao.Size = new System.Drawing.Size(121, 22);
-            this.cbPulseVocalizacao.TabIndex = 12;
-            // 
-            // label165
-            // 
-            this.label165.AutoSize = true;
-            this.label165.Location = new System.Drawing.Point(139, 278);
-            this.label165.Name = "label165";
-            this.label165.Size = new System.Drawing.Size(89, 14);
-            this.label165.TabIndex = 11;
-            this.label165.Text = "Tipo Vocalização";
-            // 
-            // label164
-            // 
-            this.label164.AutoSize = true;
-            this.label164.Location = new System.Drawing.Point(119, 44);
-            this.label164.Name = "label164";
-            this.label164.Size = new System.Drawing.Size(44, 14);
-            this.label164.TabIndex = 10;
-            this.label164.Text = "Contato";
-            // 
-            // label163
-            // 
-            this.label163.AutoSize = true;
-            this.label163.Location = new System.Drawing.Point(276, 109);
-            this.label163.Name = "label163";
-            this.label163.Size = new System.Drawing.Size(13, 14);
-            this.label163.TabIndex = 9;
-            this.label163.Text = "4";
-            // 
-            // label162
-            // 
-            this.label162.AutoSize = true;
-            this.label162.Location = new System.Drawing.Point(276, 95);
-            this.label162.Name = "label162";
-            this.label162.Size = new System.Drawing.Size(13, 14);
-            this.label162.TabIndex = 8;
-            this.label162.Text = "3";
-            // 
-            // label161
-            // 
-            this.label161.AutoSize = true;
-            this.label161.Location = new System.Drawing.Point(276, 81);
-            this.label161.Name = "label161";
-            this.label161.Size = new System.Drawing.Size(13, 14);
-            this.label161.TabIndex = 7;
-            this.label161.Text = "2";
-            // 
-            // label43
-            // 
-            this.label43.AutoSize = true;
-            this.label43.Location = new System.Drawing.Point(276, 67);
-            this.label43.Name = "label43";
-            this.label43.Size = new System.Drawing.Size(13, 14);
-            this.label43.TabIndex = 6;
-            this.label43.Text = "1";
-            // 
-            // btPulseMoveDown
-            // 
-            this.btPulseMoveDown.Location = new System.Drawing.Point(421, 179);
-            this.btPulseMoveDown.Name = "btPulseMoveDown";
-            this.btPulseMoveDown.Size = new System.Drawing.Size(31, 23);
-            this.btPulseMoveDown.TabIndex = 5;
-            this.btPulseMoveDown.Text = "▼";
-            this.btPulseMoveDown.UseVisualStyleBackColor = true;
-            this.btPulseMoveDown.Click += new System.EventHandler(this.btPulseMoveDown_Click);
-            // 
-            // btPulseMoveUp
-            // 
-            this.btPulseMoveUp.Location = new System.Drawing.Point(421, 150);
-            this.btPulseMoveUp.Name = "btPulseMoveUp";
-            this.btPulseMoveUp.Size = new System.Drawing.Size(31, 23);
-            this.btPulseMoveUp.TabIndex = 4;
-            this.btPulseMoveUp.Text = "▲";
-            this.btPulseMoveUp.UseVisualStyleBackColor = true;
-            this.btPulseMoveUp.Click += new System.EventHandler(this.btPulseMoveUp_Click);
-            // 
-            // btPulseRemove
-            // 
-            this.btPulseRemove.Location = new System.Drawing.Point(91, 168);
-            this.btPulseRemove.Name = "btPulseRemove";
-            this.btPulseRemove.Size = new System.Drawing.Size(75, 23);
-            this.btPulseRemove.TabIndex = 3;
-            this.btPulseRemove.Text = "Remover";
-            this.btPulseRemove.UseVisualStyleBackColor = true;
-            this.btPulseRemove.Click += new System.EventHandler(this.btPulseRemove_Click);
-            // 
-            // btPulseAdd
-            // 
-            this.btPulseAdd.Location = new System.Drawing.Point(91, 139);
-            this.btPulseAdd.Name = "btPulseAdd";
-            this.btPulseAdd.Size = new System.Drawing.Size(75, 23);
-            this.btPulseAdd.TabIndex = 2;
-            this.btPulseAdd.Text = "Adicionar";
-            this.btPulseAdd.UseVisualStyleBackColor = true;
-            this.btPulseAdd.Click += new System.EventHandler(this.btPulseAdd_Click);
-            // 
-            // txtContactPulse
-            // 
-            this.txtContactPulse.Location = new System.Drawing.Point(91, 64);
-            this.txtContactPulse.MaxLength = 15;
-            this.txtContactPulse.Name = "txtContactPulse";
-            this.txtContactPulse.Size = new System.Drawing.Size(100, 20);
-            this.txtContactPulse.TabIndex = 1;
-            this.txtContactPulse.TextChanged += new System.EventHandler(this.txtContactPulse_TextChanged);
-            this.txtContactPulse.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtContactPulse_KeyDown);
-            this.txtContactPulse.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.txtContactPulse_KeyPress);
-            // 
-            // listContactPulse
-            // 
-            this.listContactPulse.FormattingEnabled = true;
-            this.listContactPulse.ItemHeight = 14;
-            this.listContactPulse.Location = new System.Drawing.Point(295, 64);
-            this.listContactPulse.Name = "listContactPulse";
-            this.listContactPulse.Size = new System.Drawing.Size(120, 144);
-            this.listContactPulse.TabIndex = 0;
-            this.listContactPulse.KeyDown += new System.Windows.Forms.KeyEventHandler(this.listContactPulse_KeyDown);
+            this.CreateControls();
+            this.InitializeMainTabs();
+            this.InitializeAdvancedTabs();
+            this.InitializeTelemetrixTabs();
+            this.InitializeTelephonyTabs();
+            this.InitializeAccessControlTabs();
+            this.InitializeDebugSipTabs();
+            this.InitializeForm();
+            // The debug tabs follow AdvancedModeEnabled (ShowModelTabs, at the next status poll).
+            ((ToolStripMenuItem)this.ajudaToolStripMenuItem.DropDownItems.Add("Habilitar Modo Avançado", null, this.habilitarModoAvancadoToolStripMenuItem_Click)).CheckOnClick = true;
+        }
+
+        /// <summary>
+        /// Creates every control and component, suspends the layout of the containers until the
+        /// window is built, and lays out btCarregar, the tabLista3 page with its list-3 controls
+        /// and the tabLista2 page.
+        /// </summary>
+        [DebuggerStepThrough]
+        private void CreateControls()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.btCarregar = new System.Windows.Forms.Button();
+            this.tabLista3 = new System.Windows.Forms.TabPage();
+            this.tabLista2 = new System.Windows.Forms.TabPage();
+            this.lblNameList1 = new System.Windows.Forms.Label();
+            this.txtFirmwareFileLoaded = new System.Windows.Forms.TextBox();
+            this.lblListAmmount1 = new System.Windows.Forms.Label();
+            this.listContact1 = new System.Windows.Forms.ListBox();
+            this.txtFirmwareVersionEquip = new System.Windows.Forms.TextBox();
+            this.btImportList1 = new System.Windows.Forms.Button();
+            this.label17 = new System.Windows.Forms.Label();
+            this.label16 = new System.Windows.Forms.Label();
+            this.btClearList1 = new System.Windows.Forms.Button();
+            this.tabDiagnostico = new System.Windows.Forms.TabPage();
+            this.lblRoaming = new System.Windows.Forms.Label();
+            this.txtDiagnosticoMessage = new System.Windows.Forms.TextBox();
+            this.chEnableDiagnostico = new System.Windows.Forms.CheckBox();
+            this.btDeleteList1 = new System.Windows.Forms.Button();
+            this.txtAddList1 = new System.Windows.Forms.TextBox();
+            this.labelUSB = new System.Windows.Forms.Label();
+            this.sinalGraf = new System.Windows.Forms.Label();
+            this.lblNivelSinal = new System.Windows.Forms.Label();
+            this.label25 = new System.Windows.Forms.Label();
+            this.menuStrip2 = new System.Windows.Forms.MenuStrip();
+            this.arquivoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.menuAbrir = new System.Windows.Forms.ToolStripMenuItem();
+            this.sairToolStripMenuItem = new System.Windows.Forms.ToolStripSeparator();
+            this.sairToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.dadosToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.carregarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.enviarToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mensagemTexto = new System.Windows.Forms.ToolStripStatusLabel();
+            this.statusStrip1 = new System.Windows.Forms.StatusStrip();
+            this.btAddList1 = new System.Windows.Forms.Button();
+            this.tabLista1 = new System.Windows.Forms.TabPage();
+            this.txtVolumeRx = new System.Windows.Forms.TextBox();
+            this.txtVolumeTx = new System.Windows.Forms.TextBox();
+            this.tbVolumeRx = new System.Windows.Forms.TrackBar();
+            this.tbVolumeTx = new System.Windows.Forms.TrackBar();
+            this.label5 = new System.Windows.Forms.Label();
+            this.label4 = new System.Windows.Forms.Label();
+            this.cbDigIni9 = new System.Windows.Forms.ComboBox();
+            this.cbDigIni8 = new System.Windows.Forms.ComboBox();
+            this.cbDigIni7 = new System.Windows.Forms.ComboBox();
+            this.cbDigIni6 = new System.Windows.Forms.ComboBox();
+            this.cbDigIni5 = new System.Windows.Forms.ComboBox();
+            this.cbDigIni4 = new System.Windows.Forms.ComboBox();
+            this.cbDigIni3 = new System.Windows.Forms.ComboBox();
+            this.cbDigIni2 = new System.Windows.Forms.ComboBox();
+            this.cbDigIni1 = new System.Windows.Forms.ComboBox();
+            this.cbCallPermission = new System.Windows.Forms.ComboBox();
+            this.cbInversaoPolaridade = new System.Windows.Forms.ComboBox();
+            this.cbFidelizador1 = new System.Windows.Forms.ComboBox();
+            this.txtFidelizador1 = new System.Windows.Forms.TextBox();
+            this.lblInversaoPolaridade = new System.Windows.Forms.Label();
+            this.btArquivoFirmware = new System.Windows.Forms.Button();
+            this.lblDigitosIniciais = new System.Windows.Forms.Label();
+            this.lblPermissaoChamada = new System.Windows.Forms.Label();
+            this.tabPageCtrl = new System.Windows.Forms.TabControl();
+            this.chBlockInCall = new System.Windows.Forms.CheckBox();
+            this.chWhitelist = new System.Windows.Forms.CheckBox();
+            this.chFidelizador = new System.Windows.Forms.CheckBox();
+            this.chCallBack = new System.Windows.Forms.CheckBox();
+            this.btDefault = new System.Windows.Forms.Button();
+            this.tabAdvancedCfg = new System.Windows.Forms.TabPage();
+            this.txtChamarRamal = new System.Windows.Forms.TextBox();
+            this.lblChamarRamal = new System.Windows.Forms.Label();
+            this.txtTempoMaxSainte = new System.Windows.Forms.MaskedTextBox();
+            this.txtTempoMaxEntrante = new System.Windows.Forms.MaskedTextBox();
+            this.label14 = new System.Windows.Forms.Label();
+            this.label13 = new System.Windows.Forms.Label();
+            this.label12 = new System.Windows.Forms.Label();
+            this.lblMultGancho = new System.Windows.Forms.Label();
+            this.txtTempoForaGancho = new System.Windows.Forms.MaskedTextBox();
+            this.lblTempoFoneGancho = new System.Windows.Forms.Label();
+            this.cbBina = new System.Windows.Forms.ComboBox();
+            this.lblProtocoloBina = new System.Windows.Forms.Label();
+            this.label8 = new System.Windows.Forms.Label();
+            this.txtCodigoLocal = new System.Windows.Forms.MaskedTextBox();
+            this.txtDigitosDDD = new System.Windows.Forms.MaskedTextBox();
+            this.label7 = new System.Windows.Forms.Label();
+            this.txtDigitosLocal = new System.Windows.Forms.MaskedTextBox();
+            this.label6 = new System.Windows.Forms.Label();
+            this.tabFirmware = new System.Windows.Forms.TabPage();
+            this.btEnviarFirmware = new System.Windows.Forms.Button();
+            this.btEnviar = new System.Windows.Forms.Button();
+            this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
+            this.btBootloader = new System.Windows.Forms.Button();
+            this.timerStatus = new System.Windows.Forms.Timer(this.components);
+            this.timerCheckDevice = new System.Windows.Forms.Timer(this.components);
+            this.label27 = new System.Windows.Forms.Label();
+            this.btAddList3 = new System.Windows.Forms.Button();
+            this.lblNameList3 = new System.Windows.Forms.Label();
+            this.lblListAmmount3 = new System.Windows.Forms.Label();
+            this.listContact3 = new System.Windows.Forms.ListBox();
+            this.btImportList3 = new System.Windows.Forms.Button();
+            this.btClearList3 = new System.Windows.Forms.Button();
+            this.btDeleteList3 = new System.Windows.Forms.Button();
+            this.txtAddList3 = new System.Windows.Forms.TextBox();
+            this.btAddList2 = new System.Windows.Forms.Button();
+            this.lblNameList2 = new System.Windows.Forms.Label();
+            this.lblListAmmount2 = new System.Windows.Forms.Label();
+            this.listContact2 = new System.Windows.Forms.ListBox();
+            this.btImportList2 = new System.Windows.Forms.Button();
+            this.btClearList2 = new System.Windows.Forms.Button();
+            this.btDeleteList2 = new System.Windows.Forms.Button();
+            this.txtAddList2 = new System.Windows.Forms.TextBox();
+            this.label28 = new System.Windows.Forms.Label();
+            this.toolStripProgressBar1 = new System.Windows.Forms.ToolStripProgressBar();
+            this.chBlockID = new System.Windows.Forms.CheckBox();
+            this.tabDebugUSB = new System.Windows.Forms.TabPage();
+            this.label29 = new System.Windows.Forms.Label();
+            this.txtDelay = new System.Windows.Forms.TextBox();
+            this.txtDebug = new System.Windows.Forms.TextBox();
+            this.cbPause = new System.Windows.Forms.CheckBox();
+            this.btClearDebug = new System.Windows.Forms.Button();
+            this.tabTestBootLoader = new System.Windows.Forms.TabPage();
+            this.btClearFirmware = new System.Windows.Forms.Button();
+            this.label33 = new System.Windows.Forms.Label();
+            this.label32 = new System.Windows.Forms.Label();
+            this.txtStopAddress = new System.Windows.Forms.TextBox();
+            this.txtStartAddress = new System.Windows.Forms.TextBox();
+            this.btTestBoot = new System.Windows.Forms.Button();
+            this.btSendTest = new System.Windows.Forms.Button();
+            this.label30 = new System.Windows.Forms.Label();
+            this.txtBlockSize = new System.Windows.Forms.TextBox();
+            this.btReadAllMemory = new System.Windows.Forms.Button();
+            this.lblSigame = new System.Windows.Forms.Label();
+            this.txtSigame = new System.Windows.Forms.TextBox();
+            this.tabAlarme = new System.Windows.Forms.TabPage();
+            this.rbAlarmeGPRS = new System.Windows.Forms.RadioButton();
+            this.rbAlarmeSMS = new System.Windows.Forms.RadioButton();
+            this.panelAlarme = new System.Windows.Forms.Panel();
+            this.tabMainCfg = new System.Windows.Forms.TabPage();
+            this.tabAgendaApart = new System.Windows.Forms.TabPage();
+            this.btAddApartList = new System.Windows.Forms.Button();
+            this.txtContactApart1 = new System.Windows.Forms.TextBox();
+            this.txtApart = new System.Windows.Forms.TextBox();
+            this.lblContactNumber = new System.Windows.Forms.Label();
+            this.label18 = new System.Windows.Forms.Label();
+            this.btRemoveApart = new System.Windows.Forms.Button();
+            this.btImportMP1TCondList = new System.Windows.Forms.Button();
+            this.btExportMP1TCondList = new System.Windows.Forms.Button();
+            this.txtFirmwareDebug = new System.Windows.Forms.TextBox();
+            this.menuExport = new System.Windows.Forms.ToolStripMenuItem();
+            this.chDiagAdv = new System.Windows.Forms.CheckBox();
+            this.tabSlic = new System.Windows.Forms.TabPage();
+            this.txtDiagSlic = new System.Windows.Forms.TextBox();
+            this.tabUSB = new System.Windows.Forms.TabPage();
+            this.label21 = new System.Windows.Forms.Label();
+            this.txtCount = new System.Windows.Forms.TextBox();
+            this.label20 = new System.Windows.Forms.Label();
+            this.txtAddress = new System.Windows.Forms.TextBox();
+            this.btWrite = new System.Windows.Forms.Button();
+            this.btReadAdd = new System.Windows.Forms.Button();
+            this.label22 = new System.Windows.Forms.Label();
+            this.txtContent = new System.Windows.Forms.TextBox();
+            this.tabAPN = new System.Windows.Forms.TabPage();
+            this.txtPassApn = new System.Windows.Forms.TextBox();
+            this.label34 = new System.Windows.Forms.Label();
+            this.txtUsrApn = new System.Windows.Forms.TextBox();
+            this.label31 = new System.Windows.Forms.Label();
+            this.txtApn = new System.Windows.Forms.TextBox();
+            this.label23 = new System.Windows.Forms.Label();
+            this.txtPortServApn = new System.Windows.Forms.TextBox();
+            this.label35 = new System.Windows.Forms.Label();
+            this.txtAddressApn = new System.Windows.Forms.TextBox();
+            this.label36 = new System.Windows.Forms.Label();
+            this.cbConectarApn = new System.Windows.Forms.CheckBox();
+            this.lblModType = new System.Windows.Forms.Label();
+            this.lblBandSelection = new System.Windows.Forms.Label();
+            this.cbBandSelection = new System.Windows.Forms.ComboBox();
+            this.menuSalvarComo = new System.Windows.Forms.ToolStripMenuItem();
+            this.lblSimInfo = new System.Windows.Forms.Label();
+            this.lblModuleModel = new System.Windows.Forms.Label();
+            this.linkLocate = new System.Windows.Forms.LinkLabel();
+            this.linkCleanSelectionApart = new System.Windows.Forms.LinkLabel();
+            this.linkClearApartList = new System.Windows.Forms.LinkLabel();
+            this.lblSelectedApart = new System.Windows.Forms.Label();
+            this.tabMemoria = new System.Windows.Forms.TabPage();
+            this.btDeleteExternal = new System.Windows.Forms.Button();
+            this.btReadExternal = new System.Windows.Forms.Button();
+            this.btWriteExternal = new System.Windows.Forms.Button();
+            this.txtLogExternal = new System.Windows.Forms.TextBox();
+            this.btClearEMLog = new System.Windows.Forms.Button();
+            this.tabEvents = new System.Windows.Forms.TabPage();
+            this.numCommand = new System.Windows.Forms.NumericUpDown();
+            this.btReadExternalComand = new System.Windows.Forms.Button();
+            this.dgvEvents = new System.Windows.Forms.DataGridView();
+            this.btClearEventTable = new System.Windows.Forms.Button();
+            this.txtFidelizador2 = new System.Windows.Forms.TextBox();
+            this.txtImei = new System.Windows.Forms.TextBox();
+            this.ID = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Status = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Date = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Hour = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Line = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Apto = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Command = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.User = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.IO = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.cbFidelizador2 = new System.Windows.Forms.ComboBox();
+            this.dataApart = new System.Windows.Forms.DataGridView();
+            this.colApart = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colContato = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.timer_scrollBar = new System.Windows.Forms.Timer(this.components);
+            this.ajudaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.manualToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.lblComand1 = new System.Windows.Forms.Label();
+            this.txtSearchCommand2 = new System.Windows.Forms.TextBox();
+            this.txtSearchCommand1 = new System.Windows.Forms.TextBox();
+            this.lblTempoTransbordoContatos = new System.Windows.Forms.Label();
+            this.lblToquesTransbordo = new System.Windows.Forms.Label();
+            this.tabAccessCtrl = new System.Windows.Forms.TabPage();
+            this.dgvAcessRules = new System.Windows.Forms.DataGridView();
+            this.btApartAccessControl = new System.Windows.Forms.Button();
+            this.btDelAccessRule = new System.Windows.Forms.Button();
+            this.btEditAccessRule = new System.Windows.Forms.Button();
+            this.btAddAccessRule = new System.Windows.Forms.Button();
+            this.label15 = new System.Windows.Forms.Label();
+            this.cbApartAccessRules = new System.Windows.Forms.ComboBox();
+            this.clmType = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvAccessColumnPass = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.clmUuid = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.tabPainel = new System.Windows.Forms.TabPage();
+            this.chEnableIntertravamento = new System.Windows.Forms.CheckBox();
+            this.label44 = new System.Windows.Forms.Label();
+            this.txtTempoAcionamentoRele = new System.Windows.Forms.TextBox();
+            this.label45 = new System.Windows.Forms.Label();
+            this.txtTempoAcionamentoAux = new System.Windows.Forms.TextBox();
+            this.label42 = new System.Windows.Forms.Label();
+            this.txtNrAlarmePortaAberta = new System.Windows.Forms.TextBox();
+            this.txtNrAlarmeTamper = new System.Windows.Forms.TextBox();
+            this.chEnableAlarmeTamper = new System.Windows.Forms.CheckBox();
+            this.label40 = new System.Windows.Forms.Label();
+            this.txtTempoAvisoPortaAberta = new System.Windows.Forms.TextBox();
+            this.label39 = new System.Windows.Forms.Label();
+            this.cbOperSaida2 = new System.Windows.Forms.ComboBox();
+            this.label38 = new System.Windows.Forms.Label();
+            this.cbOperSaida1 = new System.Windows.Forms.ComboBox();
+            this.label37 = new System.Windows.Forms.Label();
+            this.cbFuncBotoeira2 = new System.Windows.Forms.ComboBox();
+            this.label26 = new System.Windows.Forms.Label();
+            this.cbFuncBotoeira1 = new System.Windows.Forms.ComboBox();
+            this.chEnableAvisoPortaAberta = new System.Windows.Forms.CheckBox();
+            this.txtTempoTransbordoContatos = new System.Windows.Forms.TextBox();
+            this.txtToquesTransbordo = new System.Windows.Forms.TextBox();
+            this.chPauseTimer = new System.Windows.Forms.CheckBox();
+            this.btExportAccessRule = new System.Windows.Forms.Button();
+            this.btImportAccessRule = new System.Windows.Forms.Button();
+            this.chBlockProg = new System.Windows.Forms.CheckBox();
+            this.btClearDiag = new System.Windows.Forms.Button();
+            this.lblDateTime = new System.Windows.Forms.Label();
+            this.definirDataEHOraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tabPorteiro = new System.Windows.Forms.TabPage();
+            this.lblFuncChamadaEntrante = new System.Windows.Forms.Label();
+            this.chEnableProcessamentoDTMF = new System.Windows.Forms.CheckBox();
+            this.cbFuncChamadaEntrante = new System.Windows.Forms.ComboBox();
+            this.lblDuracaoTom = new System.Windows.Forms.Label();
+            this.txtToneDuration = new System.Windows.Forms.TextBox();
+            this.chEnableControleCaixaPostal = new System.Windows.Forms.CheckBox();
+            this.btClearAccess = new System.Windows.Forms.Button();
+            this.lblSIM2 = new System.Windows.Forms.Label();
+            this.lblSim1 = new System.Windows.Forms.Label();
+            this.chBlockAllCalls = new System.Windows.Forms.CheckBox();
+            this.chBlockPanelMF = new System.Windows.Forms.CheckBox();
+            this.lblDemo = new System.Windows.Forms.Label();
+            this.tabAccessControl485 = new System.Windows.Forms.TabPage();
+            this.dgViewAccessControl = new System.Windows.Forms.DataGridView();
+            this.tabIdentifyTAG = new System.Windows.Forms.TabPage();
+            this.label2 = new System.Windows.Forms.Label();
+            this.label1 = new System.Windows.Forms.Label();
+            this.txtApartTag = new System.Windows.Forms.TextBox();
+            this.txtTagID = new System.Windows.Forms.TextBox();
+            this.btIdentifyTAG = new System.Windows.Forms.Button();
+            this.chBlockCallOnFXO = new System.Windows.Forms.CheckBox();
+            this.lblRamalChamadaFXO = new System.Windows.Forms.Label();
+            this.txtRamalChamadaFXO = new System.Windows.Forms.TextBox();
+            this.lblFuncaoChamadaFXO = new System.Windows.Forms.Label();
+            this.cbFuncaoChamadaFXO = new System.Windows.Forms.ComboBox();
+            this.colApartamento = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colEndereco = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colOperacao = new System.Windows.Forms.DataGridViewComboBoxColumn();
+            this.colTempo = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colSaida = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colComando = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.colParsed = new System.Windows.Forms.DataGridViewCheckBoxColumn();
+            this.lblTeleRedePreferencial = new System.Windows.Forms.Label();
+            this.cbTeleRedePreferencial = new System.Windows.Forms.ComboBox();
+            this.tabTelemetrixConn = new System.Windows.Forms.TabPage();
+            this.txtTransmissionInterval = new System.Windows.Forms.TextBox();
+            this.label52 = new System.Windows.Forms.Label();
+            this.txtInactiveConnection = new System.Windows.Forms.TextBox();
+            this.label51 = new System.Windows.Forms.Label();
+            this.label41 = new System.Windows.Forms.Label();
+            this.cbWifiMode = new System.Windows.Forms.ComboBox();
+            this.label10 = new System.Windows.Forms.Label();
+            this.txtWifiPass = new System.Windows.Forms.TextBox();
+            this.label11 = new System.Windows.Forms.Label();
+            this.txtSSID = new System.Windows.Forms.TextBox();
+            this.chDHCP = new System.Windows.Forms.CheckBox();
+            this.chTeleEnableWifi = new System.Windows.Forms.CheckBox();
+            this.label48 = new System.Windows.Forms.Label();
+            this.txtWifiDNS = new System.Windows.Forms.TextBox();
+            this.label47 = new System.Windows.Forms.Label();
+            this.txtWifiGateway = new System.Windows.Forms.TextBox();
+            this.label46 = new System.Windows.Forms.Label();
+            this.txtWifiMask = new System.Windows.Forms.TextBox();
+            this.label24 = new System.Windows.Forms.Label();
+            this.txtWifiIP = new System.Windows.Forms.TextBox();
+            this.label9 = new System.Windows.Forms.Label();
+            this.txtTeleSecondaryServer = new System.Windows.Forms.TextBox();
+            this.chTeleEnableCel = new System.Windows.Forms.CheckBox();
+            this.label3 = new System.Windows.Forms.Label();
+            this.txtTelePrimaryServer = new System.Windows.Forms.TextBox();
+            this.tabTelemetrixIOs = new System.Windows.Forms.TabPage();
+            this.chKeepActiveConnection = new System.Windows.Forms.CheckBox();
+            this.flPanelTelemetriaInput = new System.Windows.Forms.FlowLayoutPanel();
+            this.flPanelTelemetriaOutput = new System.Windows.Forms.FlowLayoutPanel();
+            this.tabTelemetrixConfigIOs = new System.Windows.Forms.TabPage();
+            this.label49 = new System.Windows.Forms.Label();
+            this.txtDebounceInputDiferencial = new System.Windows.Forms.TextBox();
+            this.label50 = new System.Windows.Forms.Label();
+            this.txtDebounceInputPulsada = new System.Windows.Forms.TextBox();
+            this.txtDataCheckInterval = new System.Windows.Forms.TextBox();
+            this.label53 = new System.Windows.Forms.Label();
+            this.btTeleTipo3 = new System.Windows.Forms.Button();
+            this.btTeleTipo2 = new System.Windows.Forms.Button();
+            this.btTeleTipo1 = new System.Windows.Forms.Button();
+            this.btOutput4 = new System.Windows.Forms.Button();
+            this.btOutput3 = new System.Windows.Forms.Button();
+            this.btOutput2 = new System.Windows.Forms.Button();
+            this.btOutput1 = new System.Windows.Forms.Button();
+            this.tabStatusWifi = new System.Windows.Forms.TabPage();
+            this.txtStatusWifi = new System.Windows.Forms.TextBox();
+            this.lblNtpTz = new System.Windows.Forms.Label();
+            this.txtNTPTZ = new System.Windows.Forms.TextBox();
+            this.btAvaliableWifi = new System.Windows.Forms.Button();
+            this.gbModosTelemetrix = new System.Windows.Forms.GroupBox();
+            this.btSendCommandUSB = new System.Windows.Forms.Button();
+            this.txtComandoUSB = new System.Windows.Forms.TextBox();
+            this.txtErrorWifi = new System.Windows.Forms.TextBox();
+            this.btDeleteSenhas = new System.Windows.Forms.Button();
+            this.txtSetCountIO = new System.Windows.Forms.TextBox();
+            this.cbIOSetCount = new System.Windows.Forms.ComboBox();
+            this.btSetCountIO = new System.Windows.Forms.Button();
+            this.tabMG2P = new System.Windows.Forms.TabPage();
+            this.label56 = new System.Windows.Forms.Label();
+            this.txtHookTime2 = new System.Windows.Forms.TextBox();
+            this.label55 = new System.Windows.Forms.Label();
+            this.chIgnoreDTMF1 = new System.Windows.Forms.CheckBox();
+            this.txtHookTime1 = new System.Windows.Forms.TextBox();
+            this.label54 = new System.Windows.Forms.Label();
+            this.chIgnoreDTMF2 = new System.Windows.Forms.CheckBox();
+            this.label59 = new System.Windows.Forms.Label();
+            this.txtRTC_TRIS = new System.Windows.Forms.TextBox();
+            this.lblTRIS = new System.Windows.Forms.Label();
+            this.label61 = new System.Windows.Forms.Label();
+            this.txtMinFree = new System.Windows.Forms.TextBox();
+            this.label62 = new System.Windows.Forms.Label();
+            this.txtMaxOcupied = new System.Windows.Forms.TextBox();
+            this.label63 = new System.Windows.Forms.Label();
+            this.label57 = new System.Windows.Forms.Label();
+            this.txtDiscardDTMF2 = new System.Windows.Forms.TextBox();
+            this.label58 = new System.Windows.Forms.Label();
+            this.txtDiscardDTMF1 = new System.Windows.Forms.TextBox();
+            this.label60 = new System.Windows.Forms.Label();
+            this.lblRestoreDefault = new System.Windows.Forms.LinkLabel();
+            this.lblCom2 = new System.Windows.Forms.Label();
+            this.lblCom1 = new System.Windows.Forms.Label();
+            this.bgBtSaidas = new System.Windows.Forms.GroupBox();
+            this.gbConfigWifi = new System.Windows.Forms.GroupBox();
+            this.btWriteTag = new System.Windows.Forms.Button();
+            this.tabConfigControles = new System.Windows.Forms.TabPage();
+            this.chCREnableBuzzer = new System.Windows.Forms.CheckBox();
+            this.label70 = new System.Windows.Forms.Label();
+            this.txtCRRS485Address = new System.Windows.Forms.TextBox();
+            this.chCREnableRS485 = new System.Windows.Forms.CheckBox();
+            this.label68 = new System.Windows.Forms.Label();
+            this.txtCRDurationPulseRelay2 = new System.Windows.Forms.TextBox();
+            this.label69 = new System.Windows.Forms.Label();
+            this.txtCRDurationPulseRelay1 = new System.Windows.Forms.TextBox();
+            this.label67 = new System.Windows.Forms.Label();
+            this.txtCRQtdPulseRelay2 = new System.Windows.Forms.TextBox();
+            this.label66 = new System.Windows.Forms.Label();
+            this.txtCRQtdPulseRelay1 = new System.Windows.Forms.TextBox();
+            this.cbCROpButton2 = new System.Windows.Forms.ComboBox();
+            this.label65 = new System.Windows.Forms.Label();
+            this.chCREnableInterlock = new System.Windows.Forms.CheckBox();
+            this.label64 = new System.Windows.Forms.Label();
+            this.cbCROpButton1 = new System.Windows.Forms.ComboBox();
+            this.chCREnableAlertOpenSensor = new System.Windows.Forms.CheckBox();
+            this.txtCRTempoSensorAberto = new System.Windows.Forms.TextBox();
+            this.label19 = new System.Windows.Forms.Label();
+            this.label71 = new System.Windows.Forms.Label();
+            this.txtCRNTPTimeZone = new System.Windows.Forms.TextBox();
+            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.rbRelay2Pulsado = new System.Windows.Forms.RadioButton();
+            this.rbRelay2Fixo = new System.Windows.Forms.RadioButton();
+            this.gbCRPulseR1 = new System.Windows.Forms.GroupBox();
+            this.rbRelay1Pulsado = new System.Windows.Forms.RadioButton();
+            this.rbRelay1Fixo = new System.Windows.Forms.RadioButton();
+            this.gbConfigsKeepConnection = new System.Windows.Forms.GroupBox();
+            this.tabBravoFXS = new System.Windows.Forms.TabPage();
+            this.label74 = new System.Windows.Forms.Label();
+            this.cbBravoFXSRoute = new System.Windows.Forms.ComboBox();
+            this.txtBravoPainelFXSVolumeRX = new System.Windows.Forms.TextBox();
+            this.txtBravoPainelFXSVolumeTX = new System.Windows.Forms.TextBox();
+            this.tbBravoPainelFXSVolumeRX = new System.Windows.Forms.TrackBar();
+            this.tbBravoPainelFXSVolumeTX = new System.Windows.Forms.TrackBar();
+            this.label72 = new System.Windows.Forms.Label();
+            this.label73 = new System.Windows.Forms.Label();
+            this.chBravoFXSEnableInterlock = new System.Windows.Forms.CheckBox();
+            this.gbBravoVolume2 = new System.Windows.Forms.GroupBox();
+            this.label75 = new System.Windows.Forms.Label();
+            this.label76 = new System.Windows.Forms.Label();
+            this.tbBravoCelFXSVolumeTX = new System.Windows.Forms.TrackBar();
+            this.txtBravoCelFXSVolumeRX = new System.Windows.Forms.TextBox();
+            this.tbBravoCelFXSVolumeRX = new System.Windows.Forms.TrackBar();
+            this.txtBravoCelFXSVolumeTX = new System.Windows.Forms.TextBox();
+            this.gbBravoVolume1 = new System.Windows.Forms.GroupBox();
+            this.label79 = new System.Windows.Forms.Label();
+            this.label78 = new System.Windows.Forms.Label();
+            this.txtBravoLimiteSainte = new System.Windows.Forms.TextBox();
+            this.label77 = new System.Windows.Forms.Label();
+            this.txtBravoLimiteEntrante = new System.Windows.Forms.TextBox();
+            this.label80 = new System.Windows.Forms.Label();
+            this.txtBravoFXSTransbordoPortaria = new System.Windows.Forms.TextBox();
+            this.chBravoFXSPortariaEncaminhaFXS = new System.Windows.Forms.CheckBox();
+            this.tabAudio = new System.Windows.Forms.TabPage();
+            this.label81 = new System.Windows.Forms.Label();
+            this.txtAudioFileName = new System.Windows.Forms.TextBox();
+            this.btAudioFile = new System.Windows.Forms.Button();
+            this.btStopSendAudio = new System.Windows.Forms.Button();
+            this.btSendAudio = new System.Windows.Forms.Button();
+            this.lblStatusUSBAudio = new System.Windows.Forms.Label();
+            this.tabAccessControlParams = new System.Windows.Forms.TabPage();
+            this.txtTempoDuracaoAcesso = new System.Windows.Forms.TextBox();
+            this.label83 = new System.Windows.Forms.Label();
+            this.txtToleranciaAcesso = new System.Windows.Forms.TextBox();
+            this.label82 = new System.Windows.Forms.Label();
+            this.chEnableAccessControlFunc = new System.Windows.Forms.CheckBox();
+            this.tabVocalizacao = new System.Windows.Forms.TabPage();
+            this.chVocTransbordo = new System.Windows.Forms.CheckBox();
+            this.chVocPortaAberta = new System.Windows.Forms.CheckBox();
+            this.chVocAcessoRestrito = new System.Windows.Forms.CheckBox();
+            this.chVocAcessoInvalido = new System.Windows.Forms.CheckBox();
+            this.chVocAcionamento = new System.Windows.Forms.CheckBox();
+            this.chVocNumeroInvalido = new System.Windows.Forms.CheckBox();
+            this.chVocChamada = new System.Windows.Forms.CheckBox();
+            this.chEnableVocalizacao = new System.Windows.Forms.CheckBox();
+            this.txtDigitosApartamento = new System.Windows.Forms.TextBox();
+            this.lblDigitosApartamento = new System.Windows.Forms.Label();
+            this.tabBravoFXO = new System.Windows.Forms.TabPage();
+            this.label84 = new System.Windows.Forms.Label();
+            this.label85 = new System.Windows.Forms.Label();
+            this.txtBravoFXOMaxSainte = new System.Windows.Forms.TextBox();
+            this.label88 = new System.Windows.Forms.Label();
+            this.txtBravoFXOMaxEntrante = new System.Windows.Forms.TextBox();
+            this.chBravoFXOHabilitarDeteccaoAtendimento = new System.Windows.Forms.CheckBox();
+            this.chBravoFXOIgnorarTomLinha = new System.Windows.Forms.CheckBox();
+            this.chBravoFXOBloqueioEntrante = new System.Windows.Forms.CheckBox();
+            this.groupBox3 = new System.Windows.Forms.GroupBox();
+            this.label86 = new System.Windows.Forms.Label();
+            this.label87 = new System.Windows.Forms.Label();
+            this.tbBravoFXOVolumeTx = new System.Windows.Forms.TrackBar();
+            this.txtBravoFXOVolumeRx = new System.Windows.Forms.TextBox();
+            this.tbBravoFXOVolumeRx = new System.Windows.Forms.TrackBar();
+            this.txtBravoFXOVolumeTx = new System.Windows.Forms.TextBox();
+            this.label89 = new System.Windows.Forms.Label();
+            this.txtBravoFXOTransbordo = new System.Windows.Forms.TextBox();
+            this.label90 = new System.Windows.Forms.Label();
+            this.txtBravoFXOMaxFreqRing = new System.Windows.Forms.TextBox();
+            this.lblResetTelemetrix = new System.Windows.Forms.LinkLabel();
+            this.tabTempAccess = new System.Windows.Forms.TabPage();
+            this.btDeleteTempAccess = new System.Windows.Forms.Button();
+            this.dgvTempAccess = new System.Windows.Forms.DataGridView();
+            this.dgvcApart = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvcPassword = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.dgvcGuid = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.chIdentifyControls = new System.Windows.Forms.CheckBox();
+            this.chIgnoreKeyboardDial = new System.Windows.Forms.CheckBox();
+            this.chEnableVoLTE = new System.Windows.Forms.CheckBox();
+            this.lblComunicacaoExterna = new System.Windows.Forms.Label();
+            this.cbComunicacaoExterna = new System.Windows.Forms.ComboBox();
+            this.chEnableVad = new System.Windows.Forms.CheckBox();
+            this.lblVADSen = new System.Windows.Forms.Label();
+            this.txtSensibilidadeVAD = new System.Windows.Forms.TextBox();
+            this.tabTurnos = new System.Windows.Forms.TabPage();
+            this.gbTurnoRemoto = new System.Windows.Forms.GroupBox();
+            this.label91 = new System.Windows.Forms.Label();
+            this.label92 = new System.Windows.Forms.Label();
+            this.txtTurnoCelularEnd = new System.Windows.Forms.MaskedTextBox();
+            this.txtTurnoCelularBeg = new System.Windows.Forms.MaskedTextBox();
+            this.chTurnoCelularSab = new System.Windows.Forms.CheckBox();
+            this.chTurnoCelularSex = new System.Windows.Forms.CheckBox();
+            this.chTurnoCelularQui = new System.Windows.Forms.CheckBox();
+            this.chTurnoCelularQua = new System.Windows.Forms.CheckBox();
+            this.chTurnoCelularTer = new System.Windows.Forms.CheckBox();
+            this.chTurnoCelularSeg = new System.Windows.Forms.CheckBox();
+            this.chTurnoCelularDom = new System.Windows.Forms.CheckBox();
+            this.chEnableTurnoRemoto = new System.Windows.Forms.CheckBox();
+            this.gbTurnoFXS = new System.Windows.Forms.GroupBox();
+            this.label93 = new System.Windows.Forms.Label();
+            this.label94 = new System.Windows.Forms.Label();
+            this.txtTurnoFXSEnd = new System.Windows.Forms.MaskedTextBox();
+            this.txtTurnoFXSBeg = new System.Windows.Forms.MaskedTextBox();
+            this.chTurnoFXSSab = new System.Windows.Forms.CheckBox();
+            this.chTurnoFXSSex = new System.Windows.Forms.CheckBox();
+            this.chTurnoFXSQui = new System.Windows.Forms.CheckBox();
+            this.chTurnoFXSQua = new System.Windows.Forms.CheckBox();
+            this.chTurnoFXSTer = new System.Windows.Forms.CheckBox();
+            this.chTurnoFXSSeg = new System.Windows.Forms.CheckBox();
+            this.chTurnoFXSDom = new System.Windows.Forms.CheckBox();
+            this.chEnableTurnoFXS = new System.Windows.Forms.CheckBox();
+            this.lblLinearMicrofonia = new System.Windows.Forms.Label();
+            this.txtLinearMicrofonia = new System.Windows.Forms.TextBox();
+            this.lblMuteMicrofonia = new System.Windows.Forms.Label();
+            this.txtMuteMicrofonia = new System.Windows.Forms.TextBox();
+            this.chEnableTransbordoPortaria = new System.Windows.Forms.CheckBox();
+            this.chEnablePeriodRemoto = new System.Windows.Forms.CheckBox();
+            this.chEnablePeriodFXS = new System.Windows.Forms.CheckBox();
+            this.tabAcessoNetwork = new System.Windows.Forms.TabPage();
+            this.txtAcessoServAddress = new System.Windows.Forms.TextBox();
+            this.chAcessoEnableCelular = new System.Windows.Forms.CheckBox();
+            this.label95 = new System.Windows.Forms.Label();
+            this.tabAcessoGPIO = new System.Windows.Forms.TabPage();
+            this.gbAcessoCelular = new System.Windows.Forms.GroupBox();
+            this.txtAcessoSecServAddress = new System.Windows.Forms.TextBox();
+            this.label96 = new System.Windows.Forms.Label();
+            this.txtAcessoDNSEther = new System.Windows.Forms.TextBox();
+            this.label99 = new System.Windows.Forms.Label();
+            this.txtAcessoGatewayEther = new System.Windows.Forms.TextBox();
+            this.label100 = new System.Windows.Forms.Label();
+            this.txtAcessoMaskEther = new System.Windows.Forms.TextBox();
+            this.label97 = new System.Windows.Forms.Label();
+            this.txtAcessoIPEther = new System.Windows.Forms.TextBox();
+            this.txtAcessoEtherIP = new System.Windows.Forms.Label();
+            this.chEnableAcessoDHCP = new System.Windows.Forms.CheckBox();
+            this.txtAcessoPassCelular = new System.Windows.Forms.TextBox();
+            this.txtAcessoAPNCelular = new System.Windows.Forms.TextBox();
+            this.label101 = new System.Windows.Forms.Label();
+            this.label103 = new System.Windows.Forms.Label();
+            this.txtAcessoUsuarioCelular = new System.Windows.Forms.TextBox();
+            this.label102 = new System.Windows.Forms.Label();
+            this.label98 = new System.Windows.Forms.Label();
+            this.cbAcessoCelularBand = new System.Windows.Forms.ComboBox();
+            this.txtAcessoFuso = new System.Windows.Forms.TextBox();
+            this.label104 = new System.Windows.Forms.Label();
+            this.cbAcessoBot1 = new System.Windows.Forms.ComboBox();
+            this.ntxtAcessoTempoP4 = new System.Windows.Forms.NumericUpDown();
+            this.ntxtAcessoTempoP3 = new System.Windows.Forms.NumericUpDown();
+            this.ntxtAcessoTempoP2 = new System.Windows.Forms.NumericUpDown();
+            this.chAcessoSensorP4 = new System.Windows.Forms.CheckBox();
+            this.chAcessoSensorP3 = new System.Windows.Forms.CheckBox();
+            this.label107 = new System.Windows.Forms.Label();
+            this.chAcessoSensorP2 = new System.Windows.Forms.CheckBox();
+            this.chAcessoSensorP1 = new System.Windows.Forms.CheckBox();
+            this.label106 = new System.Windows.Forms.Label();
+            this.chAcessoInter2 = new System.Windows.Forms.CheckBox();
+            this.txtAcessoAddress485 = new System.Windows.Forms.TextBox();
+            this.ntxtAcessoTempoP1 = new System.Windows.Forms.NumericUpDown();
+            this.label105 = new System.Windows.Forms.Label();
+            this.chAcessoInter1 = new System.Windows.Forms.CheckBox();
+            this.ntxtAcessoTempoPulso4 = new System.Windows.Forms.NumericUpDown();
+            this.ntxtAcessoQtdPulso4 = new System.Windows.Forms.NumericUpDown();
+            this.cbAcessoBot4 = new System.Windows.Forms.ComboBox();
+            this.ntxtAcessoTempoPulso3 = new System.Windows.Forms.NumericUpDown();
+            this.ntxtAcessoQtdPulso3 = new System.Windows.Forms.NumericUpDown();
+            this.cbAcessoBot3 = new System.Windows.Forms.ComboBox();
+            this.ntxtAcessoTempoPulso2 = new System.Windows.Forms.NumericUpDown();
+            this.ntxtAcessoQtdPulso2 = new System.Windows.Forms.NumericUpDown();
+            this.cbAcessoBot2 = new System.Windows.Forms.ComboBox();
+            this.chAcessoEnableRS485 = new System.Windows.Forms.CheckBox();
+            this.chAcessoEnableBuzzer = new System.Windows.Forms.CheckBox();
+            this.ntxtAcessoTempoPulso1 = new System.Windows.Forms.NumericUpDown();
+            this.ntxtAcessoQtdPulso1 = new System.Windows.Forms.NumericUpDown();
+            this.label108 = new System.Windows.Forms.Label();
+            this.label124 = new System.Windows.Forms.Label();
+            this.label123 = new System.Windows.Forms.Label();
+            this.label122 = new System.Windows.Forms.Label();
+            this.label121 = new System.Windows.Forms.Label();
+            this.label119 = new System.Windows.Forms.Label();
+            this.label120 = new System.Windows.Forms.Label();
+            this.label117 = new System.Windows.Forms.Label();
+            this.label118 = new System.Windows.Forms.Label();
+            this.label114 = new System.Windows.Forms.Label();
+            this.label116 = new System.Windows.Forms.Label();
+            this.label115 = new System.Windows.Forms.Label();
+            this.label113 = new System.Windows.Forms.Label();
+            this.label112 = new System.Windows.Forms.Label();
+            this.label111 = new System.Windows.Forms.Label();
+            this.label110 = new System.Windows.Forms.Label();
+            this.label109 = new System.Windows.Forms.Label();
+            this.cbAcessoAcaoPortaAberta = new System.Windows.Forms.ComboBox();
+            this.label126 = new System.Windows.Forms.Label();
+            this.tabDefaultWiegand = new System.Windows.Forms.TabPage();
+            this.label127 = new System.Windows.Forms.Label();
+            this.label128 = new System.Windows.Forms.Label();
+            this.label129 = new System.Windows.Forms.Label();
+            this.label130 = new System.Windows.Forms.Label();
+            this.cbAcessoDefaultAccWiegand4 = new System.Windows.Forms.ComboBox();
+            this.cbAcessoDefaultAccWiegand3 = new System.Windows.Forms.ComboBox();
+            this.cbAcessoDefaultAccWiegand2 = new System.Windows.Forms.ComboBox();
+            this.label131 = new System.Windows.Forms.Label();
+            this.cbAcessoDefaultAccWiegand1 = new System.Windows.Forms.ComboBox();
+            this.tabAcessoEmergencia = new System.Windows.Forms.TabPage();
+            this.cbAcessoFuncaoArrombamento = new System.Windows.Forms.ComboBox();
+            this.label125 = new System.Windows.Forms.Label();
+            this.cbAcessoAcaoEmergencia = new System.Windows.Forms.ComboBox();
+            this.chAcessoSensorArromabento = new System.Windows.Forms.CheckBox();
+            this.label132 = new System.Windows.Forms.Label();
+            this.cbAcessoDisableArrombamento = new System.Windows.Forms.ComboBox();
+            this.chVocPortaria = new System.Windows.Forms.CheckBox();
+            this.chFXSBlockMF = new System.Windows.Forms.CheckBox();
+            this.tabResetProgramavel = new System.Windows.Forms.TabPage();
+            this.chResetInactiveConnection = new System.Windows.Forms.CheckBox();
+            this.label134 = new System.Windows.Forms.Label();
+            this.txtResetPeriodico = new System.Windows.Forms.TextBox();
+            this.label133 = new System.Windows.Forms.Label();
+            this.txtResetSemSinal = new System.Windows.Forms.TextBox();
+            this.label136 = new System.Windows.Forms.Label();
+            this.label135 = new System.Windows.Forms.Label();
+            this.resetToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.gbConfigRS485 = new System.Windows.Forms.GroupBox();
+            this.label138 = new System.Windows.Forms.Label();
+            this.cbRS485Mode = new System.Windows.Forms.ComboBox();
+            this.lblAddressRS485 = new System.Windows.Forms.Label();
+            this.txtAddressRS485 = new System.Windows.Forms.TextBox();
+            this.lblDelaySigame = new System.Windows.Forms.Label();
+            this.txtDelaySigame = new System.Windows.Forms.TextBox();
+            this.tabValidacaoChamada = new System.Windows.Forms.TabPage();
+            this.label137 = new System.Windows.Forms.Label();
+            this.txtMinTempoSegChamada = new System.Windows.Forms.TextBox();
+            this.lblMinTimeConsiderAnswer = new System.Windows.Forms.Label();
+            this.txtMinTimeAnswer = new System.Windows.Forms.TextBox();
+            this.lblSilenceHangup = new System.Windows.Forms.Label();
+            this.txtSilenceHangupTime = new System.Windows.Forms.TextBox();
+            this.lblVolumeVocalizacao = new System.Windows.Forms.Label();
+            this.trackVolumeVocalizacao = new System.Windows.Forms.TrackBar();
+            this.lblBrilhoTeclado = new System.Windows.Forms.Label();
+            this.cbBrilhoTeclado = new System.Windows.Forms.ComboBox();
+            this.txtVolumeVocalizacaoValue = new System.Windows.Forms.TextBox();
+            this.lblVolumeTonsTeclado = new System.Windows.Forms.Label();
+            this.txtVolumeTonsTeclado = new System.Windows.Forms.TextBox();
+            this.tabAlarmesBravo = new System.Windows.Forms.TabPage();
+            this.cbEnableTimeAlarme = new System.Windows.Forms.CheckBox();
+            this.label140 = new System.Windows.Forms.Label();
+            this.lblPainelSenhaPortaAberta = new System.Windows.Forms.Label();
+            this.txtSenhaDesabilitarPortaAberta = new System.Windows.Forms.TextBox();
+            this.cbEnableAlarmeSabado = new System.Windows.Forms.CheckBox();
+            this.cbEnableAlarmeSexta = new System.Windows.Forms.CheckBox();
+            this.cbEnableAlarmeQuinta = new System.Windows.Forms.CheckBox();
+            this.cbEnableAlarmeQuarta = new System.Windows.Forms.CheckBox();
+            this.cbEnableAlarmeTerca = new System.Windows.Forms.CheckBox();
+            this.cbEnableAlarmeSegunda = new System.Windows.Forms.CheckBox();
+            this.cbEnableAlarmeDomingo = new System.Windows.Forms.CheckBox();
+            this.label142 = new System.Windows.Forms.Label();
+            this.label141 = new System.Windows.Forms.Label();
+            this.dtPickerEndAlarme = new System.Windows.Forms.MaskedTextBox();
+            this.dtPickerStartAlarme = new System.Windows.Forms.MaskedTextBox();
+            this.lblDefaultAddressReleExterno = new System.Windows.Forms.Label();
+            this.txtDefaultAddressReleExterno = new System.Windows.Forms.TextBox();
+            this.tabRS485Bravo = new System.Windows.Forms.TabPage();
+            this.label149 = new System.Windows.Forms.Label();
+            this.label148 = new System.Windows.Forms.Label();
+            this.label147 = new System.Windows.Forms.Label();
+            this.txtRS485AddRele4 = new System.Windows.Forms.TextBox();
+            this.txtRS485AddRele3 = new System.Windows.Forms.TextBox();
+            this.txtRS485AddRele2 = new System.Windows.Forms.TextBox();
+            this.label150 = new System.Windows.Forms.Label();
+            this.txtRS485AddRele1 = new System.Windows.Forms.TextBox();
+            this.label146 = new System.Windows.Forms.Label();
+            this.txtRS485Comand4 = new System.Windows.Forms.TextBox();
+            this.label145 = new System.Windows.Forms.Label();
+            this.txtRS485Comand3 = new System.Windows.Forms.TextBox();
+            this.label144 = new System.Windows.Forms.Label();
+            this.txtRS485Comand2 = new System.Windows.Forms.TextBox();
+            this.label143 = new System.Windows.Forms.Label();
+            this.txtRS485Comand1 = new System.Windows.Forms.TextBox();
+            this.gbOptionsFXONovo = new System.Windows.Forms.GroupBox();
+            this.chBravoFXOInversaoPolaridade = new System.Windows.Forms.CheckBox();
+            this.chBravoFXOBackupLine = new System.Windows.Forms.CheckBox();
+            this.chBravoFXOCaixaPostal = new System.Windows.Forms.CheckBox();
+            this.cbFuncionamentoCelular = new System.Windows.Forms.ComboBox();
+            this.lblFuncionamentoCelular = new System.Windows.Forms.Label();
+            this.tabFXOMP_TR = new System.Windows.Forms.TabPage();
+            this.chMPTRInversaoPolaridadeFXO = new System.Windows.Forms.CheckBox();
+            this.chMPTRBackupFXO = new System.Windows.Forms.CheckBox();
+            this.chMPTRCaixaPostalFXO = new System.Windows.Forms.CheckBox();
+            this.chMPTREnableVAD = new System.Windows.Forms.CheckBox();
+            this.label151 = new System.Windows.Forms.Label();
+            this.txtMPTRTreshVAD = new System.Windows.Forms.TextBox();
+            this.chMPTREnableDetectTone = new System.Windows.Forms.CheckBox();
+            this.chMPTRValidateDialTone = new System.Windows.Forms.CheckBox();
+            this.tabTesteStress = new System.Windows.Forms.TabPage();
+            this.txtMessageTestStress = new System.Windows.Forms.TextBox();
+            this.btLimparMessageStressTest = new System.Windows.Forms.Button();
+            this.btRestartStressTest = new System.Windows.Forms.Button();
+            this.lblHotlineMP1TSlim = new System.Windows.Forms.Label();
+            this.txtHotlineMP1TSlim = new System.Windows.Forms.TextBox();
+            this.lblTempoHotlineMP1TSlim = new System.Windows.Forms.Label();
+            this.txtTempoHotlineMP1TSlim = new System.Windows.Forms.TextBox();
+            this.tabExportWeb = new System.Windows.Forms.TabPage();
+            this.btExportaAcessosWeb = new System.Windows.Forms.Button();
+            this.btExportaContactsWeb = new System.Windows.Forms.Button();
+            this.btExportaAgendaWeb = new System.Windows.Forms.Button();
+            this.gbVocalizacaoBravo = new System.Windows.Forms.GroupBox();
+            this.chVocEnablePeriod = new System.Windows.Forms.CheckBox();
+            this.lblFimVoc = new System.Windows.Forms.Label();
+            this.lblInicioVoc = new System.Windows.Forms.Label();
+            this.txtMaskVocalFim = new System.Windows.Forms.MaskedTextBox();
+            this.txtMaskVocalInicio = new System.Windows.Forms.MaskedTextBox();
+            this.chVocWiegand = new System.Windows.Forms.CheckBox();
+            this.lblVocalizacaoPortaria = new System.Windows.Forms.Label();
+            this.txtVocalizacaoPortaria = new System.Windows.Forms.TextBox();
+            this.tabTesteTags = new System.Windows.Forms.TabPage();
+            this.btClearMessageTestTAG = new System.Windows.Forms.Button();
+            this.txtMessageTestTAG = new System.Windows.Forms.TextBox();
+            this.btStartTestTAG = new System.Windows.Forms.Button();
+            this.btPauseTestTAG = new System.Windows.Forms.Button();
+            this.lblContagemTestTags = new System.Windows.Forms.Label();
+            this.chPrintDebugTestTag = new System.Windows.Forms.CheckBox();
+            this.rbTesteTelefones = new System.Windows.Forms.RadioButton();
+            this.rbTesteTags = new System.Windows.Forms.RadioButton();
+            this.nudDelayLoopTeste = new System.Windows.Forms.NumericUpDown();
+            this.btEnviarAT = new System.Windows.Forms.Button();
+            this.txtSendATCommand = new System.Windows.Forms.TextBox();
+            this.tabVolumeSIP = new System.Windows.Forms.TabPage();
+            this.label156 = new System.Windows.Forms.Label();
+            this.label157 = new System.Windows.Forms.Label();
+            this.label154 = new System.Windows.Forms.Label();
+            this.label155 = new System.Windows.Forms.Label();
+            this.label153 = new System.Windows.Forms.Label();
+            this.label152 = new System.Windows.Forms.Label();
+            this.tbVol_SIP_SipPainel = new System.Windows.Forms.TrackBar();
+            this.tbVol_SIP_SipCelular = new System.Windows.Forms.TrackBar();
+            this.tbVol_SIP_CelularSip = new System.Windows.Forms.TrackBar();
+            this.tbVol_SIP_PainelCelular = new System.Windows.Forms.TrackBar();
+            this.tbVol_SIP_CelularPainel = new System.Windows.Forms.TrackBar();
+            this.tbVol_SIP_PainelSip = new System.Windows.Forms.TrackBar();
+            this.tabSIP = new System.Windows.Forms.TabPage();
+            this.txtSIP_NumeroChamadaEntrante = new System.Windows.Forms.TextBox();
+            this.label159 = new System.Windows.Forms.Label();
+            this.cbSIPRotaChamadaEntrante = new System.Windows.Forms.ComboBox();
+            this.label158 = new System.Windows.Forms.Label();
+            this.txtSIP_TimeoutCall = new System.Windows.Forms.TextBox();
+            this.label160 = new System.Windows.Forms.Label();
+            this.gbOptionDialSIPAlarme = new System.Windows.Forms.GroupBox();
+            this.rbSIP_Alarme_OPT_Cel = new System.Windows.Forms.RadioButton();
+            this.rbSIP_Alarme_OPT_SIP = new System.Windows.Forms.RadioButton();
+            this.tabStatusSIP = new System.Windows.Forms.TabPage();
+            this.txtSIP_Status = new System.Windows.Forms.TextBox();
+            this.timer_statusSIP = new System.Windows.Forms.Timer(this.components);
+            this.chVocProgramacao = new System.Windows.Forms.CheckBox();
+            this.informarNumSerieToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.lblNrAlarmeTamper = new System.Windows.Forms.Label();
+            this.tabPulse = new System.Windows.Forms.TabPage();
+            this.btPulseMoveDown = new System.Windows.Forms.Button();
+            this.btPulseMoveUp = new System.Windows.Forms.Button();
+            this.btPulseRemove = new System.Windows.Forms.Button();
+            this.btPulseAdd = new System.Windows.Forms.Button();
+            this.txtContactPulse = new System.Windows.Forms.TextBox();
+            this.listContactPulse = new System.Windows.Forms.ListBox();
+            this.label163 = new System.Windows.Forms.Label();
+            this.label162 = new System.Windows.Forms.Label();
+            this.label161 = new System.Windows.Forms.Label();
+            this.label43 = new System.Windows.Forms.Label();
+            this.label164 = new System.Windows.Forms.Label();
+            this.cbPulseVocalizacao = new System.Windows.Forms.ComboBox();
+            this.label165 = new System.Windows.Forms.Label();
+            this.imprimirEtiquetaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.label139 = new System.Windows.Forms.Label();
+            this.tabLista3.SuspendLayout();
+            this.tabLista2.SuspendLayout();
+            this.tabDiagnostico.SuspendLayout();
+            this.menuStrip2.SuspendLayout();
+            this.statusStrip1.SuspendLayout();
+            this.tabLista1.SuspendLayout();
+            this.tbVolumeRx.BeginInit();
+            this.tbVolumeTx.BeginInit();
+            this.tabPageCtrl.SuspendLayout();
+            this.tabMainCfg.SuspendLayout();
+            this.tabAgendaApart.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.dataApart).BeginInit();
+            this.tabAccessCtrl.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.dgvAcessRules).BeginInit();
+            this.tabAccessControl485.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.dgViewAccessControl).BeginInit();
+            this.tabAdvancedCfg.SuspendLayout();
+            this.tabAlarme.SuspendLayout();
+            this.tabSlic.SuspendLayout();
+            this.tabAPN.SuspendLayout();
+            this.tabPainel.SuspendLayout();
+            this.gbOptionDialSIPAlarme.SuspendLayout();
+            this.tabPorteiro.SuspendLayout();
+            this.gbConfigRS485.SuspendLayout();
+            this.tabAlarmesBravo.SuspendLayout();
+            this.tabIdentifyTAG.SuspendLayout();
+            this.tabTelemetrixConn.SuspendLayout();
+            this.gbConfigsKeepConnection.SuspendLayout();
+            this.gbConfigWifi.SuspendLayout();
+            this.tabTelemetrixIOs.SuspendLayout();
+            this.tabTelemetrixConfigIOs.SuspendLayout();
+            this.bgBtSaidas.SuspendLayout();
+            this.gbModosTelemetrix.SuspendLayout();
+            this.tabStatusWifi.SuspendLayout();
+            this.tabMG2P.SuspendLayout();
+            this.tabConfigControles.SuspendLayout();
+            this.groupBox1.SuspendLayout();
+            this.gbCRPulseR1.SuspendLayout();
+            this.tabBravoFXS.SuspendLayout();
+            this.gbBravoVolume2.SuspendLayout();
+            this.tbBravoCelFXSVolumeTX.BeginInit();
+            this.tbBravoCelFXSVolumeRX.BeginInit();
+            this.gbBravoVolume1.SuspendLayout();
+            this.tbBravoPainelFXSVolumeTX.BeginInit();
+            this.tbBravoPainelFXSVolumeRX.BeginInit();
+            this.tabBravoFXO.SuspendLayout();
+            this.gbOptionsFXONovo.SuspendLayout();
+            this.groupBox3.SuspendLayout();
+            this.tbBravoFXOVolumeTx.BeginInit();
+            this.tbBravoFXOVolumeRx.BeginInit();
+            this.tabAudio.SuspendLayout();
+            this.tabAccessControlParams.SuspendLayout();
+            this.tabVocalizacao.SuspendLayout();
+            this.gbVocalizacaoBravo.SuspendLayout();
+            this.trackVolumeVocalizacao.BeginInit();
+            this.tabTempAccess.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.dgvTempAccess).BeginInit();
+            this.tabTurnos.SuspendLayout();
+            this.gbTurnoRemoto.SuspendLayout();
+            this.gbTurnoFXS.SuspendLayout();
+            this.tabAcessoNetwork.SuspendLayout();
+            this.gbAcessoCelular.SuspendLayout();
+            this.tabAcessoGPIO.SuspendLayout();
+            this.ntxtAcessoTempoPulso4.BeginInit();
+            this.ntxtAcessoQtdPulso4.BeginInit();
+            this.ntxtAcessoTempoPulso3.BeginInit();
+            this.ntxtAcessoQtdPulso3.BeginInit();
+            this.ntxtAcessoTempoPulso2.BeginInit();
+            this.ntxtAcessoQtdPulso2.BeginInit();
+            this.ntxtAcessoTempoPulso1.BeginInit();
+            this.ntxtAcessoQtdPulso1.BeginInit();
+            this.ntxtAcessoTempoP4.BeginInit();
+            this.ntxtAcessoTempoP3.BeginInit();
+            this.ntxtAcessoTempoP2.BeginInit();
+            this.ntxtAcessoTempoP1.BeginInit();
+            this.tabDefaultWiegand.SuspendLayout();
+            this.tabAcessoEmergencia.SuspendLayout();
+            this.tabResetProgramavel.SuspendLayout();
+            this.tabValidacaoChamada.SuspendLayout();
+            this.tabRS485Bravo.SuspendLayout();
+            this.tabFXOMP_TR.SuspendLayout();
+            this.tabEvents.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)this.dgvEvents).BeginInit();
+            this.numCommand.BeginInit();
+            this.tabTestBootLoader.SuspendLayout();
+            this.tabMemoria.SuspendLayout();
+            this.tabDebugUSB.SuspendLayout();
+            this.tabUSB.SuspendLayout();
+            this.tabTesteStress.SuspendLayout();
+            this.tabExportWeb.SuspendLayout();
+            this.tabSIP.SuspendLayout();
+            this.tabVolumeSIP.SuspendLayout();
+            this.tbVol_SIP_SipCelular.BeginInit();
+            this.tbVol_SIP_CelularSip.BeginInit();
+            this.tbVol_SIP_PainelCelular.BeginInit();
+            this.tbVol_SIP_CelularPainel.BeginInit();
+            this.tbVol_SIP_PainelSip.BeginInit();
+            this.tbVol_SIP_SipPainel.BeginInit();
+            this.tabFirmware.SuspendLayout();
+            this.tabTesteTags.SuspendLayout();
+            this.nudDelayLoopTeste.BeginInit();
+            this.tabStatusSIP.SuspendLayout();
+            this.tabPulse.SuspendLayout();
+            this.SuspendLayout();
+            this.btCarregar.Location = new System.Drawing.Point(68, 40);
+            this.btCarregar.Name = "btCarregar";
+            this.btCarregar.Size = new System.Drawing.Size(75, 23);
+            this.btCarregar.TabIndex = 11;
+            this.btCarregar.Text = "Carregar";
+            this.btCarregar.UseVisualStyleBackColor = true;
+            this.btCarregar.Click += new EventHandler(this.btCarregar_Click);
+            this.toolTip1.Popup += new PopupEventHandler(this.ToolTip1Popup);
+            this.tabLista3.BackColor = System.Drawing.SystemColors.Control;
+            this.tabLista3.Controls.Add(this.btAddList3);
+            this.tabLista3.Controls.Add(this.lblNameList3);
+            this.tabLista3.Controls.Add(this.lblListAmmount3);
+            this.tabLista3.Controls.Add(this.listContact3);
+            this.tabLista3.Controls.Add(this.btImportList3);
+            this.tabLista3.Controls.Add(this.btClearList3);
+            this.tabLista3.Controls.Add(this.btDeleteList3);
+            this.tabLista3.Controls.Add(this.txtAddList3);
+            this.tabLista3.Location = new System.Drawing.Point(4, 0x16);
+            this.tabLista3.Name = "tabLista3";
+            this.tabLista3.Padding = new Padding(3);
+            this.tabLista3.Size = new System.Drawing.Size(0x225, 0x15f);
+            this.tabLista3.TabIndex = 5;
+            this.tabLista3.Text = "Agenda 3";
+            this.btAddList3.Location = new System.Drawing.Point(0xde, 0x43);
+            this.btAddList3.Name = "btAddList3";
+            this.btAddList3.Size = new System.Drawing.Size(0x2d, 0x17);
+            this.btAddList3.TabIndex = 23;
+            this.btAddList3.Text = "->";
+            this.toolTip1.SetToolTip(this.btAddList3, "Adicionar número à lista");
+            this.btAddList3.UseVisualStyleBackColor = true;
+            this.btAddList3.Click += new EventHandler(this.btAddList3_Click);
+            this.lblNameList3.AutoSize = true;
+            this.lblNameList3.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 0);
+            this.lblNameList3.ForeColor = System.Drawing.Color.Red;
+            this.lblNameList3.Location = new System.Drawing.Point(282, 0x2e);
+            this.lblNameList3.Name = "lblNameList3";
+            this.lblNameList3.Size = new System.Drawing.Size(0x41, 0x10);
+            this.lblNameList3.TabIndex = 22;
+            this.lblNameList3.Text = "Agenda 3";
+            this.lblListAmmount3.AutoSize = true;
+            this.lblListAmmount3.Location = new System.Drawing.Point(0x117, 0xf9);
+            this.lblListAmmount3.Name = "lblListAmmount3";
+            this.lblListAmmount3.Size = new System.Drawing.Size(0x4a, 14);
+            this.lblListAmmount3.TabIndex = 21;
+            this.lblListAmmount3.Text = "Agenda vazia";
+            this.listContact3.FormattingEnabled = true;
+            this.listContact3.ItemHeight = 14;
+            this.listContact3.Location = new System.Drawing.Point(0x117, 0x45);
+            this.listContact3.Name = "listContact3";
+            this.listContact3.Size = new System.Drawing.Size(0x93, 130);
+            this.listContact3.TabIndex = 20;
+            this.btImportList3.Location = new System.Drawing.Point(0x74, 0xbc);
+            this.btImportList3.Name = "btImportList3";
+            this.btImportList3.Size = new System.Drawing.Size(100, 0x17);
+            this.btImportList3.TabIndex = 19;
+            this.btImportList3.Text = "Importar agenda";
+            this.btImportList3.UseVisualStyleBackColor = true;
+            this.btImportList3.Click += new EventHandler(this.btImportList3_Click);
+            this.btClearList3.Location = new System.Drawing.Point(0x74, 0x93);
+            this.btClearList3.Name = "btClearList3";
+            this.btClearList3.Size = new System.Drawing.Size(100, 0x17);
+            this.btClearList3.TabIndex = 18;
+            this.btClearList3.Text = "Limpar agenda";
+            this.btClearList3.UseVisualStyleBackColor = true;
+            this.btClearList3.Click += new EventHandler(this.btClearList_Click);
+            this.btDeleteList3.Location = new System.Drawing.Point(0x74, 0x6b);
+            this.btDeleteList3.Name = "btDeleteList3";
+            this.btDeleteList3.Size = new System.Drawing.Size(100, 0x17);
+            this.btDeleteList3.TabIndex = 17;
+            this.btDeleteList3.Text = "Deletar";
+            this.btDeleteList3.UseVisualStyleBackColor = true;
+            this.btDeleteList3.Click += new EventHandler(this.btDeleteList3_Click);
+            this.txtAddList3.AcceptsReturn = true;
+            this.txtAddList3.Location = new System.Drawing.Point(0x74, 0x45);
+            this.txtAddList3.MaxLength = 9;
+            this.txtAddList3.Name = "txtAddList3";
+            this.txtAddList3.Size = new System.Drawing.Size(100, 20);
+            this.txtAddList3.TabIndex = 16;
+            this.txtAddList3.KeyPress += new KeyPressEventHandler(this.txtAddList3_KeyPress);
+            this.tabLista2.BackColor = System.Drawing.SystemColors.Control;
+            this.tabLista2.Controls.Add(this.btAddList2);
+            this.tabLista2.Controls.Add(this.lblNameList2);
+            this.tabLista2.Controls.Add(this.lblListAmmount2);
+            this.tabLista2.Controls.Add(this.listContact2);
+            this.tabLista2.Controls.Add(this.btImportList2);
+            this.tabLista2.Controls.Add(this.btClearList2);
+            this.tabLista2.Controls.Add(this.btDeleteList2);
+            this.tabLista2.Controls.Add(this.txtAddList2);
+            this.tabLista2.Location = new System.Drawing.Point(4, 0x16);
+            this.tabLista2.Name = "tabLista2";
+            this.tabLista2.Padding = new Padding(3);
+            this.tabLista2.Size = new System.Drawing.Size(0x225, 0x15f);
+            this.tabLista2.TabIndex = 4;
+            this.tabLista2.Text = "Agenda 2";
+            this.btAddList2.Location = new System.Drawing.Point(0xde, 0x43);
+            this.btAddList2.Name = "btAddList2";
+            this.btAddList2.Size = new System.Drawing.Size(0x2d, 0x17);
+            this.btAddList2.TabIndex = 15;
+            this.btAddList2.Text = "->";
         }
     }
 }

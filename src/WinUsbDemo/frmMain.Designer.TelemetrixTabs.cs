@@ -14,7 +14,7 @@ namespace WinUsbDemo
         /// Builds tab layouts and wires their handlers; the debugger steps over it.
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough]
-        private void InitializeComponentPart4()
+        private void InitializeTelemetrixTabs()
         {
             tabAlarmesBravo.Controls.Add(this.cbEnableAlarmeQuinta);
             tabAlarmesBravo.Controls.Add(this.cbEnableAlarmeQuarta);

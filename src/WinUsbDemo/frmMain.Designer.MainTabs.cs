@@ -11,7 +11,7 @@ namespace WinUsbDemo
         /// Controls must already be created; the debugger steps over this layout code.
         /// </summary>
         [DebuggerStepThrough]
-        private void InitializeComponentPart2()
+        private void InitializeMainTabs()
         {
             this.toolTip1.SetToolTip(this.btAddList2, "Adicionar número à lista");
             this.btAddList2.UseVisualStyleBackColor = true;

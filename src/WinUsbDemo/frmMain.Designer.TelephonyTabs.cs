@@ -17,7 +17,7 @@ namespace WinUsbDemo
         /// Lays out the FXS, FXO, audio, access and shift tabs; debugger steps over this method.
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
-        private void InitializeComponentPart5()
+        private void InitializeTelephonyTabs()
         {
             this.cbCROpButton1.Size = new System.Drawing.Size(80, 22);
             this.cbCROpButton1.TabIndex = 27;

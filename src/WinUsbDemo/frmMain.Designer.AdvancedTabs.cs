@@ -11,7 +11,7 @@ namespace WinUsbDemo
     internal partial class frmMain : Form, ITagManager
     {
         [DebuggerStepThrough()]
-        private void InitializeComponentPart3()
+        private void InitializeAdvancedTabs()
         {
 			tabAdvancedCfg.BackColor = System.Drawing.SystemColors.Control;
 			tabAdvancedCfg.Controls.Add(this.lblDelaySigame);

@@ -17,7 +17,7 @@ namespace WinUsbDemo
         /// Debugger steps over this layout code; mask "00:00" shows "2345" as 23:45.
         /// </summary>
         [System.Diagnostics.DebuggerStepThrough()]
-        private void InitializeComponentPart6()
+        private void InitializeAccessControlTabs()
         {
             label94.Size = new System.Drawing.Size(31, 14);
             label94.TabIndex = 57;

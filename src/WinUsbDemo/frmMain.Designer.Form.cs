@@ -12,7 +12,7 @@ namespace WinUsbDemo
     internal partial class frmMain : Form, CyreRa.ITagManager
     {
         [DebuggerStepThrough]
-        private void InitializeComponentPart8()
+        private void InitializeForm()
         {
             ComponentResourceManager resources = new ComponentResourceManager(typeof(frmMain));
             this.listContactPulse.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.listContactPulse_KeyPress);
