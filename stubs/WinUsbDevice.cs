@@ -1,6 +1,6 @@
 // Stand-in for the WinUSB driver and for the panel at the other end of the cable. The panel is a
 // device that is not rebuilt here: this class plays one, so that the program's own code (the USB
-// primitives of frmMain.18.cs, the status display, loading, sending, the bootloader) runs against
+// primitives of frmMain.Usb.cs, the status display, loading, sending, the bootloader) runs against
 // it. It answers the protocol of GAPS.md (gaps/usb.md sections 3.1, 3.5, 4 and 5) from what it
 // was sent and what it holds: its model (the classes of src/CyreRa), a flash image, its clock,
 // its mode (1 = application, 0xFF = bootloader) and its Telemetrix IO. WinUsbDevice.EM.cs adds
@@ -30,7 +30,7 @@ namespace WinUsbDemo
         const byte Confirmed = 0x8F;
         /// <summary>
         /// Written at the model's FirmwareEnterExitAdress: the enter word sends the panel to the
-        /// bootloader, the exit word (frmMain.22.cs, after a firmware upload) back to the
+        /// bootloader, the exit word (frmMain.Handlers.cs, after a firmware upload) back to the
         /// application, each at the commit (erase of address 12) that follows it.
         /// </summary>
         static readonly byte[] EnterWord = { 0x55, 0xAA, 0xAA, 0x55 };
@@ -157,7 +157,7 @@ namespace WinUsbDemo
         /// <summary>
         /// The configuration block of a new (or reset) panel: zeros, so byte 0 = 0 (valid). The
         /// MP1T GSM and GPRS keep a 64-byte block, followed by their five alarm numbers
-        /// (frmMain.4.cs SendAlarmeConfig), which stay as they are (empty on a new panel).
+        /// (frmMain.LoadAndSend.cs SendAlarmeConfig), which stay as they are (empty on a new panel).
         /// </summary>
         void SeedConfig()
         {
@@ -338,8 +338,8 @@ namespace WinUsbDemo
 
         /// <summary>
         /// The revision the panel reports: high enough for every subversion gate the program
-        /// applies to the model's family (frmMain.2.cs, .3.cs, .4.cs, .6.cs), and above 11 for
-        /// the automatic bootloader.
+        /// applies to the model's family (frmMain.ContactLists.cs, .ShowConfig.cs, .LoadAndSend.cs,
+        /// .ReadConfig.cs), and above 11 for the automatic bootloader.
         /// </summary>
         byte Revision()
         {
@@ -458,7 +458,7 @@ namespace WinUsbDemo
         }
 
         /// <summary>
-        /// SIP status (frmMain.11.cs): version, MAC, IP, registered, server, user, password, STUN,
+        /// SIP status (frmMain.SipPrintPulse.cs): version, MAC, IP, registered, server, user, password, STUN,
         /// and the external, internal and RTP ports.
         /// </summary>
         byte[] StatusSip()

@@ -703,7 +703,8 @@ namespace WinUsbDemo
 
         /// <summary>
         /// The model tabs the panel uses, following the conditions under which the load and send
-        /// code (frmMain.3.cs, .4.cs, .6.cs) reads and writes their fields.
+        /// code (frmMain.ShowConfig.cs, .LoadAndSend.cs, .ReadConfig.cs) reads and writes their
+        /// fields.
         /// </summary>
         private List<TabPage> GetModelTabs()
         {
