@@ -20,7 +20,7 @@ namespace CyreRa
         /// This code must be unique across all models, because it is what tells one model apart
         /// from another.
         /// </summary>
-        public override Byte FirmwareCode { get { return (byte)97; } }
+        public override Byte FirmwareCode { get { return 97; } }
         public override int MaxAgenda { get { return 1000; } }
         public override bool VerifyRequired { get { return true; } }
 
@@ -36,7 +36,7 @@ namespace CyreRa
         public override uint FirmwareStopAddress { get { return 0xD000; } }
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "MC1T V8 BA "; } }
-        public override Byte FirmwareCode { get { return (byte)98; } }
+        public override Byte FirmwareCode { get { return 98; } }
 
         public override int MaxAgenda { get { return 1000; } }
         public override bool VerifyRequired { get { return true; } }
@@ -50,7 +50,7 @@ namespace CyreRa
         public override uint FirmwareStopAddress { get { return 0xD000; } }
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "MC1T 3G V1 "; } }
-        public override Byte FirmwareCode { get { return (byte)106; } }
+        public override Byte FirmwareCode { get { return 106; } }
         public override int MaxAgenda { get { return 1000; } }
         public override bool VerifyRequired { get { return true; } }
     }
@@ -66,7 +66,7 @@ namespace CyreRa
         public override uint FirmwareStopAddress { get { return 0xD000; } }
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "MP1T GSM "; } }
-        public override Byte FirmwareCode { get { return (byte)113; } }
+        public override Byte FirmwareCode { get { return 113; } }
 
         public override int MaxAgenda { get { return 100; } }
         public override bool VerifyRequired { get { return true; } }
@@ -79,7 +79,7 @@ namespace CyreRa
         public override uint FirmwareStopAddress { get { return 0xD000; } }
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "MP1T GPRS "; } }
-        public override Byte FirmwareCode { get { return (byte)114; } }
+        public override Byte FirmwareCode { get { return 114; } }
 
         public override int MaxAgenda { get { return 100; } }
         public override bool VerifyRequired { get { return true; } }
@@ -101,7 +101,7 @@ namespace CyreRa
         public override uint FirmwareStopAddress { get { return 0xC800; } }
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "MPC-1T "; } }
-        public override Byte FirmwareCode { get { return (byte)120; } }
+        public override Byte FirmwareCode { get { return 120; } }
         public override int MaxAgenda { get { return 1000; } }
         public override bool VerifyRequired { get { return true; } }
 
@@ -118,7 +118,7 @@ namespace CyreRa
         public override uint FirmwareStopAddress { get { return 0x1FFFF; } }
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "Leitor TAG "; } }
-        public override Byte FirmwareCode { get { return (byte)61; } }
+        public override Byte FirmwareCode { get { return 61; } }
         public override int MaxAgenda { get { return 350; } }
         public override bool VerifyRequired { get { return false; } }
         public int MaxExternalAmmountContacts { get { return 10000; } }
@@ -136,7 +136,7 @@ namespace CyreRa
         public override uint FirmwareStopAddress { get { return 0x1FFFF; } }
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "Telemetrix "; } }
-        public override Byte FirmwareCode { get { return (byte)34; } }
+        public override Byte FirmwareCode { get { return 34; } }
         public override int MaxAgenda { get { return 350; } }
         public override bool VerifyRequired { get { return false; } }
         public int MaxExternalAmmountContacts { get { return 10000; } }
@@ -174,7 +174,7 @@ namespace CyreRa
         /// </summary>
         public override uint FirmwareEnterExitAdress { get { return 0x801D7FC; } }
         public override string Name { get { return "Smart Gate Slim"; } }
-        public override Byte FirmwareCode { get { return (byte)237; } }
+        public override Byte FirmwareCode { get { return 237; } }
 
         public override uint DefaultBlockSize { get { return 2048; } }
         /// <summary>
@@ -195,19 +195,19 @@ namespace CyreRa
     public class ControleRemoto_PRO : ControleRemoto
     {
         public override string Name { get { return "Smart Gate PRO"; } }
-        public override Byte FirmwareCode { get { return (byte)239; } }
+        public override Byte FirmwareCode { get { return 239; } }
         public override int MaxExternalAmmountContacts { get { return 4096; } }
     }
     public class ControleRemoto_WIFI : ControleRemoto
     {
         public override string Name { get { return "Smart Gate WiFI Slim"; } }
-        public override Byte FirmwareCode { get { return (byte)236; } }
+        public override Byte FirmwareCode { get { return 236; } }
         public override int MaxExternalAmmountContacts { get { return 50; } }
     }
     public class ControleRemoto_PRO_WIFI : ControleRemoto
     {
         public override string Name { get { return "Smart Gate WiFi PRO"; } }
-        public override Byte FirmwareCode { get { return (byte)235; } }
+        public override Byte FirmwareCode { get { return 235; } }
         public override int MaxExternalAmmountContacts { get { return 4096; } }
     }
     /// <summary>
@@ -228,7 +228,7 @@ namespace CyreRa
         public override uint FirmwareStopAddress { get { return 0x801EFFC; } }
         public override uint FirmwareEnterExitAdress { get { return 0x801EFFC; } }
         public override string Name { get { return "Controle de Acesso E"; } }
-        public override Byte FirmwareCode { get { return (byte)129; } }
+        public override Byte FirmwareCode { get { return 129; } }
 
         public override uint DefaultBlockSize { get { return 2048; } }
         public override uint ApnConfigAddress { get { return ConfigAddress + 257; } }
@@ -246,12 +246,12 @@ namespace CyreRa
     public class ControleAcessoCelular : ControleAcesso
     {
         public override string Name { get { return "Controle de Acesso C"; } }
-        public override Byte FirmwareCode { get { return (byte)130; } }
+        public override Byte FirmwareCode { get { return 130; } }
     }
     public class ControleAcessoCelularEthernet : ControleAcesso
     {
         public override string Name { get { return "Controle de Acesso EC"; } }
-        public override Byte FirmwareCode { get { return (byte)131; } }
+        public override Byte FirmwareCode { get { return 131; } }
     }
     /// <summary>
     /// ConfigAddress moves to 0x1F000, so the inherited ApnConfigAddress override gives 0x1F000 +
@@ -267,7 +267,7 @@ namespace CyreRa
         /// </summary>
         public override uint FirmwareEnterExitAdress { get { return 0x1C7FC; } }
         public override string Name { get { return "Telemetrix Celular "; } }
-        public override Byte FirmwareCode { get { return (byte)40; } }
+        public override Byte FirmwareCode { get { return 40; } }
         public override uint DefaultBlockSize { get { return 2048; } }
         public override uint ApnConfigAddress { get { return ConfigAddress + 257; } }
     }
@@ -278,7 +278,7 @@ namespace CyreRa
         public override uint FirmwareStopAddress { get { return 0x801D800; } }
         public override uint FirmwareEnterExitAdress { get { return 0x1C7FC; } }
         public override string Name { get { return "Telemetrix WIFI "; } }
-        public override Byte FirmwareCode { get { return (byte)41; } }
+        public override Byte FirmwareCode { get { return 41; } }
         public override uint DefaultBlockSize { get { return 2048; } }
         public override uint ApnConfigAddress { get { return ConfigAddress + 257; } }
     }
@@ -290,7 +290,7 @@ namespace CyreRa
         public override uint FirmwareStopAddress { get { return 0x1D000; } }
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "MG2P "; } }
-        public override Byte FirmwareCode { get { return (byte)64; } }
+        public override Byte FirmwareCode { get { return 64; } }
         public override int MaxAgenda { get { return 350; } }
         public override bool VerifyRequired { get { return false; } }
         public int MaxExternalAmmountContacts { get { return 10000; } }
@@ -409,21 +409,21 @@ namespace CyreRa
     public class MP_1T_Condominio_Online_Ext_V2_WEB : MP_1T_Condominio_Online_Ext_V2
     {
         public override string Name { get { return "MP-1T V2 WEB"; } }
-        public override Byte FirmwareCode { get { return (byte)77; } }
+        public override Byte FirmwareCode { get { return 77; } }
         public override bool IsWEB { get { return true; } }
         public override bool HasWriteValidation { get { return true; } }
     }
     public class MP_2T_Condominio_Online_Ext_V2_WEB : MP_2T_Condominio_Online_Ext_V2
     {
         public override string Name { get { return "MP-2T V2 WEB"; } }
-        public override Byte FirmwareCode { get { return (byte)78; } }
+        public override Byte FirmwareCode { get { return 78; } }
         public override bool IsWEB { get { return true; } }
         public override bool HasWriteValidation { get { return true; } }
     }
     public class MP_TR_V2_WEB : MP_TR_V2
     {
         public override string Name { get { return "MP-TR V2 WEB"; } }
-        public override Byte FirmwareCode { get { return (byte)79; } }
+        public override Byte FirmwareCode { get { return 79; } }
         public override bool IsWEB { get { return true; } }
         public override bool HasWriteValidation { get { return true; } }
     }
@@ -434,19 +434,19 @@ namespace CyreRa
     /// </summary>
     public class MP_1T_Condominio_Online_Ext_V2_QUEC : MP_1T_Condominio_Online_Ext_V2
     {
-        public override Byte FirmwareCode { get { return (byte)82; } }
+        public override Byte FirmwareCode { get { return 82; } }
         public override bool IsQuectel { get { return true; } }
         public override bool HasWriteValidation { get { return true; } }
     }
     public class MP_2T_Condominio_Online_Ext_V2_QUEC : MP_2T_Condominio_Online_Ext_V2
     {
-        public override Byte FirmwareCode { get { return (byte)83; } }
+        public override Byte FirmwareCode { get { return 83; } }
         public override bool IsQuectel { get { return true; } }
         public override bool HasWriteValidation { get { return true; } }
     }
     public class MP_TR_V2_QUEC : MP_TR_V2
     {
-        public override Byte FirmwareCode { get { return (byte)84; } }
+        public override Byte FirmwareCode { get { return 84; } }
         public override bool IsQuectel { get { return true; } }
         public override bool HasWriteValidation { get { return true; } }
     }
@@ -456,19 +456,19 @@ namespace CyreRa
     /// </summary>
     public class MP_1T_Condominio_Online_Ext_V2_QUEC_WEB : MP_1T_Condominio_Online_Ext_V2_QUEC
     {
-        public override Byte FirmwareCode { get { return (byte)89; } }
+        public override Byte FirmwareCode { get { return 89; } }
         public override string Name { get { return "MP-1T V2 WEB"; } }
         public override bool IsWEB { get { return true; } }
     }
     public class MP_2T_Condominio_Online_Ext_V2_QUEC_WEB : MP_2T_Condominio_Online_Ext_V2_QUEC
     {
-        public override Byte FirmwareCode { get { return (byte)90; } }
+        public override Byte FirmwareCode { get { return 90; } }
         public override string Name { get { return "MP-2T V2 WEB"; } }
         public override bool IsWEB { get { return true; } }
     }
     public class MP_TR_V2_QUEC_WEB : MP_TR_V2_QUEC
     {
-        public override Byte FirmwareCode { get { return (byte)91; } }
+        public override Byte FirmwareCode { get { return 91; } }
         public override string Name { get { return "MP-TR V2 WEB"; } }
         public override bool IsWEB { get { return true; } }
     }
@@ -484,7 +484,7 @@ namespace CyreRa
         public override uint FirmwareStopAddress { get { return 0x1FFFF; } }
         public override uint FirmwareEnterExitAdress { get { return 0x11FC; } }
         public override string Name { get { return "Unknown "; } }
-        public override Byte FirmwareCode { get { return (byte)255; } }
+        public override Byte FirmwareCode { get { return 255; } }
         public override int MaxAgenda { get { return 350; } }
         public override bool VerifyRequired { get { return false; } }
         public override bool IsBravo { get { return false; } }

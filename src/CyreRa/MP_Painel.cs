@@ -108,7 +108,7 @@ namespace CyreRa {
 			get {
                 if (Quec_Variant) return 0x0A;
                 if (!ST_Variant)  return 0x3A;
-                return (byte)0x1A;
+                return 0x1A;
 			}
 		}
 

@@ -19,8 +19,8 @@ namespace CyreRa {
 		public override byte FirmwareCode {
 			get {
 				if (Quec_Variant)
-                    return (byte)(0x0E);
-                return (byte)0x001E;
+                    return 0x0E;
+                return 0x001E;
             }
 		}
 	}

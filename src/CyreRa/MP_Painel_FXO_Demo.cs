@@ -19,8 +19,8 @@ namespace CyreRa {
 		public override byte FirmwareCode {
 			get {
 				if (Quec_Variant)
-                    return (byte)(0x0010);
-                return (byte)(0x0020);
+                    return 0x0010;
+                return 0x0020;
             }
 		}
 

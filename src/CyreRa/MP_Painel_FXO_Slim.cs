@@ -19,8 +19,8 @@ namespace CyreRa {
 		public override byte FirmwareCode {
 			get {
 				if (Quec_Variant)
-                    return (byte)0x0011;
-                return (byte)0x0021;
+                    return 0x0011;
+                return 0x0021;
             }
 		}
 

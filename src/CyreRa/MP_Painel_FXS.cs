@@ -23,8 +23,8 @@ namespace CyreRa {
 		public override byte FirmwareCode {
 			get {
 				if (Quec_Variant)
-                    return (byte)(0x0D);
-                return (byte)(0x1D);
+                    return 0x0D;
+                return 0x1D;
             }
 		}
 	}

@@ -19,8 +19,8 @@ namespace CyreRa {
 		public override byte FirmwareCode {
 			get {
 				if (Quec_Variant)
-                    return (byte)(0x000F);
-                return (byte)0x001F;
+                    return 0x000F;
+                return 0x001F;
             }
 		}
 

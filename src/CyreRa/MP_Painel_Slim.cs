@@ -22,9 +22,9 @@ namespace CyreRa {
         }
         public override byte FirmwareCode {
             get {
-                if (Quec_Variant) return (byte)0x0B;
-                if (!ST_Variant)  return (byte)0x3B;
-                return (byte)0x1B;
+                if (Quec_Variant) return 0x0B;
+                if (!ST_Variant)  return 0x3B;
+                return 0x1B;
             }
         }
 
