@@ -90,7 +90,7 @@ namespace WinUsbDemo
                 byte checkBlockOptVal = dataConfig[42];
                 dataConfig[42] = TSGetCheckedCheckBox(chBlockAllCalls) ? (byte)( checkBlockOptVal | 0x80) : (byte)(checkBlockOptVal & 0x7F);
                 if ((_equip.Tipo == 85) && (dataConfig.Length >= 56)) {
-                    dataConfig[55] = TSGetTextControl(txtDelaySigame).ToByte((byte)0);
+                    dataConfig[55] = TSGetTextControl(txtDelaySigame).ToByte(0);
                 }
                 if (_equip.IsMP1T_Slim && _equip.Subversion >= 90) {
                     Array.ConstrainedCopy(TSGetTextControl(txtHotlineMP1TSlim).AsCompactedString('f', 4), 0, dataConfig, 105, 4);
@@ -195,7 +195,7 @@ namespace WinUsbDemo
                             dataConfig[189] = (byte)(TSGetCheckedCheckBox(chMPTRCaixaPostalFXO) ? 1 : 0);
                             dataConfig[190] = (byte)TSGetComboBoxSelectedIndex(cbFuncionamentoCelular);
                             dataConfig[142] = (byte)(TSGetCheckedCheckBox(chMPTREnableVAD) ? 1 : 0);
-                            dataConfig[143] = TSGetTextControl(txtMPTRTreshVAD).ToByte((byte)0);
+                            dataConfig[143] = TSGetTextControl(txtMPTRTreshVAD).ToByte(0);
                             dataConfig[103] = (byte)(TSGetCheckedCheckBox(chMPTREnableDetectTone) ? 1 : 0);
                             dataConfig[100] = (byte)(TSGetCheckedCheckBox(chMPTRValidateDialTone) ? 1 : 0);
                         }
