@@ -14,7 +14,6 @@ namespace WinUsbDemo
 {
     internal partial class frmMain : Form, ITagManager
     {
-        #region Old Code
         private int TSGetComboBoxItemsCount(ComboBox control)
         {
             var ret = 0;
@@ -330,9 +329,7 @@ namespace WinUsbDemo
         {
             ProgressTickTask();
         }
-        #endregion
 
-        #region NotReviewed
         private void btReadExternalComand_Click(object sender, EventArgs e)
         {
             var loops = numCommand.Value;
@@ -929,6 +926,5 @@ namespace WinUsbDemo
         {
 
         }
-        #endregion
     }
 }
